@@ -1,0 +1,38 @@
+using System.Data.SqlClient;
+using telteZo;
+
+namespace welviRa.DA
+{
+    public class Store_CustomerXSet_Par_Expand : Store_CustomerXSet_Par
+    {
+        /// <summary>
+        /// Filters by customertype only; that field comes from the base class and is sent with
+        /// whatever Value it currently holds.
+        /// </summary>
+        public SqlParameter[] get_up_Store_CustomerXSet_all_query_Para()
+        { 
+            return new SqlParameter[]{customertype};
+        }
+        public SqlParameter[] get_up_Store_CustomerXSet_info_insert_Para()
+        {
+            return new SqlParameter[] {           
+              new SqlParameter("@inputempid",1),
+              new SqlParameter("@modifyempid",1),
+              customertype,
+              xsetinfo,
+              new SqlParameter("@ip",Common.GetMacAddress())    };
+
+        }
+        public SqlParameter[] get_up_Store_CustomerXSet_info_update_Para()
+        {
+            return new SqlParameter[] {                        
+              id,
+              new SqlParameter("@modifyempid",1),
+              customertype,
+              xsetinfo,
+              new SqlParameter("@ip",Common.GetMacAddress())    };
+
+        }
+
+    }
+}

@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+using System.Data;
+
+namespace welviRa.DA
+{
+    public class Store_ISD_Par_Expand : Store_ISD_Par
+    {
+
+        public SqlParameter pcode = new SqlParameter("@pcode", SqlDbType.VarChar);
+        
+        public SqlParameter[] get_up_Store_ISD_NotIn_Store_OSD_query_Para()
+        {
+            return new SqlParameter[] {
+              productnum,
+              pcode
+            };
+
+        }
+
+    }
+}

@@ -1,0 +1,283 @@
+namespace selmeDor.win.UI
+{
+    using telteZo;
+    using welviRa;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class LandaNix_FormLogin : Form
+    {
+        private Button btnEsc;
+        private Button btnOK;
+        private IContainer components = null;
+        private GroupBox groupBox1;
+        private Label label1;
+        private Label label2;
+        private Panel panel1;
+        private Panel panel2;
+        private Panel panel3;
+        private Panel pTop;
+        private TextBox password;
+        private TextBox username;
+
+        public LandaNix_FormLogin()
+        {
+            this.InitializeComponent();
+        }
+
+        private void btnEsc_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.checkUser())
+                {
+                    Common.IniWriteValue("LoginMark", "LastUser", this.username.Text.Trim().ToString(), Application.StartupPath + @"\App.ini");
+                    Common.IniWriteValue("LoginMark", "Ip", Common.getIP(), Application.StartupPath + @"\App.ini");
+                    Common.IniWriteValue("LoginMark", "Mac", Common.GetMacAddress(), Application.StartupPath + @"\App.ini");
+                    Common.IniWriteValue("LoginMark", "Time", DateTime.Now.ToString(), Application.StartupPath + @"\App.ini");
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message.ToString());
+            }
+        }
+        private bool checkUser()
+        {
+            try
+            {
+                if (((Common.safeFilter(this.username.Text).Trim().Length <= 0) || (Common.safeFilter(this.password.Text).Trim().Length <= 0)))
+                {
+                    GeneralMethod.WinShowPrompt("-对不起，用户名或者密码有误，请您重新输入!", 1);
+                    this.username.Focus();
+                    return false;
+                }
+                System.Data.DataSet dataSet = Store_CommonUsers_Par.query("up_Store_CommonUsers_query", GeneralMethod.conn);
+                dataSet.Tables[0].DefaultView.RowFilter = " 是否启用 = 0 and 用户帐号 like '%" + Common.safeFilter(this.username.Text).Trim().Replace("'", "''") + "%'";
+                System.Data.DataView view = dataSet.Tables[0].DefaultView;
+                string str = null;
+                string str2 = null;
+                if ((view.Count <= 0))
+                {
+                    GeneralMethod.WinShowPrompt("-对不起，不是合法用户，请您重新输入!", 1);
+                    this.username.Focus();
+                    return false;
+                }
+                int num = 0;
+                while (num < view.Count)
+                {
+                    str = view[num]["用户帐号"].ToString();
+                    str2 = view[num]["用户密码"].ToString();
+                    if (((str == this.username.Text.Trim()) && (str2 == Common.MD5(this.password.Text.Trim()))))
+                    {
+                        Common.PostID = view[num]["id"].ToString();
+                        Common.PostName = str;
+                        Common.EmpCode = view[num]["工号"].ToString();
+                        Common.EmpName = view[num]["用户姓名"].ToString();
+                        return true;
+                    }
+                    num++;
+                }
+                GeneralMethod.WinShowPrompt("-对不起，不是合法用户，请您重新输入!", 1);
+                this.username.Focus();
+                return false;
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message.ToString());
+                return false;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if ((disposing && (this.components != null)))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panel1 = new Panel();
+            this.pTop = new Panel();
+            this.groupBox1 = new GroupBox();
+            this.panel2 = new Panel();
+            this.username = new TextBox();
+            this.btnOK = new Button();
+            this.panel3 = new Panel();
+            this.password = new TextBox();
+            this.label2 = new Label();
+            this.label1 = new Label();
+            this.btnEsc = new Button();
+            this.panel1.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel3.SuspendLayout();
+            base.SuspendLayout();
+            this.panel1.BorderStyle = BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.pTop);
+            this.panel1.Controls.Add(this.groupBox1);
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Location = new Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new Size(0x17a, 0xdb);
+            this.panel1.TabIndex = 0;
+            this.pTop.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pTop.Location = new Point(0x25, 0x16);
+            this.pTop.Name = "pTop";
+            this.pTop.Size = new Size(0x12f, 0x26);
+            this.pTop.TabIndex = 8;
+            this.groupBox1.Controls.Add(this.panel2);
+            this.groupBox1.Controls.Add(this.btnOK);
+            this.groupBox1.Controls.Add(this.panel3);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.btnEsc);
+            this.groupBox1.ForeColor = Color.DarkOrange;
+            this.groupBox1.Location = new Point(0x33, 0x51);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new Size(0x113, 0x72);
+            this.groupBox1.TabIndex = 7;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "用户登录";
+            this.panel2.BackColor = Color.White;
+            this.panel2.BorderStyle = BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.username);
+            this.panel2.Location = new Point(0x62, 0x1a);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new Size(0x94, 0x13);
+            this.panel2.TabIndex = 0;
+            this.panel2.TabStop = true;
+            this.username.BorderStyle = BorderStyle.None;
+            this.username.Dock = DockStyle.Fill;
+            this.username.Location = new Point(0, 0);
+            this.username.Name = "username";
+            this.username.Size = new Size(0x92, 14);
+            this.username.TabIndex = 0;
+            this.username.KeyDown += new KeyEventHandler(this.username_KeyDown);
+            this.btnOK.FlatStyle = FlatStyle.Flat;
+            this.btnOK.ForeColor = Color.Black;
+            this.btnOK.Location = new Point(0x62, 80);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new Size(0x42, 0x17);
+            this.btnOK.TabIndex = 2;
+            this.btnOK.Text = "确 定[&Y]";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            this.panel3.BackColor = Color.White;
+            this.panel3.BorderStyle = BorderStyle.FixedSingle;
+            this.panel3.Controls.Add(this.password);
+            this.panel3.Location = new Point(0x62, 0x35);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new Size(0x95, 0x13);
+            this.panel3.TabIndex = 1;
+            this.password.BorderStyle = BorderStyle.None;
+            this.password.Dock = DockStyle.Fill;
+            this.password.Location = new Point(0, 0);
+            this.password.Name = "password";
+            this.password.PasswordChar = '*';
+            this.password.Size = new Size(0x93, 14);
+            this.password.TabIndex = 1;
+            this.password.KeyDown += new KeyEventHandler(this.password_KeyDown);
+            this.label2.AutoSize = true;
+            this.label2.ForeColor = Color.Black;
+            this.label2.Location = new Point(0x3a, 0x3a);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(0x29, 12);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "密 码:";
+            this.label1.AutoSize = true;
+            this.label1.ForeColor = Color.FromArgb(0, 0, 0x40);
+            this.label1.Location = new Point(0x3a, 0x1d);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(0x29, 12);
+            this.label1.TabIndex = 3;
+            this.label1.Text = "账 号:";
+            this.btnEsc.DialogResult = DialogResult.Cancel;
+            this.btnEsc.FlatStyle = FlatStyle.Flat;
+            this.btnEsc.ForeColor = Color.Black;
+            this.btnEsc.Location = new Point(180, 80);
+            this.btnEsc.Name = "btnEsc";
+            this.btnEsc.Size = new Size(0x42, 0x17);
+            this.btnEsc.TabIndex = 3;
+            this.btnEsc.Text = "退 出[&E]";
+            this.btnEsc.UseVisualStyleBackColor = true;
+            this.btnEsc.Click += new EventHandler(this.btnEsc_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 12f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.WhiteSmoke;
+            base.ClientSize = new Size(0x17a, 0xdb);
+            base.Controls.Add(this.panel1);
+            base.FormBorderStyle = FormBorderStyle.None;
+            base.Name = "LandaNix_FormLogin";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "LandaNix_FormLogin";
+            base.Load += new EventHandler(this.LandaNix_FormLogin_Load);
+            this.panel1.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            base.ResumeLayout(false);
+        }
+
+        private void LandaNix_FormLogin_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                this.pTop.BackgroundImage = Image.FromFile(Application.StartupPath + @"\" + Common.IniReadValue("System", "LoginTop", Application.StartupPath + @"\App.ini"));
+            }
+            catch (Exception)
+            {
+            }
+        }
+        private void password_KeyDown(object sender, KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Return))
+            {
+                try
+                {
+                    if (this.checkUser())
+                    {
+                        Common.IniWriteValue("LoginMark", "LastUser", this.username.Text.Trim().ToString(), Application.StartupPath + @"\App.ini");
+                        Common.IniWriteValue("LoginMark", "Ip", Common.getIP(), Application.StartupPath + @"\App.ini");
+                        Common.IniWriteValue("LoginMark", "Mac", Common.GetMacAddress(), Application.StartupPath + @"\App.ini");
+                        Common.IniWriteValue("LoginMark", "Time", DateTime.Now.ToString(), Application.StartupPath + @"\App.ini");
+                        this.DialogResult = DialogResult.OK;
+                        this.Close();
+                    }
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show(exception.Message.ToString());
+                }
+            }
+        }
+        private void username_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if ((e.KeyCode == Keys.Return))
+                {
+                    this.password.Focus();
+                }
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show(exception.Message.ToString());
+            }
+        }
+    }
+}
