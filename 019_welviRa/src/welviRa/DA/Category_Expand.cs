@@ -15,19 +15,19 @@ namespace welviRa.DA
         public SqlParameter serialnumber = new SqlParameter("@serialnumber", SqlDbType.VarChar);
         public SqlParameter itemvalue = new SqlParameter("@itemvalue", SqlDbType.VarChar);
 
-        public SqlParameter[] get_up_CategoryValueNo_query_Para()
+        public SqlParameter[] up_CategoryValueNo_query_Para { get
         {
             SqlParameter[] para = { 
                                   chinaname
             };
             return para;
-        }
+        } }
 
         /// <summary>
         /// Returns null when Common.PostID is empty. A non-numeric value makes int.Parse throw
         /// FormatException.
         /// </summary>
-        public SqlParameter[] get_up_Categoryvalue_pro_insert_Para()
+        public SqlParameter[] up_Categoryvalue_pro_insert_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -43,6 +43,6 @@ namespace welviRa.DA
 	          new SqlParameter("@ip", Common.GetMacAddress())      
 	           };
             return para;
-        }
+        } }
     }
 }

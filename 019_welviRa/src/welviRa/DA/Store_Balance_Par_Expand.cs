@@ -21,7 +21,7 @@ namespace welviRa.DA
         public SqlParameter islast = new SqlParameter("@islast", SqlDbType.Int);
 
 
-        public SqlParameter[] get_up_Store_CustomerMakeUp_NEW_insert_Para()
+        public SqlParameter[] up_Store_CustomerMakeUp_NEW_insert_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -38,9 +38,9 @@ namespace welviRa.DA
 		           new SqlParameter("@ip", Common.GetMacAddress())                 
 	       	     };
 	        return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_BaofeiToBalance_update_Para()
+        public SqlParameter[] up_Store_BaofeiToBalance_update_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -54,43 +54,43 @@ namespace welviRa.DA
                    new SqlParameter("@ip", Common.GetMacAddress())
 	             };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerConsumeAndBalanceValue_Query_Para()
+        public SqlParameter[] up_Store_CustomerConsumeAndBalanceValue_Query_Para { get
         {
 	
             SqlParameter[] para ={ 	          	
 		        customerid				
 	             };
             return para;
-        }
-        public SqlParameter[] get_up_Store_CustomerBalance_query_Para()
+        } }
+        public SqlParameter[] up_Store_CustomerBalance_query_Para { get
         {	            
 	
             SqlParameter[] para ={ 	          	
 		        customerid				
 	             };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerConsumeValue_Query_Para()
+        public SqlParameter[] up_Store_CustomerConsumeValue_Query_Para { get
         {	            
 	
             SqlParameter[] para ={ 	          	
 		        customerid				
 	             };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerBalanceArrearage_query_Para()
+        public SqlParameter[] up_Store_CustomerBalanceArrearage_query_Para { get
         {
             SqlParameter[] para ={ 	          	
 		        customerid				
 	             };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerMakeUpBill_Query_Para()
+        public SqlParameter[] up_Store_CustomerMakeUpBill_Query_Para { get
         {	           
 	
             SqlParameter[] para ={ 	          	
@@ -98,9 +98,9 @@ namespace welviRa.DA
                 osbcode			
 	        };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerMakeUp_insert_Para()
+        public SqlParameter[] up_Store_CustomerMakeUp_insert_Para { get
         {	
             if (Common.PostID.Trim().Length<=0)
             {
@@ -119,10 +119,10 @@ namespace welviRa.DA
         	
 	        };
             return para;
-        }
+        } }
 
 
-        public SqlParameter[] get_up_Store_CustomerReturnBill_insert_Para()
+        public SqlParameter[] up_Store_CustomerReturnBill_insert_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -141,9 +141,9 @@ namespace welviRa.DA
               new SqlParameter("@ip", Common.GetMacAddress())     	
 	        };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CustomerReturnBill_Query_Para()
+        public SqlParameter[] up_Store_CustomerReturnBill_Query_Para { get
         {
 
             SqlParameter[] para ={   
@@ -151,6 +151,6 @@ namespace welviRa.DA
                    Tosbcode	
 	        };
             return para;
-        }
+        } }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using telteZo.DA;
-using DbClass;
 using System.Data.SqlClient;
 
 namespace welviRa.DA
@@ -14,32 +12,32 @@ namespace welviRa.DA
         /// <summary>
         /// get_up_Store_GetSubProducttype_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_GetSubProducttype_query_Para()
+        public SqlParameter[] up_Store_GetSubProducttype_query_Para { get
         {
             SqlParameter[] Parameters ={producttypeid
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_CommonSubProducttypeBysubproductname_All_query_Para
         /// <summary>
         /// get_up_CommonSubProducttypeBysubproductname_All_query_Para
         /// </summary>
-        public SqlParameter[] get_up_CommonSubProducttypeBysubproductname_All_query_Para()
+        public SqlParameter[] up_CommonSubProducttypeBysubproductname_All_query_Para { get
         {
             // Despite its name, the query sends guid, not a subtype name.
             SqlParameter[] Parameters ={guid
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_CommonSubProducttypeIsSame_insert_query_Para
         /// <summary>
         /// get_up_Store_CommonSubProducttypeIsSame_insert_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonSubProducttypeIsSame_insert_query_Para()
+        public SqlParameter[] up_Store_CommonSubProducttypeIsSame_insert_query_Para { get
         {
             // Duplicate check within one product type, so the same name may appear under different
             // types.
@@ -47,14 +45,14 @@ namespace welviRa.DA
                                         subproductname
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_CommonSubProducttypeIsSame_update_query_Para
         /// <summary>
         /// get_up_Store_CommonSubProducttypeIsSame_update_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonSubProducttypeIsSame_update_query_Para()
+        public SqlParameter[] up_Store_CommonSubProducttypeIsSame_update_query_Para { get
         {
             // The guid goes with the type and name so the row being edited does not count as its
             // own duplicate.
@@ -63,14 +61,14 @@ namespace welviRa.DA
                                         subproductname
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_CommonSubProducttype_info_update_Para
         /// <summary>
         /// get_up_Store_CommonSubProducttype_info_update_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonSubProducttype_info_update_Para()
+        public SqlParameter[] up_Store_CommonSubProducttype_info_update_Para { get
         {
             // Returns null when PostID is blank, so callers must check for it.
             if (telteZo.Common.PostID.Trim().Length<=0) return null;
@@ -83,14 +81,14 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_CommonSubProducttype_info_insert_Para
         /// <summary>
         /// get_up_Store_CommonSubProducttype_info_insert_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonSubProducttype_info_insert_Para()
+        public SqlParameter[] up_Store_CommonSubProducttype_info_insert_Para { get
         {
             // Returns null when PostID is blank; otherwise the same id goes in as both creator and
             // modifier.
@@ -104,14 +102,14 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_CommonSubProducttype_info_delete_Para
         /// <summary>
         /// get_up_Store_CommonSubProducttype_info_delete_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonSubProducttype_info_delete_Para()
+        public SqlParameter[] up_Store_CommonSubProducttype_info_delete_Para { get
         {
             // The delete sends isaction and no removal as such, so the row's status is set by
             // whatever value the caller placed in isaction.
@@ -122,7 +120,7 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
     }

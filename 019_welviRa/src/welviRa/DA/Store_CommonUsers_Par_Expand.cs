@@ -15,7 +15,7 @@ namespace welviRa.DA
         public SqlParameter idstring = new SqlParameter("@idstring",SqlDbType.VarChar);
         public SqlParameter xinfo = new SqlParameter("@xinfo", SqlDbType.VarChar);
 
-        public SqlParameter[] get_up_Store_CommonUsers_insertX_Para()
+        public SqlParameter[] up_Store_CommonUsers_insertX_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -43,14 +43,14 @@ namespace welviRa.DA
                    
             };
             return para;
-        }
+        } }
 
 
         /// <summary>
         /// There is no empty-PostID check here, so an empty or non-numeric Common.PostID makes
         /// int.Parse throw instead of returning null.
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonUsersResetPwd_update_Para()
+        public SqlParameter[] up_Store_CommonUsersResetPwd_update_Para { get
         {
             	
             SqlParameter[] para ={  
@@ -61,20 +61,20 @@ namespace welviRa.DA
                     new SqlParameter("@ip",Common.GetMacAddress())
             };
             return para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_postnameIsSame_query_Para()
+        public SqlParameter[] up_Store_postnameIsSame_query_Para { get
         {	
             SqlParameter[] para ={  
                    postname	
             };
             return para;
-        }
+        } }
         /// <summary>
         /// Same slots as the insert builder except that empcode replaces userpwd, so this array
         /// never carries a password.
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonUsers_update_Para()
+        public SqlParameter[] up_Store_CommonUsers_update_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -100,6 +100,6 @@ namespace welviRa.DA
                    new SqlParameter("@ip", Common.GetMacAddress ())
             };
             return para;
-        }
+        } }
     }
 }

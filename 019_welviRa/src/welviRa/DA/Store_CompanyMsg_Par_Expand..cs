@@ -14,7 +14,7 @@ namespace welviRa.DA
         /// Returns null when Common.PostID is blank, and callers must check for that because
         /// AddRange(null) throws. A null PostID throws from Trim instead.
         /// </summary>
-        public SqlParameter[] get_up_Store_CompanyMsg_insertX_Para()
+        public SqlParameter[] up_Store_CompanyMsg_insertX_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -32,9 +32,9 @@ namespace welviRa.DA
                 new SqlParameter("@ip",Common.GetMacAddress())
             
             };
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CompanyMsg_update_Para()
+        public SqlParameter[] up_Store_CompanyMsg_update_Para { get
         {
             if (Common.PostID.Trim().Length <= 0)
             {
@@ -51,7 +51,7 @@ namespace welviRa.DA
               CompanyMsgAdr,
                 new SqlParameter("@ip",Common.GetMacAddress())
             };
-        }
+        } }
 
     }
 }

@@ -9,11 +9,11 @@ namespace welviRa.DA
         /// Filters by customertype only; that field comes from the base class and is sent with
         /// whatever Value it currently holds.
         /// </summary>
-        public SqlParameter[] get_up_Store_CustomerXSet_all_query_Para()
+        public SqlParameter[] up_Store_CustomerXSet_all_query_Para { get
         { 
             return new SqlParameter[]{customertype};
-        }
-        public SqlParameter[] get_up_Store_CustomerXSet_info_insert_Para()
+        } }
+        public SqlParameter[] up_Store_CustomerXSet_info_insert_Para { get
         {
             return new SqlParameter[] {           
               new SqlParameter("@inputempid",1),
@@ -22,8 +22,8 @@ namespace welviRa.DA
               xsetinfo,
               new SqlParameter("@ip",Common.GetMacAddress())    };
 
-        }
-        public SqlParameter[] get_up_Store_CustomerXSet_info_update_Para()
+        } }
+        public SqlParameter[] up_Store_CustomerXSet_info_update_Para { get
         {
             return new SqlParameter[] {                        
               id,
@@ -32,7 +32,7 @@ namespace welviRa.DA
               xsetinfo,
               new SqlParameter("@ip",Common.GetMacAddress())    };
 
-        }
+        } }
 
     }
 }

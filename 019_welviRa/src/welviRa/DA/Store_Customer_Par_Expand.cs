@@ -18,7 +18,7 @@ namespace welviRa.DA
         /// Query parameters filter only by customer type, so customertype must be set before the
         /// call.
         /// </summary>
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_CustomerXSetANDKeysValues_query_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_CustomerXSetANDKeysValues_query_Para { get
         {
             System.Data.SqlClient.SqlParameter[] ret_SqlParameter = null;
             ret_SqlParameter = new System.Data.SqlClient.SqlParameter[]{
@@ -26,12 +26,12 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
         /// <summary>
         /// Duplicate-name check for a new customer; compares the company name alone.
         /// </summary>
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_CustomernameIsSame_query_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_CustomernameIsSame_query_Para { get
         {
             System.Data.SqlClient.SqlParameter[] ret_SqlParameter = null;
             ret_SqlParameter = new System.Data.SqlClient.SqlParameter[]{
@@ -39,13 +39,13 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
         /// <summary>
         /// Duplicate-name check on edit; passes id alongside the name so the record's own row can
         /// be told apart.
         /// </summary>
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_CustomernameIsSame_update_query_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_CustomernameIsSame_update_query_Para { get
         {
             System.Data.SqlClient.SqlParameter[] ret_SqlParameter = null;
             ret_SqlParameter = new System.Data.SqlClient.SqlParameter[]{
@@ -54,13 +54,13 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
         /// <summary>
         /// Shared by the insert and update lists below, so one value set here reaches both.
         /// </summary>
         public System.Data.SqlClient.SqlParameter xinfo = new System.Data.SqlClient.SqlParameter("@xinfo", System.Data.SqlDbType.VarChar);
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_Customer_info_insert_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_Customer_info_insert_Para { get
         {
             // Without a PostID there is no employee to stamp, so null is returned instead of an
             // array; callers must check for null. A non-numeric PostID still throws in int.Parse.
@@ -87,9 +87,9 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_Customer_info_update_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_Customer_info_update_Para { get
         {
             // Unlike insert, this list has no PostID guard: an empty or non-numeric PostID throws
             // in int.Parse instead of returning null.
@@ -115,9 +115,9 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_CustomerAll_RICH_query_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_CustomerAll_RICH_query_Para { get
         {
             System.Data.SqlClient.SqlParameter[] ret_SqlParameter = null;
             ret_SqlParameter = new System.Data.SqlClient.SqlParameter[]{
@@ -125,6 +125,6 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
     }
 }

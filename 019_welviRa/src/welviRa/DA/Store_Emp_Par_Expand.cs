@@ -1,6 +1,4 @@
 using System;
-using telteZo.DA;
-using DbClass;
 using System.Data.SqlClient;
 
 namespace welviRa.DA
@@ -28,51 +26,51 @@ namespace welviRa.DA
         /// Duplicate-name check for a new record: only the name is sent, so any existing row with
         /// that name counts as a match.
         /// </summary>
-        public SqlParameter[] get_up_Store_EmpIsSame_query_Para()
+        public SqlParameter[] up_Store_EmpIsSame_query_Para { get
         {
             SqlParameter[] Parameters ={empname
                                        };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Duplicate check on emppid alone, used before saving a record.
         /// </summary>
-        public SqlParameter[] get_up_Store_emppidIsSame_query_Para()
+        public SqlParameter[] up_Store_emppidIsSame_query_Para { get
         {
             SqlParameter[] Parameters ={emppid
                                        };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Duplicate-name check for an edit. The id goes with the name so the procedure can tell
         /// the record being edited apart from its namesakes.
         /// </summary>
-        public SqlParameter[] get_up_Store_EmpIsSame_update_query_Para()
+        public SqlParameter[] up_Store_EmpIsSame_update_query_Para { get
         {
             SqlParameter[] Parameters ={id,
                                         empname
                                        };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Sends only empin, with no id beside it.
         /// </summary>
-        public SqlParameter[] get_up_Store_EmpinIsSame_update_query_Para()
+        public SqlParameter[] up_Store_EmpinIsSame_update_query_Para { get
         {
             SqlParameter[] Parameters ={empin
                                        };
             return Parameters;
-        }
+        } }
         
         /// <summary>
         /// Returns null when PostID is blank, so callers must test for null before running the
         /// command. A non-blank PostID that is not a whole number makes int.Parse throw
         /// FormatException.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_insertX_info_Para()
+        public SqlParameter[] up_Store_Emp_insertX_info_Para { get
         {
             // Trim runs before the length test, so a PostID of spaces alone also gives null.
             if (telteZo.Common.PostID.Trim().Length<=0) return null;
@@ -115,25 +113,25 @@ namespace welviRa.DA
                                            new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Searches by name and code together. What an empty value means is decided by the
         /// procedure.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_query_Para()
+        public SqlParameter[] up_Store_Emp_query_Para { get
         {
             SqlParameter[] Parameters = {empname,
                                         empcode
                                          };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Batch delete: idstring holds the ids, and the operator and machine are stamped on the
         /// change. Returns null when PostID is blank.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_del_update_Para()
+        public SqlParameter[] up_Store_Emp_del_update_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length<=0) return null;
 
@@ -143,44 +141,44 @@ namespace welviRa.DA
                                       new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                         };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Looks up one staff record by its code.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_show_query_Para()
+        public SqlParameter[] up_Store_Emp_show_query_Para { get
         {
             SqlParameter[] Parameters = {empcode
                                         };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Uses the same single empcode parameter as the show query.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_show_ALL_update_Para()
+        public SqlParameter[] up_Store_Emp_show_ALL_update_Para { get
         {
             SqlParameter[] Parameters = {empcode
                                         };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Looks up family rows by the employee's code.
         /// </summary>
-        public SqlParameter[] get_up_Store_Empfamily_query_Para()
+        public SqlParameter[] up_Store_Empfamily_query_Para { get
         {
             SqlParameter[] Parameters = {empcode
                                         };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Unlike the insert builder, this one does not test PostID for blank first, so a blank
         /// PostID throws inside int.Parse instead of returning null. The record is picked out by
         /// empcode here, not by id.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_info_update_Para()
+        public SqlParameter[] up_Store_Emp_info_update_Para { get
         {
             SqlParameter[] Parameters ={new SqlParameter("@inputempid",int.Parse(telteZo.Common.PostID)),
                                         new SqlParameter("@modifyempid",int.Parse(telteZo.Common.PostID)),
@@ -217,13 +215,13 @@ namespace welviRa.DA
                                         new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                          };
             return Parameters;
-        }
+        } }
 
         /// <summary>
         /// Same field list as the info update, but the record is picked out by id. A blank PostID
         /// throws here as well.
         /// </summary>
-        public SqlParameter[] get_up_Store_Emp_update_Para()
+        public SqlParameter[] up_Store_Emp_update_Para { get
         {
             SqlParameter[] Parameters ={new SqlParameter("@inputempid",int.Parse(telteZo.Common.PostID)),
                                         new SqlParameter("@modifyempid",int.Parse(telteZo.Common.PostID)),
@@ -260,7 +258,7 @@ namespace welviRa.DA
                                         new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                          };
             return Parameters;
-        }
+        } }
         #endregion
     }
 }

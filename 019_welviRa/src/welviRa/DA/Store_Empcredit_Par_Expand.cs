@@ -10,7 +10,7 @@ namespace welviRa.DA
         /// int.Parse on Common.PostID throws FormatException for a non-numeric value and
         /// ArgumentNullException for null, before any parameter is built.
         /// </summary>
-        public SqlParameter[] get_up_Store_Empcredit_insert_Para()
+        public SqlParameter[] up_Store_Empcredit_insert_Para { get
         {
             return new SqlParameter[] {new SqlParameter("@inputempid",int.Parse(Common.PostID)),
                    new SqlParameter("@modifyempid",int.Parse(Common.PostID)),
@@ -22,15 +22,15 @@ namespace welviRa.DA
                    new SqlParameter("@ip",Common.GetMacAddress())
             };
 
-        }
-        public SqlParameter[] get_up_Store_Empcredit_query_Para()
+        } }
+        public SqlParameter[] up_Store_Empcredit_query_Para { get
         {
             return new SqlParameter[] { 
               empid
             };
 
-        }
-        public SqlParameter[] get_up_Store_Empcredit_deleteById_Para()
+        } }
+        public SqlParameter[] up_Store_Empcredit_deleteById_Para { get
         {
             return new SqlParameter[] { 
               id,
@@ -38,12 +38,12 @@ namespace welviRa.DA
               new SqlParameter("@ip",Common.GetMacAddress())
             };
 
-        }
+        } }
         /// <summary>
         /// The order differs from the insert set (empgettitle before empgettime). This does no
         /// harm, since stored-procedure parameters bind by name.
         /// </summary>
-        public SqlParameter[] get_up_Store_Empresume_update_Para()
+        public SqlParameter[] up_Store_Empresume_update_Para { get
         {
             return new SqlParameter[] { 
               new SqlParameter("@modifyempid",int.Parse(Common.PostID))
@@ -56,6 +56,6 @@ namespace welviRa.DA
                    new SqlParameter("@ip",Common.GetMacAddress())
             };
 
-        }
+        } }
     }
 }

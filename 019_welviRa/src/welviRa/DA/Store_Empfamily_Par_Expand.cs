@@ -13,7 +13,7 @@ namespace welviRa.DA
         /// 获取插入表数据需要的参数集
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_Empfamily_insert()
+        public SqlParameter[] up_Store_Empfamily_insert { get
         {
             // PostID must parse as an int, or int.Parse throws FormatException before any database
             // call. Both @inputempid and @modifyempid take that same value. @ip is not a base
@@ -33,25 +33,25 @@ namespace welviRa.DA
             };
 
             return Empfamily_par;
-        }
+        } }
 
         /// <summary>
         /// 获取查询表数据需要的参数集
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_Empfamily_query()
+        public SqlParameter[] up_Store_Empfamily_query { get
         {
             // Lists records by @empid alone, so set empid.Value first.
             SqlParameter[] Empfamily_par = new SqlParameter[] { empid };
 
             return Empfamily_par;
-        }
+        } }
 
         /// <summary>
         /// 获取更新表数据需要的参数集
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_Empfamily_update()
+        public SqlParameter[] up_Store_Empfamily_update { get
         {
             // Carries @id to pick the row, plus the same PostID and @ip values as the insert set.
             // PostID must parse as an int here too.
@@ -70,13 +70,13 @@ namespace welviRa.DA
             };
 
             return Empfamily_par;
-        }
+        } }
 
         /// <summary>
         /// 获取删除表数据需要的参数集
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_Empfamily_deleteById()
+        public SqlParameter[] up_Store_Empfamily_deleteById { get
         {
             // Deletes by @id and passes only who made the change and the @ip value, with no
             // employee fields.
@@ -87,13 +87,13 @@ namespace welviRa.DA
             };
 
             return Empfamily_par;
-        }
+        } }
 
         /// <summary>
         /// 获取FamilyName和FamilyconnectionIsSame_query参数
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query_Para()
+        public SqlParameter[] up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query_Para { get
         {
             // The duplicate check keys on @empcode, not @empid, together with the family name and
             // connection.
@@ -104,7 +104,7 @@ namespace welviRa.DA
             };
 
             return Empfamily_par;
-        }
+        } }
 
     }
 }

@@ -1,5 +1,3 @@
-using telteZo.DA;
-using DbClass;
 using System.Data.SqlClient;
 
 namespace welviRa.DA
@@ -13,7 +11,7 @@ namespace welviRa.DA
         /// <summary>
         /// get_up_Store_Empresume_insert_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Empresume_insert_Para()
+        public SqlParameter[] up_Store_Empresume_insert_Para { get
         {
             // A blank or non-numeric PostID makes int.Parse throw here. There is no null return
             // like in the staff insert builder.
@@ -29,27 +27,27 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_Empresume_query_Para
         /// <summary>
         /// get_up_Store_Empresume_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Empresume_query_Para()
+        public SqlParameter[] up_Store_Empresume_query_Para { get
         {
             // Fetches every history row for one employee.
             SqlParameter[] Parameters ={empid
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_Empresume_update_Para
         /// <summary>
         /// get_up_Store_Empresume_update_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Empresume_update_Para()
+        public SqlParameter[] up_Store_Empresume_update_Para { get
         {
             // Only the modifier is sent, since an update leaves the creator as it was. The row is
             // chosen by id.
@@ -65,14 +63,14 @@ namespace welviRa.DA
                                         ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                         };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_Empresume_deleteById_Para
         /// <summary>
         /// get_up_Store_Empresume_deleteById_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Empresume_deleteById_Para()
+        public SqlParameter[] up_Store_Empresume_deleteById_Para { get
         {
             // Sends the id together with the modifier and MAC address, so the procedure can stamp
             // who removed the row and from which machine.
@@ -81,7 +79,7 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                         };
             return Parameters;
-        }
+        } }
         #endregion
 
     }

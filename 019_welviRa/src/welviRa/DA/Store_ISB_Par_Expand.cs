@@ -16,77 +16,77 @@ namespace welviRa.DA
         /// Several getters return the same isbcode and storeid instances. Arrays from one object
         /// therefore cannot be attached to two commands at once.
         /// </summary>
-        public SqlParameter[] get_up_Store_ISDRKTH_BaoFei_query_Para()
+        public SqlParameter[] up_Store_ISDRKTH_BaoFei_query_Para { get
         {
             return new SqlParameter[] { 
                 isbcode
             };
 
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_IsTui_Para()
+        public SqlParameter[] up_Store_IsTui_Para { get
         {
             return new SqlParameter[] { 
                 isbcode
 
             };
 
-        }
-        public SqlParameter[] get_Store_ISBAndISD_qurey_Para()
+        } }
+        public SqlParameter[] Store_ISBAndISD_qurey_Para { get
         {
             return new SqlParameter[] { 
                 isbcode
             };
-        }
-        public SqlParameter[] get_up_Store_ISBAndISDForTui_CHECK_qurey_Para()
+        } }
+        public SqlParameter[] up_Store_ISBAndISDForTui_CHECK_qurey_Para { get
         {
             return new SqlParameter[] { 
                 isbcode,storeid
             };
-        }
-        public SqlParameter[] get_ISBForConfirm_query_Para()
+        } }
+        public SqlParameter[] ISBForConfirm_query_Para { get
         {
             return new SqlParameter[] { 
                 isbcode,startdate,enddate,storeid
             };
-        }
+        } }
 
         /// <summary>
         /// startdate and enddate stay null unless set. A null Value makes the procedure use its
         /// default and fails if it has none.
         /// </summary>
-        public SqlParameter[] get_ISBForTui_query_Para()
+        public SqlParameter[] ISBForTui_query_Para { get
         {
             return new SqlParameter[] {
                  isbcode,startdate,enddate,storeid,isbstate,productname
             };
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_ISBForTuiConfirm_query_Para()
+        public SqlParameter[] up_Store_ISBForTuiConfirm_query_Para { get
         {
             return new SqlParameter[] {
                  isbcode,startdate,enddate,storeid
             };
-        }
-        public SqlParameter[] get_up_Store_ISBForTuiConfirm_CHECK_query_Para()
+        } }
+        public SqlParameter[] up_Store_ISBForTuiConfirm_CHECK_query_Para { get
         {
             return new SqlParameter[] {
                  isbcode,storeid
             };
-        }
-        public SqlParameter[] get_up_Store_ISD_print_Query_Para()
+        } }
+        public SqlParameter[] up_Store_ISD_print_Query_Para { get
         {
             return new SqlParameter[] {
                  isbcode,customerid
             };
 
-        }
-        public SqlParameter[] get_up_Store_TISBInfo_print_Query_Para()
+        } }
+        public SqlParameter[] up_Store_TISBInfo_print_Query_Para { get
         {
             return new SqlParameter[] { 
                 Tisbcode,customerid
             };
 
-        }
+        } }
     }
 }

@@ -8,14 +8,14 @@ namespace welviRa.DA
 
         public SqlParameter pcode = new SqlParameter("@pcode", SqlDbType.VarChar);
         
-        public SqlParameter[] get_up_Store_ISD_NotIn_Store_OSD_query_Para()
+        public SqlParameter[] up_Store_ISD_NotIn_Store_OSD_query_Para { get
         {
             return new SqlParameter[] {
               productnum,
               pcode
             };
 
-        }
+        } }
 
     }
 }

@@ -22,7 +22,7 @@ namespace welviRa.DA
         public SqlParameter startdate = new SqlParameter("@startdate", System.Data.SqlDbType.DateTime);
         public SqlParameter enddate = new SqlParameter("@enddate", System.Data.SqlDbType.DateTime);
 
-        public SqlParameter[] get_up_Store_OSB_isDBHX_list_Query_Para()
+        public SqlParameter[] up_Store_OSB_isDBHX_list_Query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -30,9 +30,9 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_IsDBOSD_DiaoBo_query_Para()
+        public SqlParameter[] up_Store_IsDBOSD_DiaoBo_query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -40,9 +40,9 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_IsDBOSD_query_Para()
+        public SqlParameter[] up_Store_IsDBOSD_query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -50,13 +50,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_IsOSBTui_query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_IsOSBTui_query_Para()
+        public SqlParameter[] up_Store_IsOSBTui_query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -64,13 +64,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_Store_OSBAndOSD_qurey_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_Store_OSBAndOSD_qurey_Para()
+        public SqlParameter[] Store_OSBAndOSD_qurey_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -78,13 +78,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_OSBAndOSD_list_qurey_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_OSBAndOSD_list_qurey_Para()
+        public SqlParameter[] up_Store_OSBAndOSD_list_qurey_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -92,13 +92,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_OSBAndOSDForTui_CHECK_qurey_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_OSBAndOSDForTui_CHECK_qurey_Para()
+        public SqlParameter[] up_Store_OSBAndOSDForTui_CHECK_qurey_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -106,13 +106,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_OSBForConfirm_query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_OSBForConfirm_query_Para()
+        public SqlParameter[] up_Store_OSBForConfirm_query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -123,13 +123,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_OSBForTui_query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_OSBForTui_query_Para()
+        public SqlParameter[] OSBForTui_query_Para { get
         {
             // Unlike the confirm queries, this one also filters by osbstate and productname.
             SqlParameter[] Para = new SqlParameter[] 
@@ -143,13 +143,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_OSBForTuiConfirm_query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_OSBForTuiConfirm_query_Para()
+        public SqlParameter[] up_Store_OSBForTuiConfirm_query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             { 
@@ -160,13 +160,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_TOSD_print_Query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_TOSD_print_Query_Para()
+        public SqlParameter[] up_Store_TOSD_print_Query_Para { get
         {
             // This print query takes Tosbcode, not osbcode, so osbcode's value is not passed here.
             SqlParameter[] Para = new SqlParameter[] 
@@ -176,13 +176,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// get_up_Store_OSD_print_Query_Para
         /// </summary>
         /// <returns>SqlParameter[]</returns>
-        public SqlParameter[] get_up_Store_OSD_print_Query_Para()
+        public SqlParameter[] up_Store_OSD_print_Query_Para { get
         {
             SqlParameter[] Para = new SqlParameter[] 
             {
@@ -191,13 +191,13 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
 
         /// <summary>
         /// 到付金额结付参数
         /// </summary>
         /// <returns></returns>
-        public SqlParameter[] get_up_Store_OSBAmountspayable_update_Para()
+        public SqlParameter[] up_Store_OSBAmountspayable_update_Para { get
         {
             //如果用户未登录则不返回参数
             if (Common.PostID.Trim().Length <= 0)
@@ -216,6 +216,6 @@ namespace welviRa.DA
             };
 
             return Para;
-        }
+        } }
     }
 }

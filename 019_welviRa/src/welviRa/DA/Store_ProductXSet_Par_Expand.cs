@@ -11,7 +11,7 @@ namespace welviRa.DA
         /// <summary>
         /// Query parameters filter by product type only.
         /// </summary>
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_ProductXSet_all_query_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_ProductXSet_all_query_Para { get
         {
             System.Data.SqlClient.SqlParameter[] ret_SqlParameter = null;
             ret_SqlParameter = new System.Data.SqlClient.SqlParameter[]{
@@ -19,9 +19,9 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
 
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_ProductXSet_info_insert_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_ProductXSet_info_insert_Para { get
         {
             // Returns null when no employee is signed in; callers must check for null before
             // executing.
@@ -35,9 +35,9 @@ namespace welviRa.DA
 				,new System.Data.SqlClient.SqlParameter("@ip", telteZo.Common.GetMacAddress()) 
 		};
             return ret_SqlParameter;
-        }
+        } }
 
-        public System.Data.SqlClient.SqlParameter[] get_up_Store_ProductXSet_info_update_Para()
+        public System.Data.SqlClient.SqlParameter[] up_Store_ProductXSet_info_update_Para { get
         {
             // Same guard as insert: null when PostID is blank, and a non-numeric value still
             // throws in int.Parse.
@@ -52,6 +52,6 @@ namespace welviRa.DA
 			
 		};
             return ret_SqlParameter;
-        }
+        } }
     }
 }

@@ -10,7 +10,7 @@ namespace welviRa.DA
     /// are what get sent. A SqlParameter can belong to only one command's collection at a time, so
     /// a field already added to one command cannot be added to another until it is removed.
     /// </summary>
-    public class Store_Product_Par_Expand : telteZo.DA.Store_Product_Par
+    public class Store_Product_Par_Expand : global::Store_Product_Par
     {
         #region update
 
@@ -19,45 +19,45 @@ namespace welviRa.DA
         /// caller runs differs. Stored procedure parameters bind by name, so order here does not
         /// matter, but every name must exist on the procedure or the call fails.
         /// </summary>
-        public SqlParameter[] get_up_Store_DaySalesRankings_Para()
+        public SqlParameter[] up_Store_DaySalesRankings_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, inputtime, top, azimuth, mode };
             return p;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_MonthlySalesRankings_Para()
+        public SqlParameter[] up_Store_MonthlySalesRankings_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, inputtime, top, azimuth, mode };
             return p;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_AnnualSalesCharts_Para()
+        public SqlParameter[] up_Store_AnnualSalesCharts_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, inputtime, top, azimuth, mode };
             return p;
-        }
+        } }
 
         /// <summary>
         /// These two statistics sets filter by inputtime, while the monthly set below sends year in
         /// its place.
         /// </summary>
-        public SqlParameter[] get_up_ProductStatNum_Para()
+        public SqlParameter[] up_ProductStatNum_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, inputtime };
             return p;
-        }
+        } }
 
-        public SqlParameter[] get_up_CommonProductStatNum_Para()
+        public SqlParameter[] up_CommonProductStatNum_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, inputtime };
             return p;
-        }
+        } }
 
-        public SqlParameter[] get_up_ProductMonthStat_Para()
+        public SqlParameter[] up_ProductMonthStat_Para { get
         {
             SqlParameter[] p = { productnum, productname, productpy, storeid, producttype, year };
             return p;
-        }
+        } }
 
         public SqlParameter idstring = new SqlParameter("@idstring", SqlDbType.VarChar);
         public SqlParameter xinfo = new SqlParameter("@xinfo", SqlDbType.VarChar);
@@ -69,26 +69,26 @@ namespace welviRa.DA
         public SqlParameter azimuth = new SqlParameter("@azimuth", SqlDbType.Int);
         public SqlParameter mode = new SqlParameter("@mode", SqlDbType.Int);
 
-        public SqlParameter[] get_up_Store_ProductIsSame_query_Para()
+        public SqlParameter[] up_Store_ProductIsSame_query_Para { get
         {
             SqlParameter[] pars = { productname };
             return pars;
-        }
+        } }
         /// <summary>
         /// This is the same check as the insert variant, with the id of the product being edited
         /// sent as well.
         /// </summary>
-        public SqlParameter[] get_up_Store_ProductIsSame_update_query_Para()
+        public SqlParameter[] up_Store_ProductIsSame_update_query_Para { get
         {
             SqlParameter[] pars = { id, productname };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_ProductXSetANDKeysValues_query_Para()
+        } }
+        public SqlParameter[] up_Store_ProductXSetANDKeysValues_query_Para { get
         {
             SqlParameter[] pars = { producttype };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_Product_info_insert_Para()
+        } }
+        public SqlParameter[] up_Store_Product_info_insert_Para { get
         {
             // An empty or whitespace-only PostID returns null instead of an array. Callers must
             // test for null before passing the result on, because AddRange throws on null. A
@@ -122,8 +122,8 @@ namespace welviRa.DA
                                   };
 
             return pars;
-        }
-        public SqlParameter[] get_up_Store_Product_info_update_Para()
+        } }
+        public SqlParameter[] up_Store_Product_info_update_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length <= 0)
             {
@@ -152,8 +152,8 @@ namespace welviRa.DA
                                   };
 
             return pars;
-        }
-        public SqlParameter[] get_up_Store_ProductAndProductX_LogicDel_update_Para()
+        } }
+        public SqlParameter[] up_Store_ProductAndProductX_LogicDel_update_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length <= 0)
             {
@@ -164,9 +164,9 @@ namespace welviRa.DA
             SqlParameter[] pars = { idstring, new SqlParameter("@empid", Int32.Parse(telteZo.Common.PostID)), new SqlParameter("@ip", telteZo.Common.GetMacAddress()) };
 
             return pars;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_CommonProductAndProductX_LogicDel_update_Para()
+        public SqlParameter[] up_Store_CommonProductAndProductX_LogicDel_update_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length <= 0)
             {
@@ -175,48 +175,48 @@ namespace welviRa.DA
             SqlParameter[] pars = { idstring, new SqlParameter("@empid", Int32.Parse(telteZo.Common.PostID)), new SqlParameter("@ip", telteZo.Common.GetMacAddress()) };
 
             return pars;
-        }
+        } }
 
-        public SqlParameter[] get_up_Store_ProductISBOrOSB_query_Para()
+        public SqlParameter[] up_Store_ProductISBOrOSB_query_Para { get
         {
             SqlParameter[] pars = { productname, productpy, probarcode39, probarcodeena,producttype };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_ProductISBOrOSBSingle_query_Para()
+        } }
+        public SqlParameter[] up_Store_ProductISBOrOSBSingle_query_Para { get
         {
             SqlParameter[] pars = { id };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_ProductAll_OSB_info_query_Para()
+        } }
+        public SqlParameter[] up_Store_ProductAll_OSB_info_query_Para { get
         {
             SqlParameter[] pars = { storeid };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_ProductAll_out_isout_query_Para()
+        } }
+        public SqlParameter[] up_Store_ProductAll_out_isout_query_Para { get
         {
             SqlParameter[] pars = { storeid };
             return pars;
-        }
+        } }
         /// <summary>
         /// The common-product check sends type, pothera and standard along with the name. The plain
         /// product check above sends the name alone.
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonProductIsSame_query_Para()
+        public SqlParameter[] up_Store_CommonProductIsSame_query_Para { get
         {
             SqlParameter[] pars = { productname,producttype,pothera,productstandard };
             return pars;
-        }
-        public SqlParameter[] get_up_Store_CommonProductIsSame_update_query_Para()
+        } }
+        public SqlParameter[] up_Store_CommonProductIsSame_update_query_Para { get
         {
             SqlParameter[] pars = { id, productname, producttype, pothera, productstandard };
             return pars;
-        }
+        } }
 
         /// <summary>
         /// This matches the plain product insert with pothera added before xinfo, and the PostID
         /// rules are the same.
         /// </summary>
-        public SqlParameter[] get_up_Store_CommonProduct_info_insert_Para()
+        public SqlParameter[] up_Store_CommonProduct_info_insert_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length <= 0)
             {
@@ -245,8 +245,8 @@ namespace welviRa.DA
                                   };
 
             return pars;
-        }
-        public SqlParameter[] get_up_Store_CommonProduct_info_update_Para()
+        } }
+        public SqlParameter[] up_Store_CommonProduct_info_update_Para { get
         {
             if (telteZo.Common.PostID.Trim().Length <= 0)
             {
@@ -274,7 +274,7 @@ namespace welviRa.DA
                                   };
 
             return pars;
-        }
+        } }
         #endregion
     }
 }

@@ -1,5 +1,4 @@
-using telteZo.DA;
-using DbClass;
+using Business;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

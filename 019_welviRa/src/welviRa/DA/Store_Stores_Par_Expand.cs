@@ -1,5 +1,4 @@
-using telteZo.DA;
-using DbClass;
+using Save;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data;
@@ -22,7 +21,7 @@ namespace welviRa.DA
         /// <summary>
         /// get_up_Store_Stores_LogicDel_update_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Stores_LogicDel_update_Para()
+        public SqlParameter[] up_Store_Stores_LogicDel_update_Para { get
         {
             // Logical delete: ids, operator and machine are sent. A blank PostID throws in
             // int.Parse.
@@ -32,27 +31,27 @@ namespace welviRa.DA
                                       new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                         };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_StorenameIsSame_insert_query_Para
         /// <summary>
         /// get_up_Store_StorenameIsSame_insert_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_StorenameIsSame_insert_query_Para()
+        public SqlParameter[] up_Store_StorenameIsSame_insert_query_Para { get
         {
             // Duplicate check by store name alone.
             SqlParameter[] Parameters ={storename
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_StorenameIsSame_update_query_Para
         /// <summary>
         /// get_up_Store_StorenameIsSame_update_query_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_StorenameIsSame_update_query_Para()
+        public SqlParameter[] up_Store_StorenameIsSame_update_query_Para { get
         {
             // The id goes with the name so the store being edited does not count as its own
             // duplicate.
@@ -60,14 +59,14 @@ namespace welviRa.DA
                                         storename
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_Stores_info_insert_Para
         /// <summary>
         /// get_up_Store_Stores_info_insert_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Stores_info_insert_Para()
+        public SqlParameter[] up_Store_Stores_info_insert_Para { get
         {
             // closetime is not sent, so setting a new store's close date is left out here.
             SqlParameter[] Parameters ={
@@ -79,14 +78,14 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
 
         #region get_up_Store_Stores_info_update_Para
         /// <summary>
         /// get_up_Store_Stores_info_update_Para
         /// </summary>
-        public SqlParameter[] get_up_Store_Stores_info_update_Para()
+        public SqlParameter[] up_Store_Stores_info_update_Para { get
         {
             // Picks the store by id; closetime is not part of the update.
             SqlParameter[] Parameters ={id
@@ -97,7 +96,7 @@ namespace welviRa.DA
                                       ,new SqlParameter("@ip", telteZo.Common.GetMacAddress())
                                        };
             return Parameters;
-        }
+        } }
         #endregion
     }
 }
