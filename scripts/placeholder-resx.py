@@ -1,5 +1,6 @@
 #!/usr/bin/env python3
-"""Writes a .resx whose every named image is the one blank placeholder Resources/blank.png.
+"""Writes a .resx whose every named image is the one blank placeholder Resources/blank.png
+(a name ending in "Icon", such as $this.Icon, gets the blank icon Resources/blank.ico).
 
 Usage: placeholder-resx.py OUT.resx NAME [NAME ...]
 The art the program shipped with is not in the tree: each name the code reads gets the blank image.
@@ -8,7 +9,7 @@ import os, sys
 
 out, names = sys.argv[1], sys.argv[2:]
 root = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
-rel = os.path.relpath(os.path.join(root, "Resources", "blank.png"), os.path.dirname(os.path.abspath(out))).replace("/", "\\")
+rel = lambda f: os.path.relpath(os.path.join(root, "Resources", f), os.path.dirname(os.path.abspath(out))).replace("/", "\\")
 head = """<?xml version="1.0" encoding="utf-8"?>
 <root>
   <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>
@@ -18,9 +19,9 @@ head = """<?xml version="1.0" encoding="utf-8"?>
   <assembly alias="System.Windows.Forms" name="System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" />
 """
 item = """  <data name="%s" type="System.Resources.ResXFileRef, System.Windows.Forms">
-    <value>%s;System.Drawing.Bitmap, System.Drawing, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a</value>
+    <value>%s;System.Drawing.%s, System.Drawing, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a</value>
   </data>
 """
 os.makedirs(os.path.dirname(os.path.abspath(out)), exist_ok=True)
 with open(out, "w", encoding="utf-8") as f:
-    f.write(head + "".join(item % (n, rel) for n in sorted(set(names))) + "</root>\n")
+    f.write(head + "".join(item % ((n, rel("blank.ico"), "Icon") if n.endswith("Icon") else (n, rel("blank.png"), "Bitmap")) for n in sorted(set(names))) + "</root>\n")

@@ -171,17 +171,16 @@ namespace WindowsApplication2
 		}
 
 		/// <summary>
-		/// Reads the same six keys from app.ini when the form opens. The return values are not
-		/// assigned to any control here.
+		/// Reads the same six keys from app.ini into the boxes when the form opens.
 		/// </summary>
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
+			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
+			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
 		}
 
 		/// <summary>
@@ -206,12 +205,12 @@ namespace WindowsApplication2
 		/// </summary>
 		private void b_Click(object sender, EventArgs e)
 		{
-			Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
+			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
+			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
+			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
 		}
 	}
 }
