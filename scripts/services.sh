@@ -4,7 +4,7 @@
 #   bash scripts/services.sh start    start a private MariaDB (when not running), create database
 #                                     StoreDB and user sa when new, apply database/*.sql in name order
 #                                     (on every start), then start the SQL Server stand-in
-#                                     (out/SqlServerStandIn.exe, 127.0.0.1:1433) when 1433 is free
+#                                     (out/SqlServer/SqlServerStandIn.exe, 127.0.0.1:1433) when 1433 is free
 #   bash scripts/services.sh stop     stop the stand-in and MariaDB, only those this script started
 #                                     (by their pid files in the data folder)
 #   bash scripts/services.sh reset    drop database StoreDB and load it again from database/*.sql
@@ -16,6 +16,8 @@
 #                        my.cnf, socket, pid files and logs (mariadbd.err, standin.log)
 #   STORE_MARIADB_PORT   MariaDB's TCP port on 127.0.0.1 (default 3307); passed on to the stand-in
 #   STORE_WAIT_SECONDS   how long to wait for a server to answer (default 60)
+#   STORE_STANDIN_EXE    the stand-in program (default out/SqlServer/SqlServerStandIn.exe); run as
+#                        `mono <exe>` from its folder, with STORE_MARIADB_PORT and STORE_DB_DIR set
 #
 # Works as root (mariadbd --user=root) and as a plain user, with only Debian's mariadb-server
 # installed. Connect by hand: mariadb -h127.0.0.1 -P3307 -usa -pStorePw1 StoreDB
@@ -30,7 +32,7 @@ DB_NAME="StoreDB"
 DB_USER="sa"
 DB_PASSWORD="StorePw1"
 STANDIN_PORT=1433
-STANDIN_EXE="$ROOT/out/SqlServerStandIn.exe"
+STANDIN_EXE="${STORE_STANDIN_EXE:-$ROOT/out/SqlServer/SqlServerStandIn.exe}"
 
 DATA="$DB_DIR/data"
 CNF="$DB_DIR/my.cnf"
@@ -221,7 +223,10 @@ start_mariadb() {
     pid="$(cat "$MDB_LAUNCH_PID" 2>/dev/null || true)"
     if ! wait_for "$WAIT_SECONDS" "$pid" mariadb_ping; then
         tail -n 20 "$MDB_ERR" >&2 2>/dev/null || true
-        die "MariaDB did not come up within ${WAIT_SECONDS}s; see $MDB_ERR"
+        if pid_alive "$pid"; then
+            die "MariaDB (pid $pid) did not answer within ${WAIT_SECONDS}s; see $MDB_ERR"
+        fi
+        die "MariaDB exited while starting; see $MDB_ERR and $MDB_OUT"
     fi
     say "MariaDB is up (pid $pid)"
 }
@@ -316,7 +321,11 @@ start_standin() {
     fi
     if ! wait_for "$WAIT_SECONDS" "$pid" standin_answers; then
         tail -n 20 "$STANDIN_LOG" >&2 2>/dev/null || true
-        die "the stand-in did not answer on port $STANDIN_PORT within ${WAIT_SECONDS}s; see $STANDIN_LOG"
+        if pid_alive "$pid"; then
+            die "the stand-in (pid $pid) did not answer on port $STANDIN_PORT within ${WAIT_SECONDS}s; see $STANDIN_LOG"
+        fi
+        rm -f "$STANDIN_PID"
+        die "the stand-in (${STANDIN_EXE#"$ROOT"/}) exited before listening on port $STANDIN_PORT; see $STANDIN_LOG"
     fi
     say "stand-in is up (pid $pid)"
 }
