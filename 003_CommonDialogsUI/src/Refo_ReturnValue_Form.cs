@@ -1,7 +1,7 @@
 namespace CommonDialogs.UI
 {
     using telteZo;
-    using telteZo.RefoForms;
+    using telteZo.PridavexForms;
     using welviRa;
     using welviRa.DA;
     using System;
@@ -16,7 +16,7 @@ namespace CommonDialogs.UI
     /// Refund dialog for one customer. It shows the balance and total paid, lists the open return
     /// bills, and books the entered refund across the ticked bills in list order.
     /// </summary>
-    public class Refo_ReturnValue_Form : RefoFormOp2
+    public class Pridavex_ReturnValue_Form : PridavexFormOp2
     {
         #region 组件属性
 
@@ -77,7 +77,7 @@ namespace CommonDialogs.UI
         /// CanFocus false and does not refresh from the constructor; Load does the first query
         /// instead.
         /// </summary>
-        public Refo_ReturnValue_Form(int customerid, string strTOsbcode)
+        public Pridavex_ReturnValue_Form(int customerid, string strTOsbcode)
         {
             this.InitializeComponent();
 
@@ -102,7 +102,7 @@ namespace CommonDialogs.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_ReturnValue_Form));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_ReturnValue_Form));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlFixedSingle = new System.Windows.Forms.Panel();
             this.rcbCustomer = new RichCombox.RichCombox();
@@ -351,7 +351,7 @@ namespace CommonDialogs.UI
             this.chk.HeaderText = "";
             this.chk.Name = "chk";
             // 
-            // Refo_ReturnValue_Form
+            // Pridavex_ReturnValue_Form
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -360,7 +360,7 @@ namespace CommonDialogs.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_ReturnValue_Form";
+            this.Name = "Pridavex_ReturnValue_Form";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "退款";
             this.Load += new System.EventHandler(this.Refo_ReturnValue_Form_Load);

@@ -49,7 +49,6 @@ namespace CommonUsers_list.UI
                 this.dgdInfo.RowHeadersVisible = false;             //自动加入行前的箭头
                 this.dgdInfo.AllowUserToResizeRows = false;
                 this.dgdInfo.AllowUserToResizeColumns = false;
-                this.btnAdd.Click += new EventHandler(btnAdd_Click);
                 this.btnDelete.Click += new EventHandler(btnDelete_Click);
                 this.btnEdit.Click += new EventHandler(btnEdit_Click);
                 this.btnSelect.Click += new EventHandler(btnSelect_Click);
@@ -74,7 +73,7 @@ namespace CommonUsers_list.UI
                 loading();
                 if (where == null || where.Trim().Length < 1)
                 {
-                    where = " 1=1 AND (工号 <> '00000' AND 工号 <> 'A0000')";
+                    where = " isaction = 0 AND (工号 <> '00000' AND 工号 <> 'A0000')";
                 }
                 this.Where = where;
                 this.Ctr = this.dgdInfo;
@@ -185,6 +184,7 @@ namespace CommonUsers_list.UI
             {
                 empname.Text = "";
                 empcode.Text = "";
+                postname.Text = "";
                 LoadData("");
             }
             catch (Exception ex)

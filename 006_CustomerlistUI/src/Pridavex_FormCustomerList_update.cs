@@ -1155,7 +1155,7 @@ namespace Customer_list.UI
             this.MinimizeBox = false;
             this.Name = "Pridavex_FormCustomerList_update";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "添加客户信息";
+            this.Text = "修改客户信息";
             this.Load += new System.EventHandler(this.Pridavex_FormCustomerList_update_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pTitleImg)).EndInit();
             this.pUp.ResumeLayout(false);

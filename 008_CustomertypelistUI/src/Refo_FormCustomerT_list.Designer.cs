@@ -1,6 +1,6 @@
 namespace Customertype_list.UI
 {
-    partial class Refo_FormCustomerT_list
+    partial class Pridavex_FormCustomerT_list
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -24,7 +24,7 @@ namespace Customertype_list.UI
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormCustomerT_list));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormCustomerT_list));
             this.panel2.SuspendLayout();
             this.pCenter.SuspendLayout();
             this.panel4.SuspendLayout();
@@ -74,7 +74,7 @@ namespace Customertype_list.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormCustomerT_list";
+            this.Name = "Pridavex_FormCustomerT_list";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "客户参数设定";
             this.Load += new System.EventHandler(this.Refo_FormCustomerT_list_Load);

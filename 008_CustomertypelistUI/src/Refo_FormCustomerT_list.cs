@@ -2,20 +2,20 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using telteZo;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using welviRa;
 using welviRa.DA;
 
 namespace Customertype_list.UI
 {
-    public partial class Refo_FormCustomerT_list : RefoFormManageBase
+    public partial class Pridavex_FormCustomerT_list : PridavexFormManageBase
     {
         #region  构造函数
         /// <summary>
         /// Admin list of extra parameters per customer type. Paging, query and binding come from
         /// the base class fields set in Init and LoadData.
         /// </summary>
-        public Refo_FormCustomerT_list()
+        public Pridavex_FormCustomerT_list()
         {
             // loading()/loadend() bracket the whole construction so the base form's busy state
             // covers designer setup and Init.

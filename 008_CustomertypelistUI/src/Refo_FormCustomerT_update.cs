@@ -4,12 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using telteZo;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using welviRa;
 using welviRa.DA;
 namespace Customertype_list.UI
 {
-    public partial class Refo_FormCustomerT_update : RefoFormEditBase
+    public partial class Refo_FormCustomerT_update : PridavexFormEditBase
     {
         #region -字段-
         CheckBox[] chList;//CHECKBOX数组
@@ -153,7 +153,7 @@ namespace Customertype_list.UI
             }
             catch (Exception ex)
             {
-                MessageBox.Show("瑞锋提示:\r\n错误位置：loadPars() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("瑞锋提示:\r\n错误位置：loadParas() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

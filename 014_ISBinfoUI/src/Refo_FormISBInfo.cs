@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using telteZo;
-using telteZo.RefoForms;
 using telteZo.RefoCtrls;
-using RefoFormManageBase;
-using RefoCtlsManageBase;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Drawing.Imaging;
@@ -24,7 +21,7 @@ using welviRa.DA;
 
 namespace ISB_info.UI
 {
-    public class Refo_FormISBInfo : FromISBorOSB
+    public class Pridavex_FormISBInfo : FromISBorOSB
     {
         private IContainer components;
         private DataGridView dgdP;
@@ -58,7 +55,7 @@ namespace ISB_info.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormISBInfo));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormISBInfo));
             this.dgdP = new System.Windows.Forms.DataGridView();
             this.cMnuRemark = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmnuRemark1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -437,7 +434,7 @@ namespace ISB_info.UI
             this.productstandard.TabIndex = 3;
             this.productstandard.TextChanged += new System.EventHandler(this.productstandard_TextChanged);
             // 
-            // Refo_FormISBInfo
+            // Pridavex_FormISBInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -446,7 +443,7 @@ namespace ISB_info.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormISBInfo";
+            this.Name = "Pridavex_FormISBInfo";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "产品入库";
             this.Load += new System.EventHandler(this.Refo_FormISBInfo_Load);
@@ -491,7 +488,7 @@ namespace ISB_info.UI
         }
 
          #region 构造函数
-        public Refo_FormISBInfo()
+        public Pridavex_FormISBInfo()
         {
             components = null;
             dtISD = null;

@@ -1,6 +1,6 @@
 namespace ISB_list.UI
 {
-    partial class Refo_FormISB_list
+    partial class Pridavex_FormISB_list
     {
 
         private System.ComponentModel.IContainer components = null;
@@ -26,7 +26,7 @@ namespace ISB_list.UI
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormISB_list));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormISB_list));
             this.dgdP = new System.Windows.Forms.DataGridView();
             this.dgdISD = new System.Windows.Forms.DataGridView();
             this.customerid = new System.Windows.Forms.Label();
@@ -212,7 +212,7 @@ namespace ISB_list.UI
             this.btnPrintBill.UseVisualStyleBackColor = true;
             this.btnPrintBill.Click += new System.EventHandler(this.btnPrintBill_Click);
             // 
-            // Refo_FormISB_list
+            // Pridavex_FormISB_list
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -221,7 +221,7 @@ namespace ISB_list.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormISB_list";
+            this.Name = "Pridavex_FormISB_list";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "入库单明细";
             this.Load += new System.EventHandler(this.Refo_FormISB_list_Load);
@@ -256,7 +256,7 @@ namespace ISB_list.UI
         private System.Windows.Forms.Button btnPrint1;
         private System.Windows.Forms.Button btnPrintBill;
 
-        public Refo_FormISB_list()
+        public Pridavex_FormISB_list()
         {
             components = null;
             dtISD = null;

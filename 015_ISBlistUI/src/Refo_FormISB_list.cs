@@ -15,7 +15,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace ISB_list.UI
 {
-    public partial class Refo_FormISB_list : FormList
+    public partial class Pridavex_FormISB_list : FormList
     {
         private DataTable dtISD;
         private DataTable dtISBP;

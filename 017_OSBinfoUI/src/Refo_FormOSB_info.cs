@@ -19,7 +19,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace OSB_info.UI
 {
-    public class Refo_FormOSB_info : FormCommonOSB
+    public class Pridavex_FormOSB_info : FormCommonOSB
     {
         private IContainer components = null;
         private ContextMenuStrip cMnuRemark;
@@ -63,7 +63,7 @@ namespace OSB_info.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormOSB_info));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormOSB_info));
             this.cMnuRemark = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmnuRemark1 = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuRemark2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -528,7 +528,7 @@ namespace OSB_info.UI
             this.rcbCustomer.VisibleCols = ((System.Collections.ArrayList)(resources.GetObject("rcbCustomer.VisibleCols")));
             this.rcbCustomer.TxtChanged += new System.EventHandler(this.rcbCustomer_TxtChanged);
             // 
-            // Refo_FormOSB_info
+            // Pridavex_FormOSB_info
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -537,7 +537,7 @@ namespace OSB_info.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormOSB_info";
+            this.Name = "Pridavex_FormOSB_info";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "产品出库";
             this.Load += new System.EventHandler(this.Refo_FormOSB_info_Load);
@@ -586,7 +586,7 @@ namespace OSB_info.UI
 
         #endregion
 
-        public Refo_FormOSB_info()
+        public Pridavex_FormOSB_info()
         {
             //
             // Required for Windows Form Designer support
@@ -2078,7 +2078,7 @@ namespace OSB_info.UI
                     {
                         if (MessageBox.Show("星桥提示:\r\n该客户到目前还有欠款单子，并且该客户有余额：" + balanceDa + "，请问是否消除所记录的欠款单子！", "星桥系统", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            CommonDialogs.UI.Refo_MakeUpBill_Form frm = new CommonDialogs.UI.Refo_MakeUpBill_Form(int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length<=0?"0":rcbCustomer.SelectedValue.ToString()), "", false);
+                            CommonDialogs.UI.Pridavex_MakeUpBill_Form frm = new CommonDialogs.UI.Pridavex_MakeUpBill_Form(int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length<=0?"0":rcbCustomer.SelectedValue.ToString()), "", false);
                             frm.ShowDialog();
                         }
                     }

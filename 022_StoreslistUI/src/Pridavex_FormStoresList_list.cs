@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Text;
-using telteZo.Security;
+using Save;
 using welviRa;
 using welviRa.DA;
 using telteZo;
 using telteZo.PridavexForms;
-using telteZo.ExeConfiginfo;
-using telteZo.SystemConfiginfo;
 
 namespace Stores_list.UI
 {

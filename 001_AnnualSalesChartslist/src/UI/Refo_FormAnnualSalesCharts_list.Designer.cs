@@ -1,6 +1,6 @@
 namespace AnnualSalesCharts_list.UI
 {
-    partial class Refo_FormAnnualSalesCharts_list
+    partial class Pridavex_FormAnnualSalesCharts_list
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -25,7 +25,7 @@ namespace AnnualSalesCharts_list.UI
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormAnnualSalesCharts_list));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormAnnualSalesCharts_list));
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.productpy = new System.Windows.Forms.TextBox();
@@ -312,7 +312,7 @@ namespace AnnualSalesCharts_list.UI
             this.btnPrint.UseVisualStyleBackColor = true;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
-            // Refo_FormAnnualSalesCharts_list
+            // Pridavex_FormAnnualSalesCharts_list
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -321,7 +321,7 @@ namespace AnnualSalesCharts_list.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormAnnualSalesCharts_list";
+            this.Name = "Pridavex_FormAnnualSalesCharts_list";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "产品年度销售排行";
             this.Load += new System.EventHandler(this.Refo_FormAnnualSalesCharts_list_Load);

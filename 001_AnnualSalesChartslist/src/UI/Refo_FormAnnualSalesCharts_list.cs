@@ -3,7 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using telteZo;
 using System.Data;
 using System.Data.SqlClient;
@@ -16,9 +16,9 @@ namespace AnnualSalesCharts_list.UI
     /// <summary>
     /// 产品年度销售排行
     /// </summary>
-    public partial class Refo_FormAnnualSalesCharts_list : RefoFormOp2
+    public partial class Pridavex_FormAnnualSalesCharts_list : PridavexFormOp2
     {
-        public Refo_FormAnnualSalesCharts_list()
+        public Pridavex_FormAnnualSalesCharts_list()
         {
             InitializeComponent();
 

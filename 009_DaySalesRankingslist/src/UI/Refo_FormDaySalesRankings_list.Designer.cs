@@ -1,6 +1,6 @@
 namespace DaySalesRankings_list.UI
 {
-    partial class Refo_FormDaySalesRankings_list
+    partial class Pridavex_FormDaySalesRankings_list
     {
         public System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Panel panel4;
@@ -54,7 +54,7 @@ namespace DaySalesRankings_list.UI
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormDaySalesRankings_list));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormDaySalesRankings_list));
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
             this.cboMode = new System.Windows.Forms.ComboBox();
@@ -340,7 +340,7 @@ namespace DaySalesRankings_list.UI
             this.btnPrint.UseVisualStyleBackColor = true;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
-            // Refo_FormDaySalesRankings_list
+            // Pridavex_FormDaySalesRankings_list
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -349,7 +349,7 @@ namespace DaySalesRankings_list.UI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Refo_FormDaySalesRankings_list";
+            this.Name = "Pridavex_FormDaySalesRankings_list";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "产品当天销售排行";
             this.Load += new System.EventHandler(this.Refo_FormDaySalesRankings_list_Load);

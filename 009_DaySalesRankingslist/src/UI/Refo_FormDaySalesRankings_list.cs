@@ -6,13 +6,13 @@ using System.Windows.Forms;
 
 namespace DaySalesRankings_list.UI
 {
-    public partial class Refo_FormDaySalesRankings_list : telteZo.RefoForms.RefoFormOp2
+    public partial class Pridavex_FormDaySalesRankings_list : telteZo.PridavexForms.PridavexFormOp2
     {
         /// <summary>
         /// Form that ranks one day's outbound sales for a chosen warehouse, filtered by product
         /// fields, rank direction, top count and mode; every filter change requeries.
         /// </summary>
-        public Refo_FormDaySalesRankings_list()
+        public Pridavex_FormDaySalesRankings_list()
         {
             InitializeComponent();
             this.Title.Text = "产品当天销售排行";

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using telteZo.Json;
 using System.Threading;
 using selmeDor.win;
 
@@ -269,8 +268,9 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
-                // If the procedure throws, the flag stays false and DialogResult is never set
-                // here, so the progress dialog on the wait thread is not closed by this handler.
+                // If the procedure throws, the progress dialog on the wait thread is closed here
+                // too, before the error is shown.
+                MyProgressBar.DialogResult = DialogResult.No;
                 MessageBox.Show("错误:"+ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1645,7 +1645,7 @@ namespace selmeDor.win.UI
                 // must change with it.
                 panel1.Width = 359;
                 panel14.BackgroundImage = selmeDor.win.Properties.Resources.sl_btn1; ;
-                toolTip1.SetToolTip(panel14, "双击打开");
+                toolTip1.SetToolTip(panel14, "双击关闭");
             }
             else
             {
@@ -1653,7 +1653,7 @@ namespace selmeDor.win.UI
                 // the strip is docked to the panel's right edge.
                 panel1.Width = panel14.Width;
                 panel14.BackgroundImage = selmeDor.win.Properties.Resources.sl_btn2; ;
-                toolTip1.SetToolTip(panel14, "双击关闭");
+                toolTip1.SetToolTip(panel14, "双击打开");
             }
         }
 

@@ -325,7 +325,13 @@ namespace selmeDor.win.UI
         }
         private void Refo_FormLogin_Load(object sender, EventArgs e)
         {
-            this.pTop.BackgroundImage = Image.FromFile(Application.StartupPath + @"\" + Common.IniReadValue("System", "LoginTop", Application.StartupPath + @"\App.ini"));
+            try
+            {
+                this.pTop.BackgroundImage = Image.FromFile(Application.StartupPath + @"\" + Common.IniReadValue("System", "LoginTop", Application.StartupPath + @"\App.ini"));
+            }
+            catch (Exception)
+            {
+            }
             this.initUser();
         }
         private void timer1_Tick(object sender, EventArgs e)

@@ -1,0 +1,62 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CommonCompanyMsg_list.UI;
+using welviRa;
+using welviRa.DA;
+using Xunit;
+
+/// <summary>基础信息管理 › 公司信息 (036): the one company record that the bill print-outs read.</summary>
+public class CompanyTests
+{
+    [Fact]
+    public void SavedCompanyIsShownAgainAndPrinted()
+    {
+        string tel = T.Unique("025-");
+        Ui.Run(() =>
+        {
+            T.AsAdmin();
+            var msg = new CommonCompanyMsg();
+            msg.Show();
+            Ui.Pump();
+            T.Find<TextBox>(msg, "txtCompanyName").Text = "测试公司";
+            T.Find<TextBox>(msg, "txtCompanyMsgAdr").Text = "南京市中山路1号";
+            T.Find<TextBox>(msg, "txtCompanyMsgTel").Text = tel;
+            T.Find<TextBox>(msg, "txtCompanyMsgFax").Text = "025-87654321";
+            T.Find<TextBox>(msg, "txtCompanyMsgMobile").Text = "13912345678";
+            T.Find<TextBox>(msg, "txtCompanyMsgUrl").Text = "www.example.com";
+            msg.btnOK.PerformClick();
+            Assert.Equal(new[] { "华星提示:\r\n保存公司信息成功!" }, Ui.Messages);
+            msg.Close();
+
+            var again = new CommonCompanyMsg();
+            again.Show();
+            Ui.Pump();
+            Assert.Equal(tel, T.Find<TextBox>(again, "txtCompanyMsgTel").Text);
+            Assert.Equal("南京市中山路1号", T.Find<TextBox>(again, "txtCompanyMsgAdr").Text);
+        });
+        // the goods-in bill print reads the company from its third table, as 014/015 do
+        Store_ISB_Par_Expand para = new Store_ISB_Par_Expand();
+        para.isbcode.Value = "none";
+        para.customerid.Value = 0;
+        DataTable company = Store_ISB_Par.query("up_Store_ISD_print_Query", para.up_Store_ISD_print_Query_Para, GeneralMethod.conn).Tables[2];
+        Assert.Equal(tel, company.Rows[0]["联系电话"]);
+        Assert.Equal("www.example.com", company.Rows[0]["网址"]);
+        Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from Store_CompanyMsg where isaction = 0")));
+    }
+
+    [Fact]
+    public void CompanyNameIsRequired()
+    {
+        Ui.Run(() =>
+        {
+            T.AsAdmin();
+            var msg = new CommonCompanyMsg();
+            msg.Show();
+            Ui.Pump();
+            T.Find<TextBox>(msg, "txtCompanyName").Text = " ";
+            msg.btnOK.PerformClick();
+            Assert.Equal(new[] { "华星提示:\r\n-[公司名称]不能为空!" }, Ui.Messages);
+        });
+    }
+}

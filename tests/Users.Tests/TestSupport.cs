@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using selmeDor.win.UI;
+using Xunit;
+
+/// <summary>Controls by name, the login, and users of the test's own.</summary>
+static class T
+{
+    public static C Find<C>(Control root, string name) where C : Control
+    {
+        return (C)root.Controls.Find(name, true).Single();
+    }
+
+    /// <summary>A unique text: prefix + 8 hex digits.</summary>
+    public static string Unique(string prefix)
+    {
+        return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+
+    /// <summary>The state the login leaves for the first user (admin, id 1).</summary>
+    public static void AsAdmin()
+    {
+        telteZo.Common.PostID = "1";
+        telteZo.Common.PostName = "admin";
+        telteZo.Common.EmpCode = "0001";
+        telteZo.Common.EmpName = "管理员";
+    }
+
+    /// <summary>A user stored as the program stores one (password as Common.MD5); returns its 工号.</summary>
+    public static string AddUser(string account, string password, string name)
+    {
+        string code = Unique("T");
+        Db.Exec("insert into Store_CommonUsers (inputempid, modifyempid, isaction, empcode, postname, userpwd, empname, empgender) " +
+                "values (1, 1, '0', @p0, @p1, @p2, @p3, 0)", code, account, telteZo.Common.MD5(password), name);
+        return code;
+    }
+
+    /// <summary>
+    /// Logs in through the start's login dialog, as Program.Main shows it; true when it accepts.
+    /// App.ini's [LoginMark] that the login writes is put back afterwards.
+    /// </summary>
+    public static bool LogIn(string account, string password)
+    {
+        string ini = System.IO.Path.Combine(Application.StartupPath, "App.ini");
+        string before = System.IO.File.ReadAllText(ini);
+        try
+        {
+            var login = new Refo_FormLogin();
+            login.Show();
+            for (int i = 0; i < 100 && !Find<Panel>(login, "pLogin").Visible; i++)
+                Ui.Pump(100);
+            Find<ComboBox>(login, "username").Text = account;
+            Find<TextBox>(login, "password").Text = password;
+            Find<Button>(login, "btnOK").PerformClick();
+            bool ok = login.DialogResult == DialogResult.OK;
+            login.Dispose();
+            return ok;
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(ini, before);
+        }
+    }
+
+    /// <summary>Handles the next modal dialog of type D once (fill it, click, ...).</summary>
+    public static void OnNextDialog<D>(Action<D> handle) where D : Form
+    {
+        bool done = false;
+        Ui.OnDialog = f =>
+        {
+            if (done || !(f is D))
+                return false;
+            done = true;
+            handle((D)f);
+            return true;
+        };
+    }
+}
