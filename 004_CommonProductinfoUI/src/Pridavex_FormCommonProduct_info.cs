@@ -1218,7 +1218,7 @@ namespace CommonProduct_info.UI
             {
                 welviRa.DA.Store_CommonSubProducttype_Par_Expand PAR = new welviRa.DA.Store_CommonSubProducttype_Par_Expand();
                 PAR.producttypeid.Value = producttype.SelectedValue.ToString();
-                System.Data.DataSet rs = welviRa.DA.Store_CommonSubProducttype_Par.query("up_Store_GetSubProducttype_query", PAR.up_Store_GetSubProducttype_query_Para, welviRa.GeneralMethod.conn);
+                System.Data.DataSet rs = Store_CommonSubProducttype_Par.query("up_Store_GetSubProducttype_query", PAR.up_Store_GetSubProducttype_query_Para, welviRa.GeneralMethod.conn);
                 // A type with no subtypes falls back to the placeholder-only list, so the "0"
                 // option stays and check() still reports a missing subtype.
                 if (rs != null && rs.Tables.Count != 0 && rs.Tables[0].Rows.Count != 0)
@@ -1263,7 +1263,7 @@ namespace CommonProduct_info.UI
                 // SelectedValue ends in the catch below.
                 PAR.producttype.Value = int.Parse(producttype.SelectedValue.ToString());
                 //--------------------------------------------------------
-                DataSet rs = welviRa.DA.Store_Product_Par.query("up_Store_ProductXSetANDKeysValues_query", PAR.up_Store_ProductXSetANDKeysValues_query_Para, welviRa.GeneralMethod.conn);
+                DataSet rs = Store_Product_Par.query("up_Store_ProductXSetANDKeysValues_query", PAR.up_Store_ProductXSetANDKeysValues_query_Para, welviRa.GeneralMethod.conn);
                 if (rs != null && rs.Tables.Count != 0 && rs.Tables[0].Rows.Count != 0)
                 {
                     dgdinfo.DataSource = rs.Tables[0];
@@ -1530,7 +1530,7 @@ namespace CommonProduct_info.UI
                 PAR.producttype.Value = producttype;
                 PAR.pothera.Value = subproducttype.Trim().ToLower();
                 PAR.productstandard.Value = productstandard.Trim().ToLower();
-                DataSet ds = welviRa.DA.Store_Product_Par.query("up_Store_CommonProductIsSame_query", PAR.up_Store_CommonProductIsSame_query_Para, welviRa.GeneralMethod.conn);
+                DataSet ds = Store_Product_Par.query("up_Store_CommonProductIsSame_query", PAR.up_Store_CommonProductIsSame_query_Para, welviRa.GeneralMethod.conn);
                 // Any returned row, whatever its content, counts as an existing product.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -1608,7 +1608,7 @@ namespace CommonProduct_info.UI
         {
             try
             {
-                picbAddSubType.Cursor = Cursors.Hand;
+                picbAddSubType.Cursor = Cursors.Default;
                 picbAddSubType.BorderStyle = BorderStyle.None;
             }
             catch (Exception ex)
@@ -1634,7 +1634,7 @@ namespace CommonProduct_info.UI
         {
             try
             {
-                picbAddUnit.Cursor = Cursors.Hand;
+                picbAddUnit.Cursor = Cursors.Default;
                 picbAddUnit.BorderStyle = BorderStyle.None;
             }
             catch (Exception ex)
@@ -1809,7 +1809,7 @@ namespace CommonProduct_info.UI
         {
             try
             {
-                picbAddCustomer.Cursor = Cursors.Hand;
+                picbAddCustomer.Cursor = Cursors.Default;
                 picbAddCustomer.BorderStyle = System.Windows.Forms.BorderStyle.None;
             }
             catch (Exception ex)

@@ -8,8 +8,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 //--
-using telteZo.Expand;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using welviRa;
 using welviRa.DA;
 using telteZo.RefoCtrls;
@@ -17,11 +16,11 @@ using telteZo.RefoCtrls;
 
 namespace CommonProduct_info.UI
 {
-    public class Refo_FormCommonProduct_list : RefoFormOp2
+    public class Pridavex_FormCommonProduct_list : PridavexFormOp2
     {
         private IContainer components = null;
 
-        public Refo_FormCommonProduct_list()
+        public Pridavex_FormCommonProduct_list()
         {
             InitializeComponent();
 
@@ -111,7 +110,7 @@ namespace CommonProduct_info.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormCommonProduct_list));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormCommonProduct_list));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
@@ -503,14 +502,14 @@ namespace CommonProduct_info.UI
             this.txt.HeaderText = "";
             this.txt.Name = "txt";
             // 
-            // Refo_FormCommonProduct_list
+            // Pridavex_FormCommonProduct_list
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(930, 647);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "Refo_FormCommonProduct_list";
+            this.Name = "Pridavex_FormCommonProduct_list";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "产品管理";
             this.Load += new System.EventHandler(this.Refo_FormCommonProduct_list_Load);
@@ -933,7 +932,7 @@ namespace CommonProduct_info.UI
                 // category and a subtype, so a root selection does nothing.
                 if (btnAdd.Text.Equals("添 加") && lblProducttypeid.Text.Trim().Length > 0)
                 {
-                    Refo_FormCommonSubProduct_info form1 = new Refo_FormCommonSubProduct_info(lblProducttypeid.Text);
+                    Pridavex_FormCommonSubProduct_info form1 = new Pridavex_FormCommonSubProduct_info(lblProducttypeid.Text);
 
                     try
                     {
@@ -959,7 +958,7 @@ namespace CommonProduct_info.UI
                 }
                 else if (lblProducttypeid.Text.Trim().Length > 0 && lblSubProducttypeid.Text.Trim().Length > 0)
                 {
-                    Refo_FormCommonSubProduct_info form1 = new Refo_FormCommonSubProduct_info(lblProducttypeid.Text, lblSubProducttypeid.Text);
+                    Pridavex_FormCommonSubProduct_info form1 = new Pridavex_FormCommonSubProduct_info(lblProducttypeid.Text, lblSubProducttypeid.Text);
 
                     try
                     {
@@ -1084,7 +1083,7 @@ namespace CommonProduct_info.UI
             try
             {
                 // Empty strings are passed through when no category or subtype is selected.
-                Refo_FormCommonProduct_info form1 = new Refo_FormCommonProduct_info(this.producttype.Text, this.subproducttype.Text);
+                Pridavex_FormCommonProduct_info form1 = new Pridavex_FormCommonProduct_info(this.producttype.Text, this.subproducttype.Text);
 
                 form1.ShowDialog();
 
@@ -1279,7 +1278,7 @@ namespace CommonProduct_info.UI
                     return;
                 }
 
-                Refo_FormCommonProduct_update form1 = new Refo_FormCommonProduct_update(message);
+                Pridavex_FormCommonProduct_update form1 = new Pridavex_FormCommonProduct_update(message);
 
                 try
                 {

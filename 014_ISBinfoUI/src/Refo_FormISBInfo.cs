@@ -1947,7 +1947,7 @@ namespace ISB_info.UI
 
             catch (Exception ex)
             {
-                myTrans.Rollback();
+                if (myTrans.Connection != null) myTrans.Rollback(); // after Commit (an error while printing) there is nothing to roll back
                 conn.Close();
                 MessageBox.Show("错误位置：instore() \r\n"
                      + "错误内容：" + ex.Message.ToString()

@@ -963,6 +963,7 @@ namespace OSB_info.UI
                     string code = dgdOSD.Rows[e.RowIndex].Cells["编码"].Value.ToString();
 
                     string price = dgdOSD.Rows[e.RowIndex].Cells["售价"].Value.ToString();
+                    string diao = dgdOSD.Rows[e.RowIndex].Cells["调拨"].Value.ToString() == "" ? "0" : dgdOSD.Rows[e.RowIndex].Cells["调拨"].Value.ToString(); //调拨数量也计入总数量、总金额（与添加时相同）
 
 
                     //返回数量----
@@ -982,11 +983,11 @@ namespace OSB_info.UI
 
                     if (int.Parse(lblAllNum.Text) > 0)
                     {
-                        lblAllNum.Text = string.Format("{0}", int.Parse(lblAllNum.Text) - int.Parse(num));
+                        lblAllNum.Text = string.Format("{0}", int.Parse(lblAllNum.Text) - int.Parse(num) - int.Parse(diao));
                     }
                     if (decimal.Parse(sumprice.Text) > 0)
                     {
-                        sumprice.Text = string.Format("{0}", decimal.Parse(sumprice.Text) - int.Parse(num) * decimal.Parse(price));
+                        sumprice.Text = string.Format("{0}", decimal.Parse(sumprice.Text) - (int.Parse(num) + int.Parse(diao)) * decimal.Parse(price));
 
                         lblSumprice.Text = sumprice.Text;
                     }
@@ -2342,7 +2343,7 @@ namespace OSB_info.UI
             }
             catch (System.Exception er)
             {
-                sqltran.Rollback();
+                if (sqltran.Connection != null) sqltran.Rollback(); // after Commit (an error while printing) there is nothing to roll back
                 conn.Close();
                 MessageBox.Show("错误位置：" + "outstore() \r\n错误内容：" + er.Message.ToString(), "星桥系统", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 lblStorecode.Text = "CK";//出库单号

@@ -1053,13 +1053,13 @@ namespace TISB_info.UI
                                 // foreground from the txt template set in the constructor.
                                 dgdISD.Rows[i].Cells[7].ToolTipText = "恒远提示：\r\n此数据为[未全退]，可以双击单元格进行编辑";
                             }
-                            string strNum = dgdISD.Rows[i].Cells["仓库库存"].Value.ToString();
+                            string strNum = dgdISD.Rows[i].Cells["入库数量"].Value.ToString();
                             string strPrice = dgdISD.Rows[i].Cells["价格"].Value.ToString();
-                            // Totals are built from warehouse stock times price, not from the
-                            // return quantities. For example, rows (stock 3, price 2.50) and
-                            // (stock 4, price 1.00) give a total quantity of 7 and a total amount
-                            // of 11.50. A non-numeric stock or price value throws, and the catch
-                            // block reports it.
+                            // Totals are built from the receipt's quantities times price, not
+                            // from the return quantities. For example, rows (quantity 3, price
+                            // 2.50) and (quantity 4, price 1.00) give a total quantity of 7 and a
+                            // total amount of 11.50. A non-numeric quantity or price value throws,
+                            // and the catch block reports it.
                             t = int.Parse(strNum.ToString());
                             AllNum += t;
                             decimal dPrice = decimal.Parse(strPrice.ToString());
@@ -1247,7 +1247,7 @@ namespace TISB_info.UI
                 if (dgdISD == null || dgdISD.Rows.Count <= 0)
                 {
                     MessageBox.Show("数据错误，无法打印!", "恒远软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    lblStorecode.Text = "RK";
+                    lblStorecode.Text = "TRK";
                     InitdgdISD();
                     return;
                 }
@@ -1375,7 +1375,7 @@ namespace TISB_info.UI
                         ReportParameter p7 = new ReportParameter("PostName", Common.PostName);
                         ReportParameter p8 = new ReportParameter("inputemp", inputemp.Text);
                         ReportParameter p9 = new ReportParameter("remark", remark.Text);
-                        ReportParameter p10 = new ReportParameter("isbstate", Storestate.Text);
+                        ReportParameter p10 = new ReportParameter("isbstate", cboRecedeState.Text);
                         ReportParameter p11 = new ReportParameter("storename", Stores.Text);
                         ReportParameter p12 = new ReportParameter("CompanyMsgAdr", dtjh.Rows[0]["联系地址"].ToString());
                         ReportParameter p13 = new ReportParameter("CompanyMsgTel", dtjh.Rows[0]["联系电话"].ToString());
@@ -1444,7 +1444,7 @@ namespace TISB_info.UI
                         ReportParameter p7 = new ReportParameter("PostName", Common.PostName);
                         ReportParameter p8 = new ReportParameter("inputemp", inputemp.Text);
                         ReportParameter p9 = new ReportParameter("remark", remark.Text);
-                        ReportParameter p10 = new ReportParameter("isbstate", Storestate.Text);
+                        ReportParameter p10 = new ReportParameter("isbstate", cboRecedeState.Text);
                         ReportParameter p11 = new ReportParameter("storename", Stores.Text);
                         ReportParameter p12 = new ReportParameter("CompanyMsgAdr", dtjh.Rows[0]["联系地址"].ToString());
                         ReportParameter p13 = new ReportParameter("CompanyMsgTel", dtjh.Rows[0]["联系电话"].ToString());

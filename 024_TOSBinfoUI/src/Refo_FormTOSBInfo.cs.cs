@@ -19,7 +19,7 @@ namespace TOSB_info.UI
     using System.Windows.Forms;
     using TOSB_info;
 
-    public class Refo_FormTOSBInfo : FormTISBorTOSB
+    public class Pridavex_FormTOSBInfo : FormTISBorTOSB
     {
         private IContainer components = null;
         private DataGridView dgdOSD;
@@ -339,7 +339,7 @@ namespace TOSB_info.UI
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.Name = "Refo_FormTOSBInfo";
+            base.Name = "Pridavex_FormTOSBInfo";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "出库退货";
             base.Load += new EventHandler(this.Refo_FormTOSBInfo_Load);
@@ -372,11 +372,11 @@ namespace TOSB_info.UI
             }
             set
             {
-                this._bIsEnd = true;
+                this._bIsEnd = value;
             }
         }
 
-        public Refo_FormTOSBInfo()
+        public Pridavex_FormTOSBInfo()
         {
             this.components = null;
             this.dtOSD = null;
@@ -1463,7 +1463,7 @@ namespace TOSB_info.UI
                     decimal balanceValue = decimal.Parse(this.GetCustomerBalanceValue(this.customerid.Text));
                     if (decimal.Parse(this.actualrefund.Text) > (decimal.Parse(this.shallrefund.Text) + balanceValue))
                     {
-                        GeneralMethod.WinShowPrompt("应退金额：" + this.shallrefund.Text + "\r\n余额：" + balanceValue.ToString() + "\r\n实退金额：" + this.actualrefund.Text + "\r\n[实退金额]大能大于" + string.Format("{0}", decimal.Parse(this.shallrefund.Text) + balanceValue) + "，请重试！", 1);
+                        GeneralMethod.WinShowPrompt("应退金额：" + this.shallrefund.Text + "\r\n余额：" + balanceValue.ToString() + "\r\n实退金额：" + this.actualrefund.Text + "\r\n[实退金额]不能大于" + string.Format("{0}", decimal.Parse(this.shallrefund.Text) + balanceValue) + "，请重试！", 1);
                     }
                     else
                     {
@@ -1591,7 +1591,7 @@ namespace TOSB_info.UI
                     string str = Common.IniReadValue("System", "CompanyName", Application.StartupPath + @"\App.ini");
                     string str2 = Common.IniReadValue("System", "   TOSBTitle", Application.StartupPath + @"\App.ini");
                     string str3 = Common.IniReadValue("System", "printT", Application.StartupPath + @"\App.ini");
-                    printArray = new string[] { str, str2, str3, Common.PostName, this.inputemp.Text, this.remark.Text, this.Storestate.Text, this.Stores.Text };
+                    printArray = new string[] { str, str2, str3, Common.PostName, this.inputemp.Text, this.remark.Text, this.cboRecedeState.Text, this.Stores.Text };
                     if (Common.IniReadValue("System", "IsPrintG", Application.StartupPath + @"\App.ini").Trim().Equals("Yes"))
                     {
                         base.IsloadEnd();

@@ -1226,8 +1226,6 @@ namespace welviRa.BaseUI
             // 
             // FormCommonOSB
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(851, 755);
             this.Text = "FormCommonOSB";
             this.Controls.Add(this.pUp);

@@ -4,6 +4,7 @@ namespace welviRa.BaseUI
 {
     /// <summary>
     /// 出库录入界面的基类：与 FromISBorOSB 相同的布局，另有仓库筛选（cboStore）、客户余额、实付金额和支付类型。
+    /// 基类不设 AutoScaleMode：由界面设置，使基类的控件和界面改过位置的控件在同一次缩放中按同一比例缩放。
     /// </summary>
     public partial class FormCommonOSB : Form
     {

@@ -682,8 +682,6 @@ namespace welviRa.BaseUI
             // 
             // FormList
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(881, 659);
             this.Text = "FormList";
             this.Controls.Add(this.pUp);

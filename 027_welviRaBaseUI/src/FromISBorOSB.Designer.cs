@@ -1062,8 +1062,6 @@ namespace welviRa.BaseUI
             // 
             // FromISBorOSB
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(918, 730);
             this.Text = "FromISBorOSB";
             this.Controls.Add(this.pUp);

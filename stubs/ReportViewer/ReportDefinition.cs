@@ -26,6 +26,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         public string Name;
+        public string Title;          // the report's Description, else its name
         public readonly List<Parameter> Parameters = new List<Parameter>();
         public readonly Dictionary<string, List<Field>> DataSets = new Dictionary<string, List<Field>>(StringComparer.Ordinal);
         public readonly List<string> DataSetOrder = new List<string>();
@@ -56,6 +57,8 @@ namespace Microsoft.Reporting.WinForms
             ReportDefinition def = new ReportDefinition();
             string name = resource.EndsWith(".rdlc", StringComparison.OrdinalIgnoreCase) ? resource.Substring(0, resource.Length - 5) : resource;
             def.Name = name.Substring(name.LastIndexOf('.') + 1);
+            XmlElement description = Child(doc.DocumentElement, "Description");
+            def.Title = description != null && description.InnerText.Trim().Length > 0 ? description.InnerText.Trim() : def.Name;
             foreach (XmlElement p in Elements(doc.DocumentElement, "ReportParameters", "ReportParameter"))
             {
                 def.Parameters.Add(new Parameter

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms (Microsoft ReportViewer), which is not served for this machine.
-// The pages of a report in the plainest layout: the report's name, its parameters two to a line, then for each
+// The pages of a report in the plainest layout: the report's title (Description) or name, its parameters two to a line, then for each
 // data set a table with one column per declared field, continued with its header on the next pages. Units are
-// hundredths of an inch (the unit of a printer's Graphics).
+// hundredths of an inch (the unit of a printer's Graphics); what draws them is an IPageCanvas (Emf.cs).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -32,7 +32,7 @@ namespace Microsoft.Reporting.WinForms
 
         public ReportPages(LocalReport report)
         {
-            title = report.Definition.Name;
+            title = report.Definition.Title;
             parameters = report.ParameterList();
             foreach (string ds in report.Definition.DataSetOrder)
                 tables.Add(report.DataSetTable(ds));
@@ -98,7 +98,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>Draws page 'page' (0-based) in hundredths of an inch inside 'content'.</summary>
-        public void Draw(Graphics g, int page, RectangleF content)
+        public void Draw(IPageCanvas g, int page, RectangleF content)
         {
             List<List<Line>> pages = Paginate(content.Height);
             if (page < 0 || page >= pages.Count) return;
@@ -117,14 +117,14 @@ namespace Microsoft.Reporting.WinForms
                         case Kind.Title:
                             StringFormat center = new StringFormat(sf);
                             center.Alignment = StringAlignment.Center;
-                            g.DrawString(title, big, Brushes.Black, new RectangleF(content.Left, y, content.Width, line.Height), center);
+                            g.Text(title, big, new RectangleF(content.Left, y, content.Width, line.Height), center);
                             break;
                         case Kind.Parameters:
                             for (int k = 0; k < 2 && line.Index + k < parameters.Count; k++)
                             {
                                 KeyValuePair<string, string> p = parameters[line.Index + k];
                                 float x = content.Left + k * content.Width / 2;
-                                g.DrawString(p.Key + "：" + p.Value, font, Brushes.Black, new RectangleF(x, y, content.Width / 2, line.Height), sf);
+                                g.Text(p.Key + "：" + p.Value, font, new RectangleF(x, y, content.Width / 2, line.Height), sf);
                             }
                             break;
                         case Kind.Header:
@@ -137,12 +137,12 @@ namespace Microsoft.Reporting.WinForms
                             for (int c = 0; c < t.Columns.Count; c++)
                             {
                                 RectangleF cell = new RectangleF(content.Left + c * w, top, w, h);
-                                g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
+                                g.Box(cell);
                                 RectangleF text = new RectangleF(cell.X + 2, cell.Y, cell.Width - 4, cell.Height);
                                 if (line.Kind == Kind.Header)
-                                    g.DrawString(t.Columns[c].ColumnName, bold, Brushes.Black, text, sf);
+                                    g.Text(t.Columns[c].ColumnName, bold, text, sf);
                                 else
-                                    g.DrawString(Convert.ToString(t.Rows[line.Row][c]), font, Brushes.Black, text, sf);
+                                    g.Text(Convert.ToString(t.Rows[line.Row][c]), font, text, sf);
                             }
                             break;
                     }
@@ -151,25 +151,28 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        /// <summary>Writes page 'page' to the stream as the device info asks: a metafile (EMF) or an image.</summary>
+        /// <summary>Writes page 'page' to the stream as the device info asks: a metafile (EMF) or a PNG image.</summary>
         public void Write(Stream stream, int page, DeviceInfo info)
         {
+            RectangleF content = Content(info.PageSize, info.Margins);
+            if (info.Extension == "EMF")
+            {
+                EmfCanvas emf = new EmfCanvas();
+                Draw(emf, page, content);
+                emf.Write(stream, info.PageSize);
+                return;
+            }
             const float dpi = 96f;
-            int width = (int)Math.Ceiling(info.PageSize.Width * dpi);
-            int height = (int)Math.Ceiling(info.PageSize.Height * dpi);
-            using (Bitmap bmp = new Bitmap(width, height, PixelFormat.Format32bppArgb))
+            using (Bitmap bmp = new Bitmap((int)Math.Ceiling(info.PageSize.Width * dpi), (int)Math.Ceiling(info.PageSize.Height * dpi), PixelFormat.Format32bppArgb))
             {
                 bmp.SetResolution(dpi, dpi);
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
                     g.Clear(Color.White);
                     g.ScaleTransform(dpi / 100f, dpi / 100f);
-                    Draw(g, page, Content(info.PageSize, info.Margins));
+                    Draw(new GraphicsCanvas(g), page, content);
                 }
-                if (info.Extension == "EMF")
-                    Emf.Write(stream, bmp, info.PageSize);
-                else
-                    bmp.Save(stream, ImageFormat.Png);
+                bmp.Save(stream, ImageFormat.Png);
             }
         }
     }

@@ -83,7 +83,7 @@ namespace Microsoft.Reporting.WinForms
                 dgvParameters.DataSource = p;
                 List<string> sets = localReport.Definition.DataSetOrder;
                 dgvRows.DataSource = sets.Count > 0 ? localReport.DataSetTable(sets[0]) : null;
-                lblMessage.Text = localReport.Definition.Name;
+                lblMessage.Text = localReport.Definition.Title;
                 btnPrint.Enabled = true;
             }
             catch (Exception ex)
@@ -119,7 +119,7 @@ namespace Microsoft.Reporting.WinForms
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
             RectangleF content = e.MarginBounds;
-            printPages.Draw(e.Graphics, printPage, content);
+            printPages.Draw(new GraphicsCanvas(e.Graphics), printPage, content);
             printPage++;
             SizeF page = new SizeF(e.PageBounds.Width / 100f, e.PageBounds.Height / 100f);
             float[] margins = { e.MarginBounds.Top / 100f, e.MarginBounds.Left / 100f,

@@ -43,9 +43,17 @@ public class ReportViewerTests
 
         Assert.Equal(3, streams.Count);     // 120 rows of 0.2in on 11in pages
         Assert.Empty(warnings);
-        streams[0].Position = 0;
-        using (var page = new Metafile(streams[0]))
+        streams[2].Position = 0;
+        using (var page = new Metafile(streams[2]))
+        using (var paper = new System.Drawing.Bitmap(817, 1057))
+        using (var g = System.Drawing.Graphics.FromImage(paper))
+        {
             Assert.Equal(817, page.Width);
+            g.Clear(System.Drawing.Color.White);
+            g.DrawImage(page, 0, 0, 817, 1057);
+            Assert.Equal(255, paper.GetPixel(0, 1050).R);                   // the last page's foot stays white ...
+            Assert.Equal(0, paper.GetPixel(0, 30).R);                       // ... and the table's left border is black
+        }
     }
 
     [Fact]

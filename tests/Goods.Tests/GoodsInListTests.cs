@@ -48,13 +48,13 @@ public class GoodsInListTests
             });
 
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));
-            Assert.Equal("rptCommonISB", bill.Message);
+            Assert.Equal("入库单", bill.Message);
             Assert.Equal(code, bill.Parameter("入库单号"));
             Assert.Equal(d.SupplierName, bill.Parameter("客户名称"));
             Assert.Equal(d.StoreName, bill.Parameter("仓库"));
             Assert.Equal(new[] { "1:" + pen + ":12", "2:" + paper + ":2" },
                 bill.Rows.Rows.Cast<DataRow>().Select(r => r["序号"] + ":" + r["产品编号"] + ":" + r["数量"]));
-            Assert.Equal("rptCommonISB_Bill", list.Message);
+            Assert.Equal("入库单列表", list.Message);
             Assert.Equal(code, list.Rows.Rows[0]["入库单号"]);
             Assert.Equal(d.SupplierName, list.Rows.Rows[0]["客户"]);
             // 保 存[&P] renders the bill and sends it to the printer, which this machine lacks.

@@ -54,6 +54,7 @@ static class T
             Find<TextBox>(login, "password").Text = password;
             Find<Button>(login, "btnOK").PerformClick();
             bool ok = login.DialogResult == DialogResult.OK;
+            System.Console.Error.WriteLine("DBG visible=" + Find<Panel>(login, "pLogin").Visible + " op=" + login.Opacity + " dr=" + login.DialogResult + " user=" + Find<ComboBox>(login, "username").Text);
             login.Dispose();
             return ok;
         }
@@ -63,7 +64,10 @@ static class T
         }
     }
 
-    /// <summary>Handles the next modal dialog of type D once (fill it, click, ...).</summary>
+    /// <summary>
+    /// Handles the next modal dialog of type D once (fill it, click, ...), right after the tick that
+    /// finds it, so that the timer can answer the message boxes the handler raises.
+    /// </summary>
     public static void OnNextDialog<D>(Action<D> handle) where D : Form
     {
         bool done = false;
@@ -72,7 +76,7 @@ static class T
             if (done || !(f is D))
                 return false;
             done = true;
-            handle((D)f);
+            f.BeginInvoke((Action)(() => handle((D)f)));
             return true;
         };
     }

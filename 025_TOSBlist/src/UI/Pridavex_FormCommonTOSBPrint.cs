@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using pridavex;
 using telteZo;
 using welviRa;
 using Microsoft.Reporting.WinForms;

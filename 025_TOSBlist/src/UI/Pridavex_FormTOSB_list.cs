@@ -525,7 +525,7 @@ namespace TOSB_list.UI
             if (dgdISD == null || dgdISD.Rows.Count <= 0)
             {
                MessageBox.Show("数据错误，无法打印!", "星河科技", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-               lblStorecode.Text = "CK";
+               lblStorecode.Text = "TCK";
                InitdgdISD();
                return;
             }
