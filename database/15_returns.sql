@@ -16,6 +16,8 @@
 --                     with a negative amountpaid (024 tuistore, 003's refund dialog).
 -- A line is returned against a bill line with the same product and price. The state of a return
 -- (osbstate / isbstate) is a 退货单状态 code. A voided bill (报废) is moved to the *DEL tables.
+-- 024 also reads up_Store_CustomerBalance_query (10_goods.sql) and
+-- up_Store_CustomerConsumeAndBalanceValue_Query (20_sales.sql).
 
 SET NAMES utf8mb4;
 
@@ -83,7 +85,6 @@ DROP PROCEDURE IF EXISTS up_Store_OSBAndOSDForTui_CHECK_qurey;
 DROP PROCEDURE IF EXISTS up_Store_IsDBOSD_query;
 DROP PROCEDURE IF EXISTS up_Store_IsDBOSD_DiaoBo_query;
 DROP PROCEDURE IF EXISTS up_Store_IsOSBTui_query;
-DROP PROCEDURE IF EXISTS up_Store_CustomerConsumeAndBalanceValue_Query;
 DROP PROCEDURE IF EXISTS up_Store_TOSD_print_Query;
 DROP PROCEDURE IF EXISTS up_Store_BaofeiToBalance_update;
 DROP PROCEDURE IF EXISTS up_Store_TOSBCode_list_query;
@@ -319,21 +320,6 @@ BEGIN
     SELECT r.isbcode
     FROM Store_ISB r
     WHERE r.isaction = 0 AND r.isOsbtui = 2 AND r.osbcodetui = osbcode;
-END$$
-
--- T0 one row: CurMoney, what the customer has really paid (payments on the customer's live
--- goods-out bills, less the refunds paid on its goods-out returns); T1 one row: its balance.
-CREATE PROCEDURE up_Store_CustomerConsumeAndBalanceValue_Query(IN customerid varchar(50))
-BEGIN
-    SELECT IFNULL((SELECT SUM(a.amountpaid) FROM Store_SettleAccounts a
-                   WHERE a.isaction = 0
-                     AND (a.osbcode IN (SELECT o.osbcode FROM Store_OSB o
-                                        WHERE o.customerid = customerid AND o.isaction = 0 AND o.isIsbtui = 1)
-                          OR a.osbcode IN (SELECT r.isbcode FROM Store_ISB r
-                                           WHERE r.customerid = customerid AND r.isaction = 0 AND r.isOsbtui = 2))), 0) AS CurMoney;
-
-    SELECT IFNULL((SELECT SUM(b.balance) FROM Store_Balance b
-                   WHERE b.customerid = customerid AND b.isaction = 0), 0) AS balance;
 END$$
 
 -- Goods-out return print (Tosbcode = the TCK code): the three tables of the other bill prints.

@@ -27,18 +27,19 @@ SET NAMES utf8mb4;
 
 -- ---------------------------------------------------------------------------------------------
 -- Dictionaries: 客户类型 (1 and 3 are the suppliers 014/023 list, 2 and 3 the buyers 003/007 list)
--- and 客户附加信息 (the extra fields a customer type can carry).
+-- and 客户附加信息 (the extra fields a customer type can carry), both in folder 2 '用户字典库'
+-- (05_dictionary.sql), as users extend them.
 -- ---------------------------------------------------------------------------------------------
-INSERT INTO Category (guid, inputempid, modifyempid, isaction, chinaname, spellcode)
-SELECT newid(), 1, 1, 0, '客户类型', 'KHLX' FROM DUAL
+INSERT INTO Category (guid, inputempid, modifyempid, isaction, chinaname, spellcode, directorylists)
+SELECT newid(), 1, 1, 0, '客户类型', 'KHLX', 2 FROM DUAL
 WHERE NOT EXISTS (SELECT 1 FROM Category c WHERE c.chinaname = '客户类型');
 
-INSERT INTO Category (guid, inputempid, modifyempid, isaction, chinaname, spellcode)
-SELECT newid(), 1, 1, 0, '客户附加信息', 'KHFJXX' FROM DUAL
+INSERT INTO Category (guid, inputempid, modifyempid, isaction, chinaname, spellcode, directorylists)
+SELECT newid(), 1, 1, 0, '客户附加信息', 'KHFJXX', 2 FROM DUAL
 WHERE NOT EXISTS (SELECT 1 FROM Category c WHERE c.chinaname = '客户附加信息');
 
-INSERT INTO Categoryvalue (GUID, inputempid, modifyempid, isaction, categoryGUID, serialnumber, itemvalue, sortorder)
-SELECT newid(), 1, 1, 0, c.guid, v.serialnumber, v.itemvalue, v.serialnumber
+INSERT INTO Categoryvalue (GUID, inputempid, modifyempid, isaction, categoryGUID, serialnumber, itemvalue, sortorder, remark)
+SELECT newid(), 1, 1, 0, c.guid, v.serialnumber, v.itemvalue, v.serialnumber, ''
 FROM Category c
 JOIN (SELECT '客户类型' AS chinaname, '1' AS serialnumber, '供应商' AS itemvalue
       UNION ALL SELECT '客户类型', '2', '客户'

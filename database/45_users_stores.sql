@@ -1,4 +1,4 @@
--- 45_users_stores.sql: program users, warehouses and the company record (issue 11).
+-- 45_users_stores.sql: program users, warehouses and the company record.
 --
 -- Applied by scripts/services.sh on every start, after 00_tables.sql, so it is idempotent:
 -- DROP PROCEDURE IF EXISTS + CREATE, CREATE OR REPLACE VIEW.
@@ -51,7 +51,7 @@ BEGIN
     WHERE u.postname = postname AND u.isaction = '0';
 END$$
 
--- Adds a user; 工号 is the next free number (4 digits). userpwd arrives as Common.MD5(password).
+-- Adds a user; 工号 is the next number after the numeric ones (at least 4 digits). userpwd arrives as Common.MD5(password).
 CREATE PROCEDURE up_Store_CommonUsers_insertX(
     IN inputempid int, IN modifyempid int, IN postname varchar(255), IN userpwd varchar(255),
     IN empname varchar(255), IN empgender int, IN empbirthday datetime, IN emppid varchar(255),
@@ -64,10 +64,11 @@ BEGIN
          empname, empgender, empbirthday, emppid, empdiploma, empschool, empspeciality, emptel,
          empemail, empadr, empremark)
     SELECT newid(), inputempid, NOW(3), modifyempid, NOW(3), '0',
-           LPAD(IFNULL(MAX(CASE WHEN c.empcode REGEXP '^[0-9]+$' THEN CAST(c.empcode AS UNSIGNED) END), 0) + 1, 4, '0'),
+           LPAD(n.next, GREATEST(4, LENGTH(n.next)), '0'),
            postname, userpwd, empname, empgender, empbirthday, emppid, empdiploma, empschool,
            empspeciality, emptel, empemail, empadr, empremark
-    FROM Store_CommonUsers c;
+    FROM (SELECT IFNULL(MAX(CASE WHEN c.empcode REGEXP '^[0-9]+$' THEN CAST(c.empcode AS UNSIGNED) END), 0) + 1 AS next
+          FROM Store_CommonUsers c) n;
 END$$
 
 -- One user by 工号, for the show and update screens.

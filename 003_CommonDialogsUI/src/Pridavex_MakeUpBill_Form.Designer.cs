@@ -311,7 +311,6 @@ namespace CommonDialogs.UI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "补充账单金额";
             this.Load += new System.EventHandler(this.Pridavex_MakeUpBill_Form_Load);
-            this.Click += new System.EventHandler(this.Pridavex_MakeUpBill_Form_Load);
             this.pUp.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pTitleImg)).EndInit();
             this.pnlFixedSingle.ResumeLayout(false);

@@ -64,8 +64,6 @@ namespace CommonDialogs.UI
         /// <param name="e">事件对象</param>
         private void Pridavex_MakeUpBill_Form_Load(object sender, EventArgs e)
         {
-            // The designer hooks this handler to both Load and the form's Click event, so it runs
-            // again on every click on the form background.
             try
             {
                 GeneralMethod common = new GeneralMethod();
@@ -784,6 +782,7 @@ namespace CommonDialogs.UI
                 // True means a ticked bill is missing from the fresh query or its unpaid amount
                 // differs, which marks the grid as out of date.
                 bool isExit = false;
+                ChkNo = "";
                 Store_Balance_Par_Expand store_Balance_Par_Query_Panel = new Store_Balance_Par_Expand();
                 store_Balance_Par_Query_Panel.customerid.Value = rcbCustomer.SelectedValue.ToString();
                 store_Balance_Par_Query_Panel.osbcode.Value = telteZo.Common.safeFilter(txtOsbcode.Text.Trim());

@@ -314,20 +314,8 @@ namespace CommonProduct_info.UI
             // 
             // imglistTree
             // 
-            this.imglistTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglistTree.ImageStream")));
+            // No image strip ships with the tree: the list stays empty and the nodes' image keys show no image.
             this.imglistTree.TransparentColor = System.Drawing.Color.Transparent;
-            this.imglistTree.Images.SetKeyName(0, "astreeview_folder.gif");
-            this.imglistTree.Images.SetKeyName(1, "astreeview_folder_open.gif");
-            this.imglistTree.Images.SetKeyName(2, "astreeview_minus.gif");
-            this.imglistTree.Images.SetKeyName(3, "astreeview_node.gif");
-            this.imglistTree.Images.SetKeyName(4, "astreeview_plus.gif");
-            this.imglistTree.Images.SetKeyName(5, "astreeview-bottom-line.gif");
-            this.imglistTree.Images.SetKeyName(6, "astreeview-middle-line.gif");
-            this.imglistTree.Images.SetKeyName(7, "astreeview-root-line.gif");
-            this.imglistTree.Images.SetKeyName(8, "astreeview-top-line.gif");
-            this.imglistTree.Images.SetKeyName(9, "astreeview-vertical-line.gif");
-            this.imglistTree.Images.SetKeyName(10, "ATL_Consumer.gif");
-            this.imglistTree.Images.SetKeyName(11, "del.gif");
             // 
             // dgdPro
             // 

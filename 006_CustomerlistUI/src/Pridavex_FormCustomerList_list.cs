@@ -255,17 +255,17 @@ namespace Customer_list.UI
             // 
             // panel2
             // 
-            this.panel2.Location = new System.Drawing.Point(0, 71);
-            this.panel2.Size = new System.Drawing.Size(752, 429);
+            this.panel2.Location = new System.Drawing.Point(0, 78);
+            this.panel2.Size = new System.Drawing.Size(752, 422);
             // 
             // pCenter
             // 
-            this.pCenter.Size = new System.Drawing.Size(752, 429);
+            this.pCenter.Size = new System.Drawing.Size(752, 422);
             // 
             // pDetails
             // 
             this.pDetails.Location = new System.Drawing.Point(506, 25);
-            this.pDetails.Size = new System.Drawing.Size(246, 404);
+            this.pDetails.Size = new System.Drawing.Size(246, 397);
             // 
             // panel4
             // 
@@ -282,7 +282,7 @@ namespace Customer_list.UI
             // pUp
             // 
             this.pUp.Controls.Add(this.tableLayoutPanel);
-            this.pUp.Size = new System.Drawing.Size(752, 71);
+            this.pUp.Size = new System.Drawing.Size(752, 78);
             this.pUp.Controls.SetChildIndex(this.tableLayoutPanel, 0);
             // 
             // tableLayoutPanel

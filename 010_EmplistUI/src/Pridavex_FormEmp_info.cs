@@ -277,8 +277,6 @@ namespace Emp_list.UI
                 batata_spl.empunits.Value = Common.safeFilter(empunits.Text.Trim());
                 batata_spl.emporigin.Value = int.Parse(emporigin.SelectedValue.ToString());
                 batata_spl.empygxs.Value = int.Parse(empygxs.SelectedValue.ToString());
-                // empbargainbegin is sent here but is not reset by empAllDataClear, so its value
-                // carries over to the next add.
                 batata_spl.empbargainbegin.Value = empbargainbegin.Datetime;
                 batata_spl.empbargainover.Value = empbargainover.Datetime;
                 batata_spl.empremark.Value = Common.safeFilter(empremark.Text.Trim());
@@ -286,13 +284,13 @@ namespace Emp_list.UI
                 nResult = Store_Emp_Par.insert("up_Store_Emp_insertX_info", batata_spl.up_Store_Emp_insertX_info_Para, GeneralMethod.conn);
                 if (nResult > 0)
                 {
-                    MessageBox.Show("系统提示:\r\n添加客户成功!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("系统提示:\r\n添加员工成功!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //清空基础数据
                     empAllDataClear();
                 }
                 else
                 {
-                    MessageBox.Show("系统提示:\r\n添加客户失败,请重试!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("系统提示:\r\n添加员工失败,请重试!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -386,6 +384,7 @@ namespace Emp_list.UI
             empin.DateString = "1900-01-01";
             empout.DateString = "1900-01-01";
             empdutyname.SelectedValue = "0";
+            empbargainbegin.DateString = "1900-01-01";
             empbargainover.DateString = "1900-01-01";
             empunits.Text = "";
             emporigin.SelectedValue = "0";
@@ -692,12 +691,12 @@ namespace Emp_list.UI
                 // still reported as success and the grid is reloaded.
                 if (nRet < 0)
                 {
-                    MessageBox.Show("系统提示:\r\n删除客户家庭信息执行失败!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("系统提示:\r\n删除员工家庭信息执行失败!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 else
                 {
-                    MessageBox.Show("系统提示:\r\n删除客户家庭信息执行成功!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("系统提示:\r\n删除员工家庭信息执行成功!", "示例软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgdEmpFamilyInfoLoadData();
                 }                
                 

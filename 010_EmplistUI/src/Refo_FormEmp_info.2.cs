@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using telteZo.RefoForms;
-using welviRa.Bll;
+using telteZo.PridavexForms;
 using welviRa.DA;
 using telteZo;
 using welviRa;
@@ -11,7 +10,7 @@ using System.Data;
 
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_info : RefoFormAddBase
+    public partial class Pridavex_FormEmp_info : PridavexFormAddBase
     {
         private void dgdEmpresume_info_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -38,13 +37,13 @@ namespace Emp_list.UI
                 rsInt = Store_Empfamily_Par.delete("up_Store_Empresume_deleteById",ePar.up_Store_Empresume_deleteById_Para,GeneralMethod.conn);
                 if (!(rsInt >= 0))
                 {
-                    MessageBox.Show("瑞锋提示:\r\n删除客户家庭信息执行失败!",
+                    MessageBox.Show("瑞锋提示:\r\n删除员工简历信息执行失败!",
                         "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 else
                 {
-                    MessageBox.Show("瑞锋提示:\r\n删除客户家庭信息执行成功!",
+                    MessageBox.Show("瑞锋提示:\r\n删除员工简历信息执行成功!",
                       "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgdEmpresume_QueryInfoLoadData();
                 }
@@ -223,12 +222,12 @@ namespace Emp_list.UI
                 rsInt = Store_Empcredit_Par.delete("up_Store_Empcredit_deleteById", ePar.up_Store_Empcredit_deleteById_Para,GeneralMethod.conn);
                 if (!(rsInt >= 0))
                 {
-                    MessageBox.Show("瑞锋提示:\r\n删除客户家庭信息执行失败!",
+                    MessageBox.Show("瑞锋提示:\r\n删除员工荣誉信息执行失败!",
                         "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
-                    MessageBox.Show("瑞锋提示:\r\n删除客户家庭信息执行成功!",
+                    MessageBox.Show("瑞锋提示:\r\n删除员工荣誉信息执行成功!",
                       "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgdEmpcredit_QueryInfoLoadData();
                 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_info : telteZo.RefoForms.RefoFormAddBase
+    public partial class Pridavex_FormEmp_info : telteZo.PridavexForms.PridavexFormAddBase
     {
         #region Forms Designer generated code
         private System.Windows.Forms.TabControl tab_page;
@@ -319,7 +319,7 @@ namespace Emp_list.UI
         /// Builds the designer controls first, then fills the combo boxes, so the lists exist
         /// before any check reads SelectedValue.
         /// </summary>
-        public Refo_FormEmp_info()
+        public Pridavex_FormEmp_info()
             : base()
         {
             //This call is required by the Designer.
@@ -366,12 +366,12 @@ namespace Emp_list.UI
                 strMessage.Append("-请填写[性    别]!\r\n");
             }
             //检测出生日期
-            if (empbirthday.Datetime.ToString().StartsWith("1900-1-1"))
+            if (empbirthday.DateString.Equals("1900-01-01"))
             {
                 strMessage.Append("-请填写[出生日期]!\r\n");
             }
             //检测入职时间
-            if (empin.Datetime.ToString().StartsWith("1900-1-1"))
+            if (empin.DateString.Equals("1900-01-01"))
             {
                 strMessage.Append("-请填写[入职时间]!\r\n");
             }
@@ -464,7 +464,6 @@ namespace Emp_list.UI
             }
             else
             {
-                strMessage.Append("empout.DateString:" + empout.DateString.ToString());
                 strMessage.Append("-[入职时间]不能大于或等于[离职时间]!");
             }
 
@@ -514,7 +513,7 @@ namespace Emp_list.UI
 
                 welviRa.DA.Store_Emp_Par_Expand par_expand = new welviRa.DA.Store_Emp_Par_Expand();
                 par_expand.emppid.Value = emppid.Trim().ToLower();
-                DataSet ds = welviRa.DA.Store_Emp_Par.query("up_Store_emppidIsSame_query", par_expand.up_Store_emppidIsSame_query_Para, welviRa.GeneralMethod.conn);
+                DataSet ds = Store_Emp_Par.query("up_Store_emppidIsSame_query", par_expand.up_Store_emppidIsSame_query_Para, welviRa.GeneralMethod.conn);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     return true;
@@ -551,7 +550,7 @@ namespace Emp_list.UI
                 // here and ends up in the catch block.
                 par_expand.familyconnection.Value = int.Parse(familyconnection.SelectedValue.ToString());
 
-                DataSet ds = welviRa.DA.Store_Empfamily_Par.query("up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query", par_expand.up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query_Para, welviRa.GeneralMethod.conn);
+                DataSet ds = Store_Empfamily_Par.query("up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query", par_expand.up_Store_Empfamily_FamilyNameAndFamilyconnectionIsSame_query_Para, welviRa.GeneralMethod.conn);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     return true;
@@ -646,7 +645,7 @@ namespace Emp_list.UI
 
             //检测开始时间
             DateTime startTime = empstarttime.Datetime;
-            if (startTime.ToString().StartsWith("1900-1-1"))
+            if (empstarttime.DateString.Equals("1900-01-01"))
             {
                 message.Append("-请填写[开始时间]!\r\n");
             }
@@ -717,7 +716,7 @@ namespace Emp_list.UI
 
             DateTime gettime = empgettime.Datetime;
             //检测所获时间
-            if (gettime.ToString().StartsWith("1900-1-1"))
+            if (empgettime.DateString.Equals("1900-01-01"))
             {
                 message.Append("-请填写[获得时间]!\r\n");
             }

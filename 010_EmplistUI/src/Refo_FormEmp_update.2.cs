@@ -5,19 +5,19 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using telteZo;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using welviRa.DA;
 using welviRa;
 
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_update : RefoFormEditBase
+    public partial class Pridavex_FormEmp_update : PridavexFormEditBase
     {
         /// <summary>
         /// Takes the employee id as text. It is later concatenated into a row filter, so it must be
         /// numeric text.
         /// </summary>
-        public Refo_FormEmp_update(String strid)
+        public Pridavex_FormEmp_update(String strid)
         {
             try
             {
@@ -62,7 +62,6 @@ namespace Emp_list.UI
             empgettime.IsOnlyDate = true;
         }
         #region 属性
-        private string _strID;
         /// <summary>
         /// 人员编号
         /// </summary>
@@ -102,14 +101,14 @@ namespace Emp_list.UI
             {
                 alertString.Append("-请填写[性    别]!\r\n");
             }
-            // 1900-1-1 is the "unset" date written by the clear methods. The check matches the
-            // start of the DateTime's string form.
-            isCheck = !empbirthday.Datetime.ToString().StartsWith("1900-1-1");
+            // 1900-01-01 is the "unset" date written by the clear methods, the DateString of an
+            // unset date.
+            isCheck = !empbirthday.DateString.Equals("1900-01-01");
             if (!isCheck)
             {
                 alertString.Append("-请填写[出生日期]!\r\n");
             }
-            isCheck = !empin.Datetime.ToString().StartsWith("1900-1-1");
+            isCheck = !empin.DateString.Equals("1900-01-01");
             if (!isCheck)
             {
                 alertString.Append("-请填写[入职时间]!\r\n");
@@ -293,7 +292,7 @@ namespace Emp_list.UI
         {
             StringBuilder alertString = new StringBuilder();
             bool isCheck = false;
-            isCheck = !empstarttime.Datetime.ToString().StartsWith("1900-1-1");
+            isCheck = !empstarttime.DateString.Equals("1900-01-01");
             if (!isCheck)
             {
                 alertString.Append("-请填写[开始时间]!\r\n");
@@ -339,7 +338,7 @@ namespace Emp_list.UI
         {
             StringBuilder alertString = new StringBuilder();
             bool isCheck = false;
-            isCheck = !empgettime.Datetime.ToString().StartsWith("1900-1-1");
+            isCheck = !empgettime.DateString.Equals("1900-01-01");
             if (!isCheck)
             {
                 alertString.Append("-请填写[获得时间]!\r\n");
@@ -667,7 +666,7 @@ namespace Emp_list.UI
             }
             catch (Exception ex)
             {
-                MessageBox.Show("错误位置：dgdEmpresume_QueryInfoLoadData() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("错误位置：dgdEmpFamilyInfoLoadData() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>

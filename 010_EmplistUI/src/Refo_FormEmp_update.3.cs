@@ -3,11 +3,11 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using telteZo;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_update : RefoFormEditBase
+    public partial class Pridavex_FormEmp_update : PridavexFormEditBase
     {
         private void queryInformationClear(TextBox txtEmpCode, TextBox txtName,
            DateTimePicker dtpStartTime, DateTimePicker dtpFinishedTime)
@@ -103,7 +103,7 @@ namespace Emp_list.UI
                     nDelId = int.Parse(dgdEmpresume_info.Rows[e.RowIndex].Cells["id"].Value.ToString());
                     para1 = new welviRa.DA.Store_Empresume_Par_Expand();
                     para1.id.Value = nDelId;
-                    iM = welviRa.DA.Store_Empfamily_Par.delete("up_Store_Empresume_deleteById", para1.up_Store_Empresume_deleteById_Para, welviRa.GeneralMethod.conn);
+                    iM = Store_Empfamily_Par.delete("up_Store_Empresume_deleteById", para1.up_Store_Empresume_deleteById_Para, welviRa.GeneralMethod.conn);
                     if (iM < 0)
                     {
                         MessageBox.Show("删除员工简历信息失败", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -195,7 +195,7 @@ namespace Emp_list.UI
                     nDelId = int.Parse(dgdEmpFamilyInfo.Rows[e.RowIndex].Cells["id"].Value.ToString());
                     para1 = new welviRa.DA.Store_Empfamily_Par_Expand();
                     para1.id.Value = nDelId;
-                    iM = welviRa.DA.Store_Empfamily_Par.delete("up_Store_Empfamily_deleteById", para1.up_Store_Empfamily_deleteById, welviRa.GeneralMethod.conn);
+                    iM = Store_Empfamily_Par.delete("up_Store_Empfamily_deleteById", para1.up_Store_Empfamily_deleteById, welviRa.GeneralMethod.conn);
                     if (iM < 0)
                     {
                         MessageBox.Show("删除员工家庭信息失败", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -316,7 +316,6 @@ namespace Emp_list.UI
                 int iM = 0;
 
                 dgdEmpcredit_info.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                dgdEmpcredit_info.CurrentRow.Selected = true;
                 if (e.ColumnIndex == -1 || e.RowIndex == -1)
                 {
                     return;
@@ -338,7 +337,7 @@ namespace Emp_list.UI
                     nDelId = int.Parse(dgdEmpcredit_info.Rows[e.RowIndex].Cells["id"].Value.ToString());
                     para1 = new welviRa.DA.Store_Empcredit_Par_Expand();
                     para1.id.Value = nDelId;
-                    iM = welviRa.DA.Store_Empcredit_Par.delete("up_Store_Empcredit_deleteById", para1.up_Store_Empcredit_deleteById_Para, welviRa.GeneralMethod.conn);
+                    iM = Store_Empcredit_Par.delete("up_Store_Empcredit_deleteById", para1.up_Store_Empcredit_deleteById_Para, welviRa.GeneralMethod.conn);
                     if (iM < 0)
                     {
                         MessageBox.Show("删除员工荣誉信息失败", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -479,20 +478,20 @@ namespace Emp_list.UI
                 para1.empbargainover.Value = empbargainover.Datetime;
                 para1.empremark.Value = Common.safeFilter(empremark.Text.Trim());
                
-                iResult = welviRa.DA.Store_Emp_Par.update("up_Store_Emp_update", para1.up_Store_Emp_update_Para, welviRa.GeneralMethod.conn);
+                iResult = Store_Emp_Par.update("up_Store_Emp_update", para1.up_Store_Emp_update_Para, welviRa.GeneralMethod.conn);
                 if (iResult > 0)
                 {
-                    MessageBox.Show("修改客户成功!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("修改员工成功!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
-                    MessageBox.Show("修改客户失败，请重试!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("修改员工失败，请重试!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("错误位置：btnOK_Click() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("错误位置：btnSave_Click() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -614,7 +613,7 @@ namespace Emp_list.UI
                 empgettime.Focus();
                 para1 = new welviRa.DA.Store_Empcredit_Par_Expand();
                 para1.empid.Value = int.Parse(pId);
-                ds = welviRa.DA.Store_Empcredit_Par.query("up_Store_Empcredit_query", para1.up_Store_Empcredit_query_Para, welviRa.GeneralMethod.conn);
+                ds = Store_Empcredit_Par.query("up_Store_Empcredit_query", para1.up_Store_Empcredit_query_Para, welviRa.GeneralMethod.conn);
                 if (ds == null || ds.Tables.Count < 1)
                 {
                     return;

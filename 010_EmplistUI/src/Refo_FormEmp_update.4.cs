@@ -1,20 +1,15 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using RefoCtlsManageBase;
-using RefoFormManageBase;
 using telteZo;
-using telteZo.Ctrls;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using telteZo.RefoCtrls;
 using welviRa;
 using welviRa.DA;
-using Emp_list.Language;
-using Emp_list.UI.Properties;
 using System.Data;
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_update : RefoFormEditBase
+    public partial class Pridavex_FormEmp_update : PridavexFormEditBase
     {
         #region  FamilyInformation
         //添加家庭信息

@@ -4,7 +4,7 @@ using telteZo.RefoCtrls;
 using System.Data.SqlClient;
 namespace Emp_list.UI
 {
-    public partial class Refo_FormEmp_update : telteZo.RefoForms.RefoFormEditBase
+    public partial class Pridavex_FormEmp_update : telteZo.PridavexForms.PridavexFormEditBase
     {
         /// <summary>
         /// The tab control holds four pages: personal details, family members, work history and
@@ -430,7 +430,7 @@ namespace Emp_list.UI
                 components.Dispose();
             }
             // The base class dispose always runs, even when disposing is false, so
-            // RefoFormEditBase can release its own resources.
+            // PridavexFormEditBase can release its own resources.
             base.Dispose(disposing);
         }
     }

@@ -307,7 +307,6 @@ namespace TISB_info.UI
             // 
             this.baof.HeaderText = "";
             this.baof.Name = "baof";
-            this.baof.Text = "报 废";
             this.baof.ToolTipText = "报 废";
             // 
             // label9
@@ -455,6 +454,7 @@ namespace TISB_info.UI
                 DataSet ds1 = Store_ISB_Par.query("up_Store_ISBForTui_query", p.ISBForTui_query_Para, GeneralMethod.conn);
                 dgdP.DataSource = ds1.Tables[0];
                 dgdP.Columns.Add(baof);
+                baof.Text = "报 废"; // set once the column is in a grid: Mono throws when it is not
                 baof.UseColumnTextForLinkValue = true;
                 baof.LinkBehavior = LinkBehavior.HoverUnderline;
                 foreach (DataGridViewColumn column in dgdP.Columns)

@@ -307,7 +307,6 @@ namespace TOSB_info.UI
             this.label18.Text = "*";
             this.baof.HeaderText = "";
             this.baof.Name = "baof";
-            this.baof.Text = "报 废";
             this.baof.ToolTipText = "报 废";
             this.lblRelPrice.AutoSize = true;
             this.lblRelPrice.Location = new Point(0x94, 0x80);
@@ -555,6 +554,7 @@ namespace TOSB_info.UI
                 DataSet set = Store_OSB_Par.query("up_Store_OSBForTui_query", osbPar.OSBForTui_query_Para, GeneralMethod.conn);
                 this.dgdP.DataSource = set.Tables[0];
                 this.dgdP.Columns.Add(this.baof);
+                this.baof.Text = "报 废"; // set once the column is in a grid: Mono throws when it is not
                 this.baof.UseColumnTextForLinkValue = true;
                 this.baof.LinkBehavior = LinkBehavior.HoverUnderline;
                 foreach (DataGridViewColumn column2 in (IEnumerable) this.dgdP.Columns)

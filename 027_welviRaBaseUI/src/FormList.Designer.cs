@@ -360,6 +360,7 @@ namespace welviRa.BaseUI
             // 
             // startT
             // 
+            this.startT.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.startT.Location = new System.Drawing.Point(64, 4);
             this.startT.Size = new System.Drawing.Size(120, 21);
             this.startT.Name = "startT";
@@ -376,6 +377,7 @@ namespace welviRa.BaseUI
             // 
             // endT
             // 
+            this.endT.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.endT.Location = new System.Drawing.Point(257, 4);
             this.endT.Size = new System.Drawing.Size(120, 21);
             this.endT.Name = "endT";

@@ -363,6 +363,7 @@ namespace welviRa.BaseUI
             // 
             // startT
             // 
+            this.startT.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.startT.Location = new System.Drawing.Point(64, 4);
             this.startT.Size = new System.Drawing.Size(120, 21);
             this.startT.Name = "startT";
@@ -379,6 +380,7 @@ namespace welviRa.BaseUI
             // 
             // endT
             // 
+            this.endT.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.endT.Location = new System.Drawing.Point(257, 4);
             this.endT.Size = new System.Drawing.Size(120, 21);
             this.endT.Name = "endT";
@@ -736,8 +738,6 @@ namespace welviRa.BaseUI
             // 
             // FormTISBorTOSB
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(938, 694);
             this.Controls.Add(this.pUp);
             this.Controls.Add(this.pp4);

@@ -130,7 +130,7 @@ namespace CommonCompanyMsg_list.UI
             // 
             this.label4.AutoSize = true;
             this.label4.Font = new System.Drawing.Font("宋体", 9F);
-            this.label4.Location = new System.Drawing.Point(260, 114);
+            this.label4.Location = new System.Drawing.Point(290, 114);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(65, 12);
             this.label4.TabIndex = 6;
@@ -139,9 +139,9 @@ namespace CommonCompanyMsg_list.UI
             // txtCompanyMsgFax
             // 
             this.txtCompanyMsgFax.Font = new System.Drawing.Font("宋体", 9F);
-            this.txtCompanyMsgFax.Location = new System.Drawing.Point(328, 110);
+            this.txtCompanyMsgFax.Location = new System.Drawing.Point(358, 110);
             this.txtCompanyMsgFax.Name = "txtCompanyMsgFax";
-            this.txtCompanyMsgFax.Size = new System.Drawing.Size(152, 21);
+            this.txtCompanyMsgFax.Size = new System.Drawing.Size(130, 21);
             this.txtCompanyMsgFax.TabIndex = 7;
             // 
             // label5

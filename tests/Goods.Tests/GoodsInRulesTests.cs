@@ -85,7 +85,7 @@ public class GoodsInRulesTests
             d.AddProduct("测试笔", 2.5m);
             string paper = d.AddProduct("测试纸", 25m);
             string code = null;
-            using (new FailingInsert("Store_ISD", paper))
+            using (new FailingInsert("Store_ISD", "productnum", paper))
             {
                 Ui.Run(() =>
                 {

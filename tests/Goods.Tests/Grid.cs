@@ -11,16 +11,16 @@ public static class Grid
     }
 }
 
-/// <summary>Makes inserts into a table fail for one product code (a trigger), until disposed.</summary>
+/// <summary>Makes inserts into a table fail for the rows whose column holds value (a trigger), until disposed.</summary>
 public sealed class FailingInsert : System.IDisposable
 {
     readonly string name;
 
-    public FailingInsert(string table, string productnum)
+    public FailingInsert(string table, string column, string value)
     {
-        name = "goods_test_fail_" + productnum.Replace("-", "_");
+        name = "goods_test_fail_" + System.Guid.NewGuid().ToString("N");
         Db.Exec("CREATE TRIGGER " + name + " BEFORE INSERT ON " + table + " FOR EACH ROW BEGIN " +
-                "IF NEW.productnum = '" + productnum + "' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'test failure'; END IF; END");
+                "IF NEW." + column + " = '" + value + "' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'test failure'; END IF; END");
     }
 
     public void Dispose()

@@ -10,8 +10,22 @@ using Xunit;
 /// The list writes its date range into the SQL with DateTime.ToString(), as the program did on its
 /// Chinese Windows; the tests run in that culture (zh-CN), whose dates the database reads.
 /// </summary>
-public class StoreTests
+public class StoreTests : IDisposable
 {
+    readonly System.Collections.Generic.List<string> stores = new System.Collections.Generic.List<string>();
+
+    string NewName()
+    {
+        string name = T.Unique("仓");
+        stores.Add(name);
+        return name;
+    }
+
+    public void Dispose()
+    {
+        T.Remove(new string[0], stores);
+    }
+
     public StoreTests()
     {
         CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("zh-CN");
@@ -54,11 +68,12 @@ public class StoreTests
     [Fact]
     public void AddedStoreIsListed()
     {
-        string name = T.Unique("仓");
+        string name = NewName();
         Ui.Run(() =>
         {
             T.AsAdmin();
             var list = ShowList();
+            T.Find<TextBox>(list, "tbStoreName").Text = name;   // the refresh after adding keeps the filters
             T.OnNextDialog<Pridavex_FormStoresList_info>(info =>
             {
                 T.Find<TextBox>(info, "storename").Text = name;
@@ -69,8 +84,8 @@ public class StoreTests
             Ui.Pump();
 
             Assert.Equal(new[] { "添加仓库成功!" }, Ui.Messages);
-            Assert.Contains(name, Names(list));
-            var row = list.dgdInfo.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["仓库名称"].Value.ToString() == name);
+            Assert.Equal(new[] { name }, Names(list));
+            var row = list.dgdInfo.Rows[0];
             Assert.Equal("二楼", row.Cells["备注"].Value);
             Assert.Equal("--", row.Cells["注销时间"].Value);
         });
@@ -79,7 +94,7 @@ public class StoreTests
     [Fact]
     public void AStoreNameInUseIsRefused()
     {
-        string name = T.Unique("仓");
+        string name = NewName();
         AddStore(name);
         Ui.Run(() =>
         {
@@ -97,7 +112,7 @@ public class StoreTests
     [Fact]
     public void EditedStoreShowsItsNewName()
     {
-        string name = T.Unique("仓"), renamed = T.Unique("仓");
+        string name = NewName(), renamed = NewName();
         int id = AddStore(name);
         Ui.Run(() =>
         {
@@ -128,7 +143,7 @@ public class StoreTests
     [Fact]
     public void DeletedStoreIsGoneFromTheList()
     {
-        string name = T.Unique("仓");
+        string name = NewName();
         int id = AddStore(name);
         Ui.Run(() =>
         {
@@ -152,7 +167,7 @@ public class StoreTests
     [Fact]
     public void AStoreWithGoodsInIsNotDeleted()
     {
-        string name = T.Unique("仓");
+        string name = NewName();
         int id = AddStore(name);
         string isb = T.Unique("RK");
         Db.Exec("insert into Store_ISB (isbcode, storeid, isaction, isbstate, isOsbtui) values (@p0, @p1, 0, 2, 1)", isb, id);

@@ -18,6 +18,15 @@ static class T
         return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
     }
 
+    /// <summary>Removes the users and stores a test made, by account and by name.</summary>
+    public static void Remove(System.Collections.Generic.IEnumerable<string> accounts, System.Collections.Generic.IEnumerable<string> stores)
+    {
+        foreach (string a in accounts)
+            Db.Exec("delete from Store_CommonUsers where postname = @p0", a);
+        foreach (string n in stores)
+            Db.Exec("delete from Store_Stores where storename = @p0", n);
+    }
+
     /// <summary>The state the login leaves for the first user (admin, id 1).</summary>
     public static void AsAdmin()
     {
@@ -37,8 +46,9 @@ static class T
     }
 
     /// <summary>
-    /// Logs in through the start's login dialog, as Program.Main shows it; true when it accepts.
-    /// App.ini's [LoginMark] that the login writes is put back afterwards.
+    /// Logs in through the start's login dialog, shown as Program.Main shows it (ShowDialog): once its
+    /// fade-in shows the login panel, the account and password are typed and 登录 clicked. True when
+    /// the login accepts (DialogResult OK). App.ini's [LoginMark] that it writes is put back afterwards.
     /// </summary>
     public static bool LogIn(string account, string password)
     {
@@ -47,16 +57,28 @@ static class T
         try
         {
             var login = new Refo_FormLogin();
-            login.Show();
-            for (int i = 0; i < 100 && !Find<Panel>(login, "pLogin").Visible; i++)
-                Ui.Pump(100);
-            Find<ComboBox>(login, "username").Text = account;
-            Find<TextBox>(login, "password").Text = password;
-            Find<Button>(login, "btnOK").PerformClick();
-            bool ok = login.DialogResult == DialogResult.OK;
-            System.Console.Error.WriteLine("DBG visible=" + Find<Panel>(login, "pLogin").Visible + " op=" + login.Opacity + " dr=" + login.DialogResult + " user=" + Find<ComboBox>(login, "username").Text);
-            login.Dispose();
-            return ok;
+            DialogResult result = DialogResult.None;
+            bool started = false;
+            Ui.OnDialog = f =>
+            {
+                if (f != login || started || !Find<Panel>(login, "pLogin").Visible)
+                    return false;
+                started = true;
+                login.BeginInvoke((Action)(() =>
+                {
+                    Find<ComboBox>(login, "username").Text = account;
+                    Find<TextBox>(login, "password").Text = password;
+                    Find<Button>(login, "btnOK").PerformClick();
+                    result = login.DialogResult;
+                    if (result == DialogResult.None)
+                        login.Close();
+                }));
+                return true;
+            };
+            login.ShowDialog();
+            Ui.OnDialog = null;
+            Assert.True(started, "the login panel never showed");
+            return result == DialogResult.OK;
         }
         finally
         {

@@ -12,8 +12,22 @@ using Xunit;
 /// 系统用户管理: 添加新用户 (034), 查询用户 with its show/edit/delete (005), 修改密码 (035); each job ends
 /// where the program shows it: the list, the dialogs, the login.
 /// </summary>
-public class UserTests
+public class UserTests : IDisposable
 {
+    readonly System.Collections.Generic.List<string> accounts = new System.Collections.Generic.List<string>();
+
+    string NewAccount()
+    {
+        string account = T.Unique("u");
+        accounts.Add(account);
+        return account;
+    }
+
+    public void Dispose()
+    {
+        T.Remove(accounts, new string[0]);
+    }
+
     static void Fill(Control form, string name, string text)
     {
         T.Find<TextBox>(form, name).Text = text;
@@ -30,7 +44,7 @@ public class UserTests
     [Fact]
     public void AddedUserCanLogIn()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         Ui.Run(() =>
         {
             T.AsAdmin();
@@ -56,7 +70,7 @@ public class UserTests
     [Fact]
     public void TakenAccountIsRefused()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         T.AddUser(account, "x", "先来的");
         Ui.Run(() =>
         {
@@ -77,7 +91,7 @@ public class UserTests
     [Fact]
     public void UnequalPasswordsAreRefused()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         Ui.Run(() =>
         {
             T.AsAdmin();
@@ -118,7 +132,7 @@ public class UserTests
     [Fact]
     public void ListFindsUserByAccount()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         string code = T.AddUser(account, "x", "列表里的");
         Ui.Run(() =>
         {
@@ -136,7 +150,7 @@ public class UserTests
     [Fact]
     public void DetailShowsTheSelectedUser()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         T.AddUser(account, "x", "看一看");
         Ui.Run(() =>
         {
@@ -165,7 +179,7 @@ public class UserTests
     [Fact]
     public void EditChangesTheUserAndTheList()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         string code = T.AddUser(account, "x", "旧名字");
         Ui.Run(() =>
         {
@@ -194,7 +208,7 @@ public class UserTests
     [Fact]
     public void EditRefusesAnotherUsersAccount()
     {
-        string mine = T.Unique("u"), other = T.Unique("u");
+        string mine = NewAccount(), other = NewAccount();
         string code = T.AddUser(mine, "x", "甲");
         T.AddUser(other, "x", "乙");
         Ui.Run(() =>
@@ -214,7 +228,7 @@ public class UserTests
     [Fact]
     public void DeletedUserLeavesTheListAndCannotLogIn()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         T.AddUser(account, "pw", "要删的");
         Ui.Run(() =>
         {
@@ -233,7 +247,7 @@ public class UserTests
     [Fact]
     public void ChangedPasswordIsTheOneThatLogsIn()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         T.AddUser(account, "old1", "改密码的");
         Ui.Run(() =>
         {
@@ -256,7 +270,7 @@ public class UserTests
     [Fact]
     public void WrongOldPasswordIsRefused()
     {
-        string account = T.Unique("u");
+        string account = NewAccount();
         T.AddUser(account, "old1", "记错的");
         Ui.Run(() =>
         {

@@ -49,9 +49,8 @@ namespace Category_list.DA
         /// <returns>SqlParameter[]</returns>
         public SqlParameter[] getUpdatePara()
         {
-            // Built the same way as getAllPara, including a newly generated @GUID rather than the
-            // GUID field.
-            SqlParameter[] sqlpar = { new SqlParameter("@GUID", System.Guid.NewGuid().ToString()),inputempid,inputtime,modifyempid,modifytime,isaction,categoryGUID,serialnumber,itemvalue,sortorder,remark };
+            // Built like getAllPara, but with the GUID field: it names the row to update.
+            SqlParameter[] sqlpar = { GUID,inputempid,inputtime,modifyempid,modifytime,isaction,categoryGUID,serialnumber,itemvalue,sortorder,remark };
             return sqlpar;
         }
         /// <summary>

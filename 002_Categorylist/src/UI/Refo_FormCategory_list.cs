@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using telteZo;
-using telteZo.RefoForms;
+using telteZo.PridavexForms;
 using Category_list.DA;
 using welviRa;
 namespace Category_list.UI
@@ -12,7 +12,7 @@ namespace Category_list.UI
 	/// <summary>
 	/// 字典导航
 	/// </summary>
-	public class Refo_FormCategory_list : RefoFormOp
+	public class Pridavex_FormCategory_list : PridavexFormOp
 	{
 		private SplitContainer splitContainer;
 		private System.ComponentModel.IContainer components = null;
@@ -30,7 +30,7 @@ namespace Category_list.UI
 
 		private void InitializeComponent( ) {
 			components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Refo_FormCategory_list));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Pridavex_FormCategory_list));
 			this.splitContainer = new System.Windows.Forms.SplitContainer();
 			this.treeView = new System.Windows.Forms.TreeView();
 			this.imglistTree = new System.Windows.Forms.ImageList(this.components);
@@ -119,20 +119,8 @@ namespace Category_list.UI
 			// 
 			// imglistTree
 			// 
-			this.imglistTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglistTree.ImageStream")));
+			// No image strip ships with the tree: the list stays empty and the nodes' image keys show no image.
 			this.imglistTree.TransparentColor = System.Drawing.Color.Transparent;
-			this.imglistTree.Images.SetKeyName(0, "astreeview_folder.gif");
-			this.imglistTree.Images.SetKeyName(1, "astreeview_folder_open.gif");
-			this.imglistTree.Images.SetKeyName(2, "astreeview_minus.gif");
-			this.imglistTree.Images.SetKeyName(3, "astreeview_node.gif");
-			this.imglistTree.Images.SetKeyName(4, "astreeview_plus.gif");
-			this.imglistTree.Images.SetKeyName(5, "astreeview-bottom-line.gif");
-			this.imglistTree.Images.SetKeyName(6, "astreeview-middle-line.gif");
-			this.imglistTree.Images.SetKeyName(7, "astreeview-root-line.gif");
-			this.imglistTree.Images.SetKeyName(8, "astreeview-top-line.gif");
-			this.imglistTree.Images.SetKeyName(9, "astreeview-vertical-line.gif");
-			this.imglistTree.Images.SetKeyName(10, "ATL_Consumer.gif");
-			this.imglistTree.Images.SetKeyName(11, "del.gif");
 			// 
 			// pParent
 			// 
@@ -251,7 +239,7 @@ namespace Category_list.UI
 			// 
 			this.timerOut.Tick += new System.EventHandler(this.timerOut_Tick);
 			// 
-			// Refo_FormCategory_list
+			// Pridavex_FormCategory_list
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -259,7 +247,7 @@ namespace Category_list.UI
 			this.Font = new System.Drawing.Font("宋体", 10F);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-			this.Name = "Refo_FormCategory_list";
+			this.Name = "Pridavex_FormCategory_list";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "字典管理";
 			this.Load += new System.EventHandler(this.Refo_FormCategory_list_Load);
@@ -277,7 +265,7 @@ namespace Category_list.UI
 		/// <summary>
 		/// 主窗体构造函数
 		/// </summary>
-		public Refo_FormCategory_list( ) {
+		public Pridavex_FormCategory_list( ) {
 			InitializeComponent( );
 			loading( );
 			Title.Text = "字典管理";

@@ -104,14 +104,17 @@ namespace welviRa
             return "";
         }
 
-        /// <summary>下拉框中显示文本为 text 的项的值，没有时为 null</summary>
+        /// <summary>下拉框中显示文本或值为 text 的项的值（项为 ValueObject 或绑定表的行），没有时为 null</summary>
         public object GetBindCboItem(ComboBox cbo, string text)
         {
             foreach (object item in cbo.Items)
             {
                 ValueObject vo = item as ValueObject;
-                if (vo != null && vo.Name == text)
+                if (vo != null && (vo.Name == text || vo.Value == text))
                     return vo.Value;
+                DataRowView drv = item as DataRowView;
+                if (drv != null && (drv[cbo.DisplayMember].ToString() == text || drv[cbo.ValueMember].ToString() == text))
+                    return drv[cbo.ValueMember];
             }
             return null;
         }

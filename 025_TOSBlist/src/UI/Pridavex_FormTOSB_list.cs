@@ -208,6 +208,7 @@ namespace TOSB_list.UI
             // Columns.Clear() above also removed the link column, so it is added back after each
             // rebind. That keeps it as the last column.
             this.dgdP.Columns.Add(this.tuihuan); 
+            tuihuan.Text = "退 款"; // set once the column is in a grid: Mono throws when it is not
             tuihuan.UseColumnTextForLinkValue = true;
             tuihuan.LinkBehavior = LinkBehavior.HoverUnderline;
             tuihuan.Width = 50;
@@ -1079,7 +1080,6 @@ namespace TOSB_list.UI
          //
          this.tuihuan.HeaderText = "";
          this.tuihuan.Name = "tuihuan";
-         this.tuihuan.Text = "退 款";
          this.tuihuan.ToolTipText = "退 款";
          //
          // customerid
