@@ -596,6 +596,16 @@ namespace CommonDialogs.UI
 
         private void rcbCustomer_TxtChanged(object sender, EventArgs e)
         {
+            try
+            {
+                if (!this.rcbCustomer.CanFocus) return;
+                this.Customerid = int.Parse(this.rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : this.rcbCustomer.SelectedValue.ToString());
+                CustomerBalanceQuery(this.Customerid.ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("错误位置：rcbCustomer_TxtChanged() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         /// <summary>
@@ -654,9 +664,8 @@ namespace CommonDialogs.UI
                             sb.Append("-[退款金额]不能为负数!\r\n");
                         }
                 }
-                // This compares the text, not the parsed value. Only an amount typed exactly as
-                // "0" is rejected here.
-                if (this.txtPayamount.Text.Equals("0"))
+                // An amount of zero (or one that did not parse) is rejected here.
+                if (dePay == 0)
                 {
                     sb.Append("-请输入[退款金额]!\r\n");
                 }
@@ -846,11 +855,10 @@ namespace CommonDialogs.UI
                     }
                 }
 
-                // If any bill succeeded, only the success list is shown, then the page is
-                // refreshed.
-                if (strIsAbleSnBill.Trim().Length > 0)
+                // A failure on the last bill is reported here; the loop reports the others.
+                if (strDontAbleSnBill.Trim().Length > 0)
                 {
-                    GeneralMethod.WinShowPrompt("单号：[" + strIsAbleSnBill + "] 退款成功！", 1);
+                    GeneralMethod.WinShowPrompt("单号：[" + strDontAbleSnBill + "] 退款失败，请联系管理员！", 1);
                     FlushPage();
                     return;
                 }

@@ -1941,6 +1941,8 @@ namespace Emp_list.UI
             this.dgdEmpFamilyQuery.AllowUserToResizeRows = false;
             this.dgdEmpFamilyQuery.BackgroundColor = Color.White;
             this.dgdEmpFamilyQuery.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // the link column sits in its grid from the start: under Mono its setters below need the grid
+            this.dgdEmpFamilyQuery.Columns.AddRange(new DataGridViewColumn[] { this.newAdd });
             this.dgdEmpFamilyQuery.Dock = DockStyle.Fill;
             this.dgdEmpFamilyQuery.GridColor = Color.DarkGray;
             this.dgdEmpFamilyQuery.Location = new Point(3, 17);
@@ -2183,6 +2185,8 @@ namespace Emp_list.UI
             this.dgdEmpresume_Query.AllowUserToResizeRows = false;
             this.dgdEmpresume_Query.BackgroundColor = Color.White;
             this.dgdEmpresume_Query.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // the link column sits in its grid from the start: under Mono its setters below need the grid
+            this.dgdEmpresume_Query.Columns.AddRange(new DataGridViewColumn[] { this.dgdEmpresumeAdd });
             this.dgdEmpresume_Query.Dock = DockStyle.Fill;
             this.dgdEmpresume_Query.GridColor = Color.DarkGray;
             this.dgdEmpresume_Query.Location = new Point(3, 17);
@@ -3252,6 +3256,8 @@ namespace Emp_list.UI
             this.dgdEmpcredit_Query.AllowUserToResizeRows = false;
             this.dgdEmpcredit_Query.BackgroundColor = Color.White;
             this.dgdEmpcredit_Query.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // the link column sits in its grid from the start: under Mono its setters below need the grid
+            this.dgdEmpcredit_Query.Columns.AddRange(new DataGridViewColumn[] { this.dgdEmpcredit });
             this.dgdEmpcredit_Query.Dock = DockStyle.Fill;
             this.dgdEmpcredit_Query.GridColor = Color.DarkGray;
             this.dgdEmpcredit_Query.Location = new Point(3, 17);

@@ -468,7 +468,7 @@ namespace Emp_list.UI
             try
             {
                 loading();
-                if (where == null || where.Trim().Length < 1) { where = " 1=1 "; }
+                if (where == null || where.Trim().Length < 1) { where = " isaction = 0 "; }
                 Where = where;
                 Ctr = dgdInfo;
                 CtrType = "DataGridView";

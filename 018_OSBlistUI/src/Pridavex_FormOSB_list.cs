@@ -249,6 +249,7 @@ namespace OSB_list.UI
                 // dgdP_CellClick finds it by Columns.Count - 1, and Columns.Clear above removes
                 // the previous copy before it is added again.
                 dgdP.Columns.Add(this.btnBuJ);
+                this.btnBuJ.Text = "补 缴"; // set once the column is in a grid: Mono throws when it is not
                 this.btnBuJ.UseColumnTextForLinkValue = true;
                 this.btnBuJ.LinkBehavior = LinkBehavior.HoverUnderline;
                 this.btnBuJ.Width = 50;
@@ -1234,7 +1235,6 @@ namespace OSB_list.UI
             // 
             this.btnBuJ.HeaderText = "";
             this.btnBuJ.Name = "btnBuJ";
-            this.btnBuJ.Text = "补 缴";
             this.btnBuJ.ToolTipText = "补 缴";
             // 
             // customerid

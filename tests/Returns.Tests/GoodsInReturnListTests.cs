@@ -49,7 +49,9 @@ public class GoodsInReturnListTests
                 Ui.OnDialog = dlg =>
                 {
                     if (!(dlg is Pridavex_FormCommonTISBPrint)) return false;
-                    print = Viewer.Read(dlg);
+                    var shown = Viewer.Read(dlg);
+                    if (shown.Message.Length == 0) return true;     // still loading
+                    print = shown;
                     dlg.Close();
                     return true;
                 };

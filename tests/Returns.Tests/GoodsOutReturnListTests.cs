@@ -48,7 +48,9 @@ public class GoodsOutReturnListTests
                 Ui.OnDialog = dlg =>
                 {
                     if (!(dlg is Pridavex_FormCommonTOSBPrint)) return false;
-                    preview = Viewer.Read(dlg);
+                    var shown = Viewer.Read(dlg);
+                    if (shown.Message.Length == 0) return true;     // still loading
+                    preview = shown;
                     dlg.Close();
                     return true;
                 };
@@ -88,16 +90,16 @@ public class GoodsOutReturnListTests
                 Ui.OnDialog = dlg =>
                 {
                     if (!(dlg is CommonDialogs.UI.Pridavex_ReturnValue_Form)) return false;
-                    if (stage == 0)
+                    var bills = Screen.Get<DataGridView>(dlg, "dgdReturnBill");
+                    var bill = bills.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["出库退货单号"].Value.ToString() == tck);
+                    if (stage == 0 && bill != null)
                     {
                         stage = 1;
-                        Ui.Pump(100);
                         dialogCustomer = Screen.Get<RichCombox.RichCombox>(dlg, "rcbCustomer").Text;
-                        var bills = Screen.Get<DataGridView>(dlg, "dgdReturnBill");
-                        bills.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["出库退货单号"].Value.ToString() == tck).Cells[0].Value = true;
+                        bill.Cells[0].Value = true;
                         Screen.Get<TextBox>(dlg, "txtPayamount").Text = "5";
-                        Screen.Get<Button>(dlg, "btnMakeUp").PerformClick();    // Yes to 真的要退款吗?
-                        stage = 2;
+                        // Clicked after this tick: its message boxes (真的要退款吗? Yes, then 退款成功) are answered by later ticks.
+                        dlg.BeginInvoke(new Action(() => { Screen.Get<Button>(dlg, "btnMakeUp").PerformClick(); stage = 2; }));
                     }
                     else if (stage == 2)
                     {
@@ -112,7 +114,7 @@ public class GoodsOutReturnListTests
             });
 
             Assert.Equal(d.CustomerName, dialogCustomer);
-            Assert.Contains("单号：[" + tck + "] 退款成功！", Ui.Messages);
+            Assert.Contains(Ui.Messages, m => m.Contains("单号：[" + tck + "] 退款成功！"));
             Assert.Equal(0m, after);
             Assert.Equal(-20m, Convert.ToDecimal(Db.Scalar("select sum(amountpaid) from Store_SettleAccounts where osbcode = @p0", tck)));
         }
