@@ -413,6 +413,7 @@ namespace Emp_list.UI
             // pUp
             // 
             this.pUp.Controls.Add(this.tab_page);
+            this.pUp.Dock = DockStyle.Left;
             this.pUp.Size = new Size(780, 516);
             // 
             // tab_page

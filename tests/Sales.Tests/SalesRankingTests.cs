@@ -150,7 +150,7 @@ public class SalesRankingTests
             {
                 codes[i] = d.AddProduct("品" + i);
                 // quantities fall as amounts rise, so the two modes give opposite orders
-                d.Sale(codes[i], 20 - i, 1m + i * 2, 0m, DateTime.Today.AddHours(1));
+                d.Sale(codes[i], 20 - i, 1 << i, 0m, DateTime.Today.AddHours(1));
             }
             Ui.Run(() =>
             {
