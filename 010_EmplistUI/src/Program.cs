@@ -17,6 +17,7 @@ namespace Emp_list
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            telteZo.MonoLabels.Install();
             // 没有登录窗口：以第一个启用的用户作为操作员（员工的添加、修改、删除都记录 Common.PostID）
             DataSet dataSet = Store_CommonUsers_Par.query("up_Store_CommonUsers_query", GeneralMethod.conn);
             dataSet.Tables[0].DefaultView.RowFilter = " 是否启用 = 0";

@@ -13,6 +13,7 @@ namespace WindowsApplication2
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            telteZo.MonoLabels.Install();
             Application.Run(new Form1());
         }
     }

@@ -13,6 +13,7 @@ namespace FenvaLia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            telteZo.MonoLabels.Install();
             Application.Run(new FormPower());
         }
     }

@@ -164,7 +164,7 @@ public class SalesRankingTests
                 Assert.Equal(amounts.OrderBy(x => x).ToArray(), amounts);
 
                 Find.In<ComboBox>(f, "cboMode").SelectedValue = "1";       // 按出库数量, still low to high
-                Assert.Equal(codes.Reverse().Take(10).ToArray(), Find.Column(grid, "产品编号"));
+                Assert.Equal(Enumerable.Reverse(codes).Take(10).ToArray(), Find.Column(grid, "产品编号"));
             });
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));
         }
