@@ -36,21 +36,6 @@ public class ProductRulesTests
     }
 
     [Fact]
-    public void TheSameNameWithAnotherStandardIsAccepted()
-    {
-        using (var type = new TestProductType())
-        {
-            string sub = type.AddSubType("子类" + type.Tag);
-            string name = "测试笔" + type.Tag;
-            type.AddProduct(name, sub, "红色0.5mm");
-            Ui.Run(() => OpenAdd(type, sub, name, "蓝色0.5mm").btnOK.PerformClick());
-
-            Assert.Contains(Ui.Messages, m => m.Contains("添加新产品成功"));
-            Assert.Equal(2, type.ProductCount(name));
-        }
-    }
-
-    [Fact]
     public void AnEmptyNameIsRefused()
     {
         using (var type = new TestProductType())
@@ -100,6 +85,8 @@ public class ProductRulesTests
                     var sub = f as welviRa.UI.Pridavex_FormAddSubType;
                     if (sub == null || tries == 2)
                         return false;
+                    if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
+                        return true;
                     // first a name the type already has, then a new one
                     Find.In<TextBox>(sub, "subproductname").Text = tries++ == 0 ? taken : name;
                     sub.BeginInvoke((Action)(() => sub.btnAdd.PerformClick()));

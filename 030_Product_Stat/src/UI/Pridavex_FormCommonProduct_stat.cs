@@ -142,6 +142,11 @@ namespace Product_Stat.UI
             dgd.MultiSelect = false;  //单行选择
             dgd.RowHeadersVisible = false;  //隐藏行标题列
 
+            //序号写在表中：没有显示的标签页中的表格还没有行
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                dt.Rows[i]["序号"] = (i + 1).ToString();
+            }
             dgd.DataSource = dt;
 
             dgd.Columns["产品拼音码"].Visible = false;
@@ -151,11 +156,6 @@ namespace Product_Stat.UI
             dgd.Columns["入库数量"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgd.Columns["出库数量"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgd.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-
-            for (int i = 0; i < dgd.Rows.Count; i++)
-            {
-                dgd.Rows[i].Cells["序号"].Value = (i + 1).ToString();
-            }
         }
 
         /// <summary>
