@@ -50,6 +50,7 @@ namespace OSB_info.UI
             // 
             // lblOsbcode
             // 
+            this.lblOsbcode.AutoSize = true;
             this.lblOsbcode.Location = new System.Drawing.Point(100, 20);
             this.lblOsbcode.Size = new System.Drawing.Size(200, 12);
             this.lblOsbcode.Text = "";
@@ -67,6 +68,7 @@ namespace OSB_info.UI
             // 
             // lblProductName
             // 
+            this.lblProductName.AutoSize = true;
             this.lblProductName.Location = new System.Drawing.Point(100, 45);
             this.lblProductName.Size = new System.Drawing.Size(200, 12);
             this.lblProductName.Text = "";
@@ -84,6 +86,7 @@ namespace OSB_info.UI
             // 
             // lblCanOut
             // 
+            this.lblCanOut.AutoSize = true;
             this.lblCanOut.Location = new System.Drawing.Point(100, 70);
             this.lblCanOut.Size = new System.Drawing.Size(100, 12);
             this.lblCanOut.Text = "";
@@ -101,6 +104,7 @@ namespace OSB_info.UI
             // 
             // lblOutNum
             // 
+            this.lblOutNum.AutoSize = true;
             this.lblOutNum.Location = new System.Drawing.Point(100, 95);
             this.lblOutNum.Size = new System.Drawing.Size(100, 12);
             this.lblOutNum.Text = "";
@@ -136,6 +140,7 @@ namespace OSB_info.UI
             // 
             // lblRealOutNum
             // 
+            this.lblRealOutNum.AutoSize = true;
             this.lblRealOutNum.Location = new System.Drawing.Point(100, 149);
             this.lblRealOutNum.Size = new System.Drawing.Size(100, 12);
             this.lblRealOutNum.Text = "";

@@ -46,6 +46,7 @@ namespace OSB_list.UI
             // 
             // lblOsbcode
             // 
+            this.lblOsbcode.AutoSize = true;
             this.lblOsbcode.Location = new System.Drawing.Point(100, 20);
             this.lblOsbcode.Size = new System.Drawing.Size(200, 12);
             this.lblOsbcode.Text = "";
@@ -63,6 +64,7 @@ namespace OSB_list.UI
             // 
             // lblSumprice
             // 
+            this.lblSumprice.AutoSize = true;
             this.lblSumprice.Location = new System.Drawing.Point(100, 45);
             this.lblSumprice.Size = new System.Drawing.Size(120, 12);
             this.lblSumprice.Text = "";
@@ -80,6 +82,7 @@ namespace OSB_list.UI
             // 
             // lblPaid
             // 
+            this.lblPaid.AutoSize = true;
             this.lblPaid.Location = new System.Drawing.Point(100, 70);
             this.lblPaid.Size = new System.Drawing.Size(120, 12);
             this.lblPaid.Text = "";

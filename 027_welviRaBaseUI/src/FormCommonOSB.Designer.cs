@@ -802,6 +802,7 @@ namespace welviRa.BaseUI
             // 
             // oldPrice
             // 
+            this.oldPrice.AutoSize = true;
             this.oldPrice.Location = new System.Drawing.Point(318, 10);
             this.oldPrice.Size = new System.Drawing.Size(40, 12);
             this.oldPrice.Text = "0";
@@ -826,6 +827,7 @@ namespace welviRa.BaseUI
             // 
             // lblUnit
             // 
+            this.lblUnit.AutoSize = true;
             this.lblUnit.Location = new System.Drawing.Point(442, 10);
             this.lblUnit.Size = new System.Drawing.Size(24, 12);
             this.lblUnit.Text = "";
@@ -853,6 +855,7 @@ namespace welviRa.BaseUI
             // 
             // lblCurNum
             // 
+            this.lblCurNum.AutoSize = true;
             this.lblCurNum.Location = new System.Drawing.Point(651, 10);
             this.lblCurNum.Size = new System.Drawing.Size(60, 12);
             this.lblCurNum.Text = "0";
@@ -942,6 +945,7 @@ namespace welviRa.BaseUI
             // 
             // lblStorecode
             // 
+            this.lblStorecode.AutoSize = true;
             this.lblStorecode.Location = new System.Drawing.Point(62, 8);
             this.lblStorecode.Size = new System.Drawing.Size(200, 12);
             this.lblStorecode.Text = "CK";
@@ -960,6 +964,7 @@ namespace welviRa.BaseUI
             // 
             // lblAllNum
             // 
+            this.lblAllNum.AutoSize = true;
             this.lblAllNum.Location = new System.Drawing.Point(62, 32);
             this.lblAllNum.Size = new System.Drawing.Size(40, 12);
             this.lblAllNum.Text = "0";
@@ -977,6 +982,7 @@ namespace welviRa.BaseUI
             // 
             // sumprice_1
             // 
+            this.sumprice_1.AutoSize = true;
             this.sumprice_1.Location = new System.Drawing.Point(161, 32);
             this.sumprice_1.Size = new System.Drawing.Size(64, 12);
             this.sumprice_1.Text = "0";
@@ -1030,6 +1036,7 @@ namespace welviRa.BaseUI
             // 
             // storeid
             // 
+            this.storeid.AutoSize = true;
             this.storeid.Location = new System.Drawing.Point(245, 64);
             this.storeid.Size = new System.Drawing.Size(20, 12);
             this.storeid.Text = "";
@@ -1094,6 +1101,7 @@ namespace welviRa.BaseUI
             // 
             // balance
             // 
+            this.balance.AutoSize = true;
             this.balance.Location = new System.Drawing.Point(62, 145);
             this.balance.Size = new System.Drawing.Size(120, 12);
             this.balance.Text = "0";
@@ -1190,6 +1198,7 @@ namespace welviRa.BaseUI
             // 
             // inputemp
             // 
+            this.inputemp.AutoSize = true;
             this.inputemp.Location = new System.Drawing.Point(62, 290);
             this.inputemp.Size = new System.Drawing.Size(179, 12);
             this.inputemp.Text = "";

@@ -503,6 +503,7 @@ namespace welviRa.BaseUI
             // 
             // lblStorecode
             // 
+            this.lblStorecode.AutoSize = true;
             this.lblStorecode.Location = new System.Drawing.Point(62, 8);
             this.lblStorecode.Size = new System.Drawing.Size(185, 12);
             this.lblStorecode.Text = "RK";
@@ -521,6 +522,7 @@ namespace welviRa.BaseUI
             // 
             // lblAllNum
             // 
+            this.lblAllNum.AutoSize = true;
             this.lblAllNum.Location = new System.Drawing.Point(62, 30);
             this.lblAllNum.Size = new System.Drawing.Size(50, 12);
             this.lblAllNum.Text = "0";
@@ -538,6 +540,7 @@ namespace welviRa.BaseUI
             // 
             // sumprice
             // 
+            this.sumprice.AutoSize = true;
             this.sumprice.Location = new System.Drawing.Point(167, 30);
             this.sumprice.Size = new System.Drawing.Size(80, 12);
             this.sumprice.Text = "0";
@@ -563,6 +566,7 @@ namespace welviRa.BaseUI
             // 
             // txtInputTime
             // 
+            this.txtInputTime.AutoSize = true;
             this.txtInputTime.Location = new System.Drawing.Point(62, 60);
             this.txtInputTime.Size = new System.Drawing.Size(185, 12);
             this.txtInputTime.Text = "";
@@ -580,6 +584,7 @@ namespace welviRa.BaseUI
             // 
             // Stores
             // 
+            this.Stores.AutoSize = true;
             this.Stores.Location = new System.Drawing.Point(62, 80);
             this.Stores.Size = new System.Drawing.Size(185, 12);
             this.Stores.Text = "";
@@ -597,6 +602,7 @@ namespace welviRa.BaseUI
             // 
             // Storestate
             // 
+            this.Storestate.AutoSize = true;
             this.Storestate.Location = new System.Drawing.Point(62, 100);
             this.Storestate.Size = new System.Drawing.Size(185, 12);
             this.Storestate.Text = "";
@@ -614,6 +620,7 @@ namespace welviRa.BaseUI
             // 
             // customer
             // 
+            this.customer.AutoSize = true;
             this.customer.Location = new System.Drawing.Point(62, 118);
             this.customer.Size = new System.Drawing.Size(185, 12);
             this.customer.Text = "";
@@ -658,6 +665,7 @@ namespace welviRa.BaseUI
             // 
             // inputemp
             // 
+            this.inputemp.AutoSize = true;
             this.inputemp.Location = new System.Drawing.Point(62, 240);
             this.inputemp.Size = new System.Drawing.Size(185, 12);
             this.inputemp.Text = "";

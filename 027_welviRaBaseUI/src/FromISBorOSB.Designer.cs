@@ -738,6 +738,7 @@ namespace welviRa.BaseUI
             // 
             // oldPrice
             // 
+            this.oldPrice.AutoSize = true;
             this.oldPrice.Location = new System.Drawing.Point(341, 10);
             this.oldPrice.Size = new System.Drawing.Size(50, 12);
             this.oldPrice.Text = "0";
@@ -762,6 +763,7 @@ namespace welviRa.BaseUI
             // 
             // lblUnit
             // 
+            this.lblUnit.AutoSize = true;
             this.lblUnit.Location = new System.Drawing.Point(484, 10);
             this.lblUnit.Size = new System.Drawing.Size(30, 12);
             this.lblUnit.Text = "";
@@ -789,6 +791,7 @@ namespace welviRa.BaseUI
             // 
             // lblCurNum
             // 
+            this.lblCurNum.AutoSize = true;
             this.lblCurNum.Location = new System.Drawing.Point(671, 10);
             this.lblCurNum.Size = new System.Drawing.Size(60, 12);
             this.lblCurNum.Text = "0";
@@ -868,6 +871,7 @@ namespace welviRa.BaseUI
             // 
             // lblStorecode
             // 
+            this.lblStorecode.AutoSize = true;
             this.lblStorecode.Location = new System.Drawing.Point(62, 8);
             this.lblStorecode.Size = new System.Drawing.Size(200, 12);
             this.lblStorecode.Text = "RK";
@@ -886,6 +890,7 @@ namespace welviRa.BaseUI
             // 
             // lblAllNum
             // 
+            this.lblAllNum.AutoSize = true;
             this.lblAllNum.Location = new System.Drawing.Point(62, 32);
             this.lblAllNum.Size = new System.Drawing.Size(40, 12);
             this.lblAllNum.Text = "0";
@@ -903,6 +908,7 @@ namespace welviRa.BaseUI
             // 
             // sumprice
             // 
+            this.sumprice.AutoSize = true;
             this.sumprice.Location = new System.Drawing.Point(161, 32);
             this.sumprice.Size = new System.Drawing.Size(80, 12);
             this.sumprice.Text = "0";
@@ -1026,6 +1032,7 @@ namespace welviRa.BaseUI
             // 
             // inputemp
             // 
+            this.inputemp.AutoSize = true;
             this.inputemp.Location = new System.Drawing.Point(62, 233);
             this.inputemp.Size = new System.Drawing.Size(179, 12);
             this.inputemp.Text = "";

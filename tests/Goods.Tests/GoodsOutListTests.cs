@@ -25,14 +25,17 @@ public class GoodsOutListTests
         return Convert.ToDecimal(row.Cells["未付金额"].Value);
     }
 
-    /// <summary>Handles the modal dialog of type T once with act, then cancels it if it is still open.</summary>
+    /// <summary>
+    /// Handles the modal dialog of type T once with act, then closes it if it is still open. act runs from the
+    /// dialog's message loop, not from Ui's timer tick, so that the message boxes it raises are answered.
+    /// </summary>
     static Func<Form, bool> Once<T>(Action<Form> act) where T : Form
     {
         int stage = 0;
         return dlg =>
         {
             if (!(dlg is T)) return false;
-            if (stage == 0) { stage = 1; act(dlg); stage = 2; }
+            if (stage == 0) { stage = 1; dlg.BeginInvoke((Action)(() => { act(dlg); stage = 2; })); }
             else if (stage == 2) { stage = 3; dlg.Close(); }
             return true;
         };

@@ -77,9 +77,12 @@ namespace welviRa
                 list.Add(new ValueObject { Name = firstText, Value = firstValue });
             foreach (DataRow row in GetCategoryvalues(chinaname).Rows)
                 list.Add(new ValueObject { Name = row["itemvalue"].ToString(), Value = row["serialnumber"].ToString() });
-            cbo.DataSource = list;
+            // Members first: binding the list raises SelectedIndexChanged, and a handler that reads
+            // SelectedValue then gets the code, not the item (under Mono the screens' CanFocus guard
+            // is already true during Load).
             cbo.DisplayMember = "Name";
             cbo.ValueMember = "Value";
+            cbo.DataSource = list;
         }
 
         /// <summary>

@@ -153,6 +153,7 @@ namespace Product_Stat.UI
             dgd.Columns["序号"].Width = 60;
             dgd.Columns["序号"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dgd.Columns["产品编号"].Width = 90;
+            dgd.Columns["单位"].Width = 50;
             dgd.Columns["入库数量"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgd.Columns["出库数量"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgd.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -41,6 +41,24 @@ namespace welviRa.UI
 
         #endregion
 
+        #region 窗体关闭
+
+        /// <summary>
+        /// 关闭后即解除与父窗体、提示框的从属关系：调用方不释放本窗体，Mono 在终结时才解除，
+        /// 那时要重排的控件的字体可能已被终结
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in this.OwnedForms)
+            {
+                owned.Owner = null;
+            }
+            this.Owner = null;
+        }
+
+        #endregion
+
         #region 事件处理模块
 
         /// <summary>

@@ -1,0 +1,180 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DBOSB_Confirm;
+using TOSB_info.UI;
+using Xunit;
+
+/// <summary>出库管理 › 调拨单核销 (029 DBOSB_Confirm.Pridavex_FormDBOSB_Confirm).</summary>
+public class TransferConfirmTests
+{
+    /// <summary>Opens the screen as the main window does and searches the bills whose code contains code.</summary>
+    static Pridavex_FormDBOSB_Confirm Open(string code)
+    {
+        var f = new Pridavex_FormDBOSB_Confirm();
+        f.Show();
+        Ui.Pump();
+        Screen.Get<TextBox>(f, "txtOsbcode").Text = code;
+        Screen.Get<Button>(f, "btnSearch").PerformClick();
+        return f;
+    }
+
+    [Fact]
+    public void AWrittenOffTransferIsNoLongerListedAndTheBillMayThenBeVoided()
+    {
+        using (var d = new TransferStatData())
+        {
+            string pen = d.AddProduct("调拨笔", 10m);
+            string ck = d.GoodsOut(pen, 2, 3, 10m);        // 2 from the store, 3 from another store
+            string[] bills = null, lines = null, after = null;
+            string tck = null;
+            Ui.Run(() =>
+            {
+                var f = Open(ck);
+                bills = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号", "客户", "仓库", "调拨数量", "调拨金额");
+                lines = Screen.Rows(Screen.Get<DataGridView>(f, "dgdDBOSD"), "产品编号", "产品名称", "调拨数量");
+                Screen.Get<Button>(f, "btnConfirm").PerformClick();     // Yes to 是否核销, then OK
+                after = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+
+                // 退货管理 › 出库退货: void the bill (报 废, Yes to 是否报废此出库单).
+                var t = new Pridavex_FormTOSBInfo();
+                t.Show();
+                Ui.Pump();
+                Screen.Get<TextBox>(t, "txtStorecode").Text = ck;
+                Screen.Get<Button>(t, "btnSearch").PerformClick();
+                tck = Screen.Get<Label>(t, "lblStorecode").Text;
+                var osb = Screen.Get<DataGridView>(t, "dgdP");
+                Screen.ClickCell(osb, osb.Columns.Count - 1, 0);
+            });
+
+            Assert.Equal(new[] { "出库单号=" + ck + " 客户=" + d.CustomerName + " 仓库=" + d.StoreName + " 调拨数量=3 调拨金额=30.000" }, bills);
+            Assert.Equal(new[] { "产品编号=" + pen + " 产品名称=调拨笔" + d.Tag + " 调拨数量=3" }, lines);
+            Assert.Contains("[" + ck + "]调拨单核销成功!", Ui.Messages);
+            Assert.Empty(after);
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD where osbcode = @p0", ck)));
+            Assert.Equal(3, Convert.ToInt32(Db.Scalar("select outnum from Store_DBOSD_DEL where osbcode = @p0 and productnum = @p1", ck, pen)));
+            Assert.Contains("[" + tck + "]出库退货单报废成功!", Ui.Messages);
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_OSB where osbcode = @p0", ck)));
+        }
+    }
+
+    [Fact]
+    public void OnlyBillsWithPendingTransfersOfTheChosenStoreAndDaysAreListed()
+    {
+        using (var d = new TransferStatData())
+        {
+            int other = d.AddStore("调拨二库" + d.Tag);
+            string pen = d.AddProduct("调拨笔", 10m);
+            string plain = d.GoodsOut(pen, 2, 0, 10m);
+            string recent = d.GoodsOut(pen, 1, 1, 10m);
+            string old = d.GoodsOut(pen, 1, 2, 10m, daysAgo: 10);
+            string elsewhere = d.GoodsOut(pen, 1, 4, 10m, store: other);
+            string[] all = null, inStore = null, lastDays = null;
+            Ui.Run(() =>
+            {
+                var f = Open(d.Tag);
+                all = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                Screen.Get<ComboBox>(f, "cboStores").SelectedValue = d.StoreId;
+                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                inStore = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd");
+                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
+                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                lastDays = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+            });
+
+            Assert.Equal(new[] { recent, elsewhere, old }.Select(c => "出库单号=" + c).OrderBy(c => c), all.OrderBy(c => c));
+            Assert.Equal(new[] { recent, old }.Select(c => "出库单号=" + c).OrderBy(c => c), inStore.OrderBy(c => c));
+            Assert.Equal(new[] { "出库单号=" + recent }, lastDays);
+        }
+    }
+
+    [Fact]
+    public void AStartDateAfterTheEndDateIsRefused()
+    {
+        using (var d = new TransferStatData())
+        {
+            string pen = d.AddProduct("调拨笔", 10m);
+            string ck = d.GoodsOut(pen, 1, 1, 10m);
+            string[] shown = null;
+            Ui.Run(() =>
+            {
+                var f = Open(ck);
+                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
+                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                shown = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+            });
+
+            Assert.Contains("-[起始日期]不能大于[结束日期]!", Ui.Messages);
+            Assert.Equal(new[] { "出库单号=" + ck }, shown);      // the list stays as it was
+        }
+    }
+
+    [Fact]
+    public void ClickingABillShowsItsTransferLines()
+    {
+        using (var d = new TransferStatData())
+        {
+            string pen = d.AddProduct("调拨笔", 10m);
+            string paper = d.AddProduct("调拨纸", 5m);
+            d.GoodsOut(pen, 1, 1, 10m);
+            d.GoodsOut(paper, 1, 6, 5m, daysAgo: 1);
+            string[] lines = null;
+            Ui.Run(() =>
+            {
+                var f = Open(d.Tag);
+                var bills = Screen.Get<DataGridView>(f, "dgdOSB");
+                Screen.ClickCell(bills, 2, 1);          // the older bill is listed second
+                lines = Screen.Rows(Screen.Get<DataGridView>(f, "dgdDBOSD"), "序号", "产品编号", "价格", "调拨数量");
+            });
+
+            Assert.Equal(new[] { "序号=1 产品编号=" + paper + " 价格=5.000 调拨数量=6" }, lines);
+        }
+    }
+
+    [Fact]
+    public void NothingIsWrittenOffWhenTheUserAnswersNo()
+    {
+        using (var d = new TransferStatData())
+        {
+            string pen = d.AddProduct("调拨笔", 10m);
+            string ck = d.GoodsOut(pen, 1, 2, 10m);
+            Ui.Run(() =>
+            {
+                var f = Open(ck);
+                Ui.Answers.Enqueue(DialogResult.No);
+                Screen.Get<Button>(f, "btnConfirm").PerformClick();
+            });
+
+            Assert.Equal(new[] { "是否核销出库单[" + ck + "]中的调拨产品?" }, Ui.Messages);
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD where osbcode = @p0 and isaction = 0", ck)));
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD_DEL where osbcode = @p0", ck)));
+        }
+    }
+
+    [Fact]
+    public void ABillWrittenOffSinceItWasListedIsReportedAndDropsFromTheList()
+    {
+        using (var d = new TransferStatData())
+        {
+            string pen = d.AddProduct("调拨笔", 10m);
+            string ck = d.GoodsOut(pen, 1, 2, 10m);
+            string[] after = null;
+            Ui.Run(() =>
+            {
+                var f = Open(ck);
+                // Written off from another window meanwhile.
+                Db.Exec("insert into Store_DBOSD_DEL (guid, osbcode, productnum, outnum, price, pcode, premark, osbstate, isaction) " +
+                        "select newid(), osbcode, productnum, outnum, price, pcode, premark, osbstate, isaction from Store_DBOSD where osbcode = @p0", ck);
+                Db.Exec("delete from Store_DBOSD where osbcode = @p0", ck);
+                Screen.Get<Button>(f, "btnConfirm").PerformClick();
+                after = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+            });
+
+            Assert.Contains("此单子不能进行核销操作！\r\n原因：该单子已经被核销过了!", Ui.Messages);
+            Assert.Empty(after);
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD_DEL where osbcode = @p0", ck)));
+        }
+    }
+}
