@@ -1236,8 +1236,9 @@ namespace CommonProduct_info.UI
                     LoadDgdpro(getWhere());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("错误位置：btnDelSelected_Click() \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
