@@ -27,7 +27,14 @@ public class DataLayerTests
         store.storename.Value = "计数仓库" + Guid.NewGuid().ToString("N").Substring(0, 6);
         store.remark.Value = "";
         store.mktime.Value = DateTime.Today;
-        Assert.Equal(1, Save.Store_Stores_Par.insert("up_Store_Stores_info_insert", store.up_Store_Stores_info_insert_Para, GeneralMethod.conn));
+        try
+        {
+            Assert.Equal(1, Save.Store_Stores_Par.insert("up_Store_Stores_info_insert", store.up_Store_Stores_info_insert_Para, GeneralMethod.conn));
+        }
+        finally
+        {
+            Db.Exec("delete from Store_Stores where storename = @p0", store.storename.Value);
+        }
     }
 
     [Fact]

@@ -162,5 +162,42 @@ public class DictionaryTests : IDisposable
 
         Assert.Contains(Ui.Messages, m => m.Contains("此[编号]已经存在"));
         Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from Categoryvalue where categoryGUID = @p0 and itemvalue = '丁'", guid)));
+    
+    [Fact]
+    public void ADeveloperAddsADictionaryToAFolder()
+    {
+        string ini = System.IO.Path.Combine(Application.StartupPath, "App.ini");
+        string before = System.IO.File.ReadAllText(ini);
+        string added = "测试新字典" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        try
+        {
+            telteZo.Common.IniWriteValue("System", "IsDeveloper", "Yes", Application.StartupPath + "\\App.ini");
+            string[] folders = null;
+            bool inTree = false;
+            Ui.Run(() =>
+            {
+                var f = Open();
+                folders = Tree(f).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                var addNode = Tree(f).Nodes[0].Nodes.Cast<TreeNode>().Single(n => "-1".Equals(n.Tag));
+                Find.Click(Tree(f), addNode);
+                Ui.Pump(300);
+                var info = Find.In<Refo_usrCategory_info>(f, "refo_usrCategory_info");
+                Find.In<TextBox>(info, "chinaname").Text = added;
+                Find.In<TextBox>(info, "spellcode").Text = "csxzd";
+                Find.In<ComboBox>(info, "cboDirectory").SelectedValue = "2";
+                info.btnSave.PerformClick();
+                inTree = Tree(f).Nodes.Find("2", true).Single().Nodes.Cast<TreeNode>().Any(n => n.Text == added + "（CSXZD）");
+            });
+
+            Assert.Equal(new[] { "系统字典库", "用户字典库", "新建字典..." }, folders);
+            Assert.Contains(Ui.Messages, m => m.Contains("新建字典成功"));
+            Assert.Equal(2, Db.Scalar("select directorylists from Category where chinaname = @p0 and isaction = 0", added));
+            Assert.True(inTree);
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(ini, before);
+            Db.Exec("delete from Category where chinaname = @p0", added);
+        }
     }
 }
