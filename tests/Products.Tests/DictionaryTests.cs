@@ -162,7 +162,8 @@ public class DictionaryTests : IDisposable
 
         Assert.Contains(Ui.Messages, m => m.Contains("此[编号]已经存在"));
         Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from Categoryvalue where categoryGUID = @p0 and itemvalue = '丁'", guid)));
-    
+    }
+
     [Fact]
     public void ADeveloperAddsADictionaryToAFolder()
     {
@@ -171,7 +172,7 @@ public class DictionaryTests : IDisposable
         string added = "测试新字典" + Guid.NewGuid().ToString("N").Substring(0, 6);
         try
         {
-            telteZo.Common.IniWriteValue("System", "IsDeveloper", "Yes", Application.StartupPath + "\\App.ini");
+            telteZo.Common.IniWriteValue("System", "IsDeveloper", "Yes", ini);
             string[] folders = null;
             bool inTree = false;
             Ui.Run(() =>

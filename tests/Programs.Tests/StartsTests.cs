@@ -50,4 +50,15 @@ public class StartsTests
         RunStart(typeof(DaySalesRankings_list.UI.Pridavex_FormDaySalesRankings_list).Assembly.GetType("DaySalesRankings_list.Program"),
             "Pridavex_FormDaySalesRankings_list", StoresListed);
     }
+
+    [Fact]
+    public void DictionaryProgramOpensItsScreenWithTheDictionaryTree()
+    {
+        RunStart(typeof(Category_list.UI.Pridavex_FormCategory_list).Assembly.GetType("Category_list.Program"),
+            "Pridavex_FormCategory_list", f =>
+            {
+                Assert.False(string.IsNullOrEmpty(telteZo.Common.PostID));
+                Assert.True(((TreeView)f.Controls.Find("treeView", true).Single()).GetNodeCount(true) > 0);
+            });
+    }
 }
