@@ -338,7 +338,8 @@ BEGIN
     ORDER BY b.inputtime DESC;
 END$$
 
--- One Store_OSB bill: T0 its header (one row), T1 its lines with their transfer (调拨) quantity.
+-- One Store_OSB bill: T0 its header (one row), T1 its lines with their transfer (调拨) quantity,
+-- pending (Store_DBOSD) or written off (Store_DBOSD_DEL).
 CREATE PROCEDURE up_Store_OSBAndOSD_list_qurey(IN osbcode varchar(255))
 BEGIN
     SELECT b.osbcode    AS `出库单号`,
@@ -364,6 +365,8 @@ BEGIN
            d.price           AS `价格`,
            d.outnum          AS `数量`,
            CAST(IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
+                        WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0)
+              + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
                         WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0) AS SIGNED) AS `调拨`,
            fn_Store_ItemValue('产品单位', p.unitid) AS `单位`
     FROM Store_OSD d

@@ -7,5 +7,5 @@ cd "$(dirname "$0")/.."
 name="${1:-selmeDor.win}"
 [ -f "out/$name.exe" ] || dotnet build Store.sln -nologo -v:q
 bash scripts/services.sh start
-export MONO_IOMAP=all LANG=zh_CN.UTF-8 LC_ALL=zh_CN.UTF-8
+export MONO_IOMAP=all LANG=zh_CN.UTF-8
 exec mono "out/$name.exe"

@@ -4,7 +4,7 @@
 # Prints the plain line "N passed, N failed"; exits non-zero on any failure.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export MONO_IOMAP=all LANG=zh_CN.UTF-8 LC_ALL=zh_CN.UTF-8
+export MONO_IOMAP=all LANG=zh_CN.UTF-8
 T=$(mktemp -d)
 
 dotnet build Store.sln -c Release -nologo -v:minimal -warnaserror:MSB3822,MSB3823 -nodeReuse:false -p:UseSharedCompilation=false

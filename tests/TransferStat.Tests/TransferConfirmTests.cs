@@ -28,6 +28,7 @@ public class TransferConfirmTests
             string ck = d.GoodsOut(pen, 2, 3, 10m);        // 2 from the store, 3 from another store
             string[] bills = null, lines = null, after = null;
             string tck = null;
+            object shownTransfer = null;
             Ui.Run(() =>
             {
                 var f = Open(ck);
@@ -35,6 +36,9 @@ public class TransferConfirmTests
                 lines = Screen.Rows(Screen.Get<DataGridView>(f, "dgdDBOSD"), "产品编号", "产品名称", "调拨数量");
                 Screen.Get<Button>(f, "btnConfirm").PerformClick();     // Yes to 是否核销, then OK
                 after = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                // 出库明细 (018) still shows the bill's transfer quantity once it is written off.
+                shownTransfer = Store_OSB_Par.query("up_Store_OSBAndOSD_list_qurey",
+                    new[] { new System.Data.SqlClient.SqlParameter("@osbcode", ck) }, welviRa.GeneralMethod.conn).Tables[1].Rows[0]["调拨"];
 
                 // 退货管理 › 出库退货: void the bill (报 废, Yes to 是否报废此出库单).
                 var t = new Pridavex_FormTOSBInfo();
@@ -51,6 +55,7 @@ public class TransferConfirmTests
             Assert.Equal(new[] { "产品编号=" + pen + " 产品名称=调拨笔" + d.Tag + " 调拨数量=3" }, lines);
             Assert.Contains("[" + ck + "]调拨单核销成功!", Ui.Messages);
             Assert.Empty(after);
+            Assert.Equal(3, Convert.ToInt32(shownTransfer));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD where osbcode = @p0", ck)));
             Assert.Equal(3, Convert.ToInt32(Db.Scalar("select outnum from Store_DBOSD_DEL where osbcode = @p0 and productnum = @p1", ck, pen)));
             Assert.Contains("[" + tck + "]出库退货单报废成功!", Ui.Messages);
