@@ -9,6 +9,8 @@ T=$(mktemp -d)
 
 dotnet build Store.sln -c Release -nologo -v:minimal -warnaserror:MSB3822,MSB3823 -nodeReuse:false -p:UseSharedCompilation=false
 
+# CI starts from an empty database of its own, made from database/ alone.
+[ "${CI:-}" = true ] && export STORE_DB_DIR="$T/db"
 started=0
 if [ -f scripts/services.sh ]; then
   bash scripts/services.sh start
