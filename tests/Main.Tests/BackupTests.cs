@@ -1,19 +1,18 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using selmeDor.win.UI;
 using Xunit;
 
 /// <summary>
-/// 备份数据库: the main window's handler calls up_BackupDB with DA.xml's database and the folder D:\.
-/// Until the main window enters the build this runs the same call the handler makes.
+/// 备份数据库 (menu entry and quick button): the main window calls up_BackupDB with DA.xml's database and the
+/// folder D:\, which can't exist here, so the server's own folder takes the file.
 /// </summary>
 public class BackupTests
 {
     [Fact]
-    public void BackupWithAWindowsFolderWritesTheDataToTheServersOwnFolder()
+    public void BackupFromTheMenuWritesTheDataToTheServersOwnFolder()
     {
         string user = "bk" + Guid.NewGuid().ToString("N").Substring(0, 10);
         Db.Exec("INSERT INTO Store_CommonUsers (guid, isaction, empcode, postname, userpwd, empname) VALUES (@p0, '0', 'T02', @p1, 'x', '备份测试')",
@@ -21,14 +20,15 @@ public class BackupTests
         string folder = (string)Db.Scalar("SELECT IF(IFNULL(@@secure_file_priv, '') <> '', @@secure_file_priv, @@datadir)");
         DateTime start = DateTime.Now.AddSeconds(-1);
 
-        DataSet da = new DataSet();
-        da.ReadXml(Application.StartupPath + "\\DA.xml");
-        string dbname = da.Tables[0].Rows[0]["database"].ToString();
-        SqlParameter sqlname = new SqlParameter { SqlDbType = SqlDbType.VarChar, ParameterName = "@dbname", Value = dbname };
-        SqlParameter sqlpath = new SqlParameter { SqlDbType = SqlDbType.VarChar, ParameterName = "@bkpath", Value = @"D:\" };
-        telteZo.Common.update("up_BackupDB", new[] { sqlname, sqlpath }, CommandType.StoredProcedure);
+        Ui.Run(() =>
+        {
+            LandaNix_FormMain main = MainWindow.Show();
+            MainWindow.Click(main, "基础信息管理(&B)/备份数据库");
+            Assert.Single(Ui.Messages);
+            Assert.StartsWith("备份数据库成功!", Ui.Messages[0]);
+        });
 
-        string file = new DirectoryInfo(folder).GetFiles(dbname + "_*.bak")
+        string file = new DirectoryInfo(folder).GetFiles("StoreDB_*.bak")
             .Where(f => f.LastWriteTime >= start)
             .Select(f => f.FullName)
             .SingleOrDefault(f => File.ReadAllText(f).Contains("'" + user + "'"));
@@ -43,6 +43,28 @@ public class BackupTests
         finally
         {
             File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void FailedBackupFromTheQuickButtonShowsTheErrorAndClosesTheWaitDialog()
+    {
+        string da = Path.Combine(Application.StartupPath, "DA.xml");
+        string before = File.ReadAllText(da);
+        try
+        {
+            Ui.Run(() =>
+            {
+                LandaNix_FormMain main = MainWindow.Show();
+                File.WriteAllText(da, before.Replace("<database>StoreDB</database>", "<database>NoSuchStoreDB</database>"));
+                MainWindow.Click(main, "button11");
+                Assert.Single(Ui.Messages);
+                Assert.StartsWith("错误:", Ui.Messages[0]);
+            });
+        }
+        finally
+        {
+            File.WriteAllText(da, before);
         }
     }
 }

@@ -18,20 +18,13 @@ namespace selmeDor.win.UI
         List<Form> arrFrm;
 
         /// <summary>
-        /// Thread that shows the progress dialog. Every screen-opening handler and the backup
-        /// handler overwrite this field with a new thread.
-        /// </summary>
-        Thread MyProgressWait;
-        /// <summary>
-        /// Progress dialog shared between the UI thread and the wait thread. ProgressBarWait
-        /// replaces this instance on every run, so this first one only covers the time before the
-        /// first run.
+        /// Progress dialog of the handler that is running. ProgressBarWait replaces this instance on
+        /// every run, so this first one only covers the time before the first run.
         /// </summary>
         Pridavex_MyProgressBar MyProgressBar = new Pridavex_MyProgressBar();
         /// <summary>
-        /// Handshake flag between the UI thread and the wait thread. The handlers set it to true
-        /// after the screen is shown and reset it to false once they have closed the dialog.
-        /// ProgressBarWait writes it back from the dialog's result.
+        /// Flag of the handlers: they set it to true after the screen is shown and reset it to false
+        /// once they have closed the dialog.
         /// </summary>
         bool DataOperate_Finished = false;
 
@@ -102,16 +95,14 @@ namespace selmeDor.win.UI
                         arrFrm[i].Activate();
                         // Restores a minimized screen. Activate alone would leave it minimized.
                         arrFrm[i].WindowState = FormWindowState.Normal;
-                        // Returning here skips the progress dialog entirely, so no wait thread
-                        // starts for an already-open screen.
+                        // Returning here skips the progress dialog entirely, so no progress dialog
+                        // shows for an already-open screen.
                         return;
                     }
                 }
 
-                // The progress dialog runs on its own thread so it can show while this thread is
-                // busy building the new screen.
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                // The progress dialog shows before this thread gets busy building the new screen.
+                ProgressBarWait();
 
                 // The constructor and Show run on the UI thread while the progress dialog is
                 // visible. Any exception from them lands in the catch below and skips
@@ -133,7 +124,7 @@ namespace selmeDor.win.UI
                     Thread.Sleep(50);
                 }
 
-                // Setting DialogResult on the dialog ends its ShowDialog call on the wait thread.
+                // Setting DialogResult on the dialog closes it once this thread is free again.
                 if (DataOperate_Finished)
                 {
                     MyProgressBar.DialogResult = DialogResult.OK;
@@ -173,8 +164,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 OSB_list.UI.Pridavex_FormOSB_list frm = new OSB_list.UI.Pridavex_FormOSB_list();
                 frm.Show();
@@ -214,8 +204,7 @@ namespace selmeDor.win.UI
             try {
                 // The progress dialog is started before the database call so it stays up while the
                 // procedure runs on the UI thread.
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 System.Data.SqlClient.SqlParameter sqlname = new System.Data.SqlClient.SqlParameter();
                 sqlname.SqlDbType = SqlDbType.VarChar;
@@ -268,8 +257,8 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
-                // If the procedure throws, the progress dialog on the wait thread is closed here
-                // too, before the error is shown.
+                // If the procedure throws, the progress dialog is closed here too, before the
+                // error is shown.
                 MyProgressBar.DialogResult = DialogResult.No;
                 MessageBox.Show("错误:"+ex.Message.ToString(), "瑞锋提示");
             }
@@ -329,8 +318,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 DBOSB_Confirm.Pridavex_FormDBOSB_Confirm frm = new DBOSB_Confirm.Pridavex_FormDBOSB_Confirm();
                 frm.Show();
@@ -379,8 +367,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 ISB_info.UI.Pridavex_FormISBInfo frm = new ISB_info.UI.Pridavex_FormISBInfo();
                 frm.Show();
@@ -429,8 +416,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 ISB_list.UI.Pridavex_FormISB_list frm = new ISB_list.UI.Pridavex_FormISB_list();
                 frm.Show();
@@ -480,8 +466,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 DBOSB_Confirm.Pridavex_FormDBOSB_Confirm frm = new DBOSB_Confirm.Pridavex_FormDBOSB_Confirm();
                 frm.Show();
@@ -544,8 +529,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Product_Stat.UI.Pridavex_FormCommonProduct_stat frm = new Product_Stat.UI.Pridavex_FormCommonProduct_stat();
                 frm.Show();
@@ -608,8 +592,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 AnnualSalesCharts_list.UI.Pridavex_FormAnnualSalesCharts_list frm = new AnnualSalesCharts_list.UI.Pridavex_FormAnnualSalesCharts_list();
                 frm.Show();
@@ -670,8 +653,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 MonthlySalesRankings_list.UI.Pridavex_FormMonthlySalesRankings_list frm = new MonthlySalesRankings_list.UI.Pridavex_FormMonthlySalesRankings_list();
                 frm.Show();
@@ -732,8 +714,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 DaySalesRankings_list.UI.Pridavex_FormDaySalesRankings_list frm = new DaySalesRankings_list.UI.Pridavex_FormDaySalesRankings_list();
                 frm.Show();
@@ -788,8 +769,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 TOSB_info.UI.Pridavex_FormTOSBInfo frm = new TOSB_info.UI.Pridavex_FormTOSBInfo();
                 frm.Show();
@@ -838,8 +818,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 TISB_info.UI.Pridavex_FormTISBInfo frm = new TISB_info.UI.Pridavex_FormTISBInfo();
                 frm.Show();
@@ -888,8 +867,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 TOSB_list.UI.Pridavex_FormTOSB_list frm = new TOSB_list.UI.Pridavex_FormTOSB_list();
                 frm.Show();
@@ -938,8 +916,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 TISB_list.UI.Pridavex_FormTISB_list frm = new TISB_list.UI.Pridavex_FormTISB_list();
                 frm.Show();
@@ -991,8 +968,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Customer_info.UI.Pridavex_FormCustomer_info frm = new Customer_info.UI.Pridavex_FormCustomer_info();
                 frm.Show();
@@ -1041,8 +1017,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Customer_list.UI.Pridavex_FormCustomerList_list frm = new Customer_list.UI.Pridavex_FormCustomerList_list();
                 frm.Show();
@@ -1092,8 +1067,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Customertype_list.UI.Pridavex_FormCustomerT_list frm = new Customertype_list.UI.Pridavex_FormCustomerT_list();
                 frm.Show();
@@ -1143,8 +1117,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CustomerSell_list.UI.Pridavex_NFormCustomerSell_list frm = new CustomerSell_list.UI.Pridavex_NFormCustomerSell_list();
                 frm.Show();
@@ -1196,8 +1169,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CommonProduct_info.UI.Pridavex_FormCommonProduct_list frm = new CommonProduct_info.UI.Pridavex_FormCommonProduct_list();
                 frm.Show();
@@ -1247,8 +1219,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 proTypeset_list.UI.Pridavex_FormproTset_list frm = new proTypeset_list.UI.Pridavex_FormproTset_list();
                 frm.Show();
@@ -1299,8 +1270,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Category_list.UI.Pridavex_FormCategory_list frm = new Category_list.UI.Pridavex_FormCategory_list();
                 frm.Show();
@@ -1349,8 +1319,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 Stores_list.UI.Pridavex_FormStoresList_list frm = new Stores_list.UI.Pridavex_FormStoresList_list();
                 frm.Show();
@@ -1400,8 +1369,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CommonCompanyMsg_list.UI.CommonCompanyMsg frm = new CommonCompanyMsg_list.UI.CommonCompanyMsg();
                 frm.Show();
@@ -1452,8 +1420,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CommonUsers_info.UI.Pridavex_FormCommonUsers_info frm = new CommonUsers_info.UI.Pridavex_FormCommonUsers_info();
                 frm.Show();
@@ -1502,8 +1469,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CommonUsers_list.UI.Pridavex_FormCommonUsers_list frm = new CommonUsers_list.UI.Pridavex_FormCommonUsers_list();
                 frm.Show();
@@ -1552,8 +1518,7 @@ namespace selmeDor.win.UI
                     }
                 }
 
-                MyProgressWait = new Thread(ProgressBarWait);
-                MyProgressWait.Start();
+                ProgressBarWait();
 
                 CommonUsersPwd_update.UI.Pridavex_FormCommonUsersPwd_update frm = new CommonUsersPwd_update.UI.Pridavex_FormCommonUsersPwd_update();
                 frm.Show();
@@ -1585,38 +1550,23 @@ namespace selmeDor.win.UI
         #endregion
 
         /// <summary>
-        /// Body of the worker thread that each screen-opening handler starts. It builds a fresh
-        /// progress dialog and blocks that thread in ShowDialog until something sets the dialog's
-        /// DialogResult. It then copies the result into DataOperate_Finished: OK gives true,
-        /// anything else gives false.
+        /// Shows a fresh progress dialog before a handler builds its screen (or runs the backup).
+        /// The handler sets the dialog's DialogResult when it is done, and the dialog closes itself
+        /// once this thread is free again. It runs on this window's thread: under Mono a dialog
+        /// looping on a second thread takes this thread's window events and shares the drawing
+        /// library with it, so this thread could hang in the middle of building a screen.
         /// </summary>
         private void ProgressBarWait()
         {
             // The field is replaced on every run, so the handler that sets
-            // MyProgressBar.DialogResult acts on whichever dialog this thread created most
-            // recently.
+            // MyProgressBar.DialogResult acts on the dialog this run shows.
             MyProgressBar = new Pridavex_MyProgressBar();
             // The dialog takes this form's MdiParent as its own. When the main window has no MDI
             // parent, this assigns null.
             MyProgressBar.MdiParent = this.MdiParent;
-            // ShowDialog blocks only this worker thread. The UI thread goes on to create and show
-            // the requested screen at the same time.
-            MyProgressBar.ShowDialog();
-            // The result seen here is the one a handler set from the UI thread: OK when the screen
-            // opened, No otherwise.
-            if (MyProgressBar.DialogResult == DialogResult.OK)
-            {
-                DataOperate_Finished = true;
-            }
-            else
-            {
-                DataOperate_Finished = false;
-            }
-
-            // Dispose comes before Close, and the dialog is never reused after this point; the
-            // next run builds a new one.
-            MyProgressBar.Dispose();
-            MyProgressBar.Close();
+            MyProgressBar.Show();
+            // Lets it paint now: this thread stays busy until the screen is shown.
+            Application.DoEvents();
         }
 
         /// <summary>

@@ -6,8 +6,8 @@ namespace selmeDor.win.UI
     using System.Windows.Forms;
 
     /// <summary>
-    /// 等待窗口：主窗口打开功能窗口或备份数据库时在另一个线程上 ShowDialog，
-    /// 主窗口做完后设置它的 DialogResult 把它关掉。
+    /// 等待窗口：主窗口打开功能窗口或备份数据库之前先把它显示出来（在主窗口自己的线程上），
+    /// 主窗口做完后设置它的 DialogResult，它就自己关掉。
     /// </summary>
     public class Pridavex_MyProgressBar : Form
     {
@@ -86,9 +86,14 @@ namespace selmeDor.win.UI
             this.timer1.Enabled = true;
         }
 
-        // 进度条循环走动，表示仍在处理；定时器也让等待线程的消息循环及时看到 DialogResult
+        // 进度条循环走动，表示仍在处理；主窗口设置了 DialogResult（做完了）就关掉
         private void timer1_Tick(object sender, EventArgs e)
         {
+            if (this.DialogResult != DialogResult.None)
+            {
+                this.Close();
+                return;
+            }
             if (this.progressBar1.Value + 5 > this.progressBar1.Maximum)
             {
                 this.progressBar1.Value = 0;
