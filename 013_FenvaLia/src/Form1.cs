@@ -24,6 +24,7 @@ namespace FenvaLia
             {
                 MessageBox.Show("配置文件丢失，请与瑞锋联系!", "瑞锋提示");
                 Application.Exit();
+                return;
             }
  #endregion
 
@@ -45,6 +46,7 @@ namespace FenvaLia
             {
                 MessageBox.Show("连接服务器失败，请重试!", "瑞锋提示");
                 Application.Exit();
+                return;
             }
             #endregion
 

@@ -115,6 +115,7 @@ namespace FenvaLia
             {
                 MessageBox.Show("连接服务器失败，请重试!", "瑞锋提示");
                 Application.Exit();
+                return;
             }
             #endregion
             lblAllCount.Text = allCount;
