@@ -236,8 +236,8 @@ namespace telteZo
         #endregion
 
         #region 数据库
-        /// <summary>由程序目录下 DA.xml 生成的连接字符串</summary>
-        private static string ConString
+        /// <summary>由程序目录下 DA.xml（server, database, uid, pwd）生成的连接字符串，每次读取文件</summary>
+        public static string ConString
         {
             get
             {

@@ -25,7 +25,7 @@ namespace welviRa
         private static string strConn;
 
         /// <summary>
-        /// 连接字符串，由程序目录下的 DA.xml（server, database, uid, pwd）生成；文件缺失时为 ""。
+        /// 连接字符串（Common.ConString，读取一次）；DA.xml 缺失时为 ""。
         /// </summary>
         public static string conn
         {
@@ -35,12 +35,7 @@ namespace welviRa
                 {
                     try
                     {
-                        DataSet ds = new DataSet();
-                        ds.ReadXml(Application.StartupPath + "\\DA.xml");
-                        strConn = "server=" + ds.Tables[0].Rows[0]["server"].ToString() + ";";
-                        strConn += "database=" + ds.Tables[0].Rows[0]["database"].ToString() + ";";
-                        strConn += "uid=" + ds.Tables[0].Rows[0]["uid"].ToString() + ";";
-                        strConn += "pwd=" + ds.Tables[0].Rows[0]["pwd"].ToString() + ";";
+                        strConn = Common.ConString;
                     }
                     catch (Exception)
                     {
@@ -77,12 +72,7 @@ namespace welviRa
                 list.Add(new ValueObject { Name = firstText, Value = firstValue });
             foreach (DataRow row in GetCategoryvalues(chinaname).Rows)
                 list.Add(new ValueObject { Name = row["itemvalue"].ToString(), Value = row["serialnumber"].ToString() });
-            // Members first: binding the list raises SelectedIndexChanged, and a handler that reads
-            // SelectedValue then gets the code, not the item (under Mono the screens' CanFocus guard
-            // is already true during Load).
-            cbo.DisplayMember = "Name";
-            cbo.ValueMember = "Value";
-            cbo.DataSource = list;
+            Bind(cbo, list);
         }
 
         /// <summary>
@@ -93,9 +83,19 @@ namespace welviRa
             ArrayList list = new ArrayList();
             for (int i = 0; i < items.Length; i++)
                 list.Add(new ValueObject { Name = items[i], Value = i.ToString() });
-            cbo.DataSource = list;
+            Bind(cbo, list);
+        }
+
+        /// <summary>
+        /// 绑定 ValueObject 列表。先设 DisplayMember/ValueMember 再设 DataSource：绑定时触发的
+        /// SelectedIndexChanged 中读到的 SelectedValue 便是值而不是整项（Mono 下界面 Load 时的 CanFocus
+        /// 判断已为真，拦不住这些事件）。
+        /// </summary>
+        private static void Bind(ComboBox cbo, ArrayList list)
+        {
             cbo.DisplayMember = "Name";
             cbo.ValueMember = "Value";
+            cbo.DataSource = list;
         }
 
         /// <summary>字典类别 chinaname 中编码为 code 的项的文本，没有时为 ""</summary>
