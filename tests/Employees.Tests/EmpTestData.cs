@@ -67,14 +67,8 @@ public sealed class TestEmployees : IDisposable
     }
 }
 
-public static class Find
+public static partial class Find
 {
-    /// <summary>The control called name anywhere on the form (the screens keep theirs private).</summary>
-    public static T In<T>(Control root, string name) where T : Control
-    {
-        return (T)root.Controls.Find(name, true).Single();
-    }
-
     public static void Text(Control root, string name, string text)
     {
         In<Control>(root, name).Text = text;
@@ -101,33 +95,4 @@ public static class Find
         return row.Index;
     }
 
-    /// <summary>A click on a cell, as the grid raises it (CellClick handlers run).</summary>
-    public static void Click(DataGridView grid, string column, int row)
-    {
-        typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
-    }
-
-    /// <summary>The texts of a grid column, row by row.</summary>
-    public static string[] Column(DataGridView grid, string column)
-    {
-        return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue.ToString()).ToArray();
-    }
-
-    /// <summary>
-    /// Handles the next modal dialog of type D once (read it, fill it, click, ...), right after the tick
-    /// that finds it, so that the timer can answer the message boxes the handler raises.
-    /// </summary>
-    public static void OnNextDialog<D>(Action<D> handle) where D : Form
-    {
-        bool done = false;
-        Ui.OnDialog = f =>
-        {
-            if (done || !(f is D))
-                return false;
-            done = true;
-            f.BeginInvoke((Action)(() => handle((D)f)));
-            return true;
-        };
-    }
 }

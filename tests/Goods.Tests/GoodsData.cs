@@ -105,11 +105,20 @@ public sealed class GoodsData : IDisposable
     }
 }
 
-public static class Find
+/// <summary>Makes inserts into a table fail for the rows whose column holds value (a trigger), until disposed.</summary>
+public sealed class FailingInsert : System.IDisposable
 {
-    /// <summary>The control called name anywhere on the form (the screens keep theirs private).</summary>
-    public static T In<T>(Control root, string name) where T : Control
+    readonly string name;
+
+    public FailingInsert(string table, string column, string value)
     {
-        return (T)root.Controls.Find(name, true).Single();
+        name = "goods_test_fail_" + System.Guid.NewGuid().ToString("N");
+        Db.Exec("CREATE TRIGGER " + name + " BEFORE INSERT ON " + table + " FOR EACH ROW BEGIN " +
+                "IF NEW." + column + " = '" + value + "' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'test failure'; END IF; END");
+    }
+
+    public void Dispose()
+    {
+        Db.Exec("DROP TRIGGER IF EXISTS " + name);
     }
 }

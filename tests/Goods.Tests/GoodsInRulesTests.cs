@@ -22,7 +22,7 @@ public class GoodsInRulesTests
                 GoodsInTests.AddLine(f, "测试笔" + d.Tag, "2.5", "4");
                 GoodsInTests.AddLine(f, "测试纸" + d.Tag, "25", "2");
                 var lines = Find.In<DataGridView>(f, "dgdISD");
-                Grid.Click(lines, "del", 0);
+                Find.Click(lines, "del", 0);
                 Assert.Equal(1, lines.Rows.Count);
                 Assert.Equal("1", lines.Rows[0].Cells["序号"].Value);
                 Assert.Equal("测试纸" + d.Tag, lines.Rows[0].Cells["产品名称"].Value);

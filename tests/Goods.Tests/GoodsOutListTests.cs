@@ -160,7 +160,7 @@ public class GoodsOutListTests
                 });
                 var grid = Find.In<DataGridView>(f, "dgdP");
                 int r0 = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["出库单号"].Value.ToString() == code).Index;
-                Grid.Click(grid, "btnBuJ", r0);
+                Find.Click(grid, "btnBuJ", r0);
                 unpaid = Unpaid(f, code);
             });
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));

@@ -66,7 +66,7 @@ public class GoodsOutRulesTests
                 Ui.OnDialog = GoodsOutTests.AcceptTransfer;
                 GoodsOutTests.AddLine(f, "测试笔" + d.Tag, "3", "4");
                 GoodsOutTests.AddLine(f, "测试纸" + d.Tag, "30", "2");
-                Grid.Click(Find.In<DataGridView>(f, "dgdOSD"), "del", 1);
+                Find.Click(Find.In<DataGridView>(f, "dgdOSD"), "del", 1);
                 Assert.Equal(1, Find.In<DataGridView>(f, "dgdOSD").Rows.Count);
                 Assert.Equal("4", Find.In<Label>(f, "lblAllNum").Text);
                 Assert.Equal(12m, decimal.Parse(Find.In<TextBox>(f, "sumprice").Text));

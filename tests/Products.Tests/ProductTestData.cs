@@ -65,36 +65,12 @@ public sealed class TestProductType : IDisposable
     }
 }
 
-public static class Find
+public static partial class Find
 {
-    /// <summary>The control called name anywhere on the form (the screens keep theirs private).</summary>
-    public static T In<T>(Control root, string name) where T : Control
-    {
-        return (T)root.Controls.Find(name, true).Single();
-    }
-
     /// <summary>The tool strip button called name on the form's tool strips.</summary>
     public static ToolStripItem Button(Control root, string name)
     {
         return root.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items[name];
-    }
-
-    /// <summary>Makes row the current and only selected row, as a click on it does.</summary>
-    public static void Select(DataGridView grid, DataGridViewRow row)
-    {
-        grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        grid.ClearSelection();
-        row.Selected = true;
-    }
-
-    public static DataGridViewRow Row(DataGridView grid, string column, string value)
-    {
-        return grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells[column].FormattedValue.ToString() == value);
-    }
-
-    public static string[] Column(DataGridView grid, string column)
-    {
-        return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue.ToString()).ToArray();
     }
 
     /// <summary>The node whose Name is name, anywhere in the tree.</summary>

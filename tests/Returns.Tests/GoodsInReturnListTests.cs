@@ -18,7 +18,7 @@ public class GoodsInReturnListTests
 
     static string[] Listed(Form f)
     {
-        return Screen.Get<DataGridView>(f, "dgdP").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["退货单号"].Value.ToString()).ToArray();
+        return Find.In<DataGridView>(f, "dgdP").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["退货单号"].Value.ToString()).ToArray();
     }
 
     [Fact]
@@ -37,14 +37,14 @@ public class GoodsInReturnListTests
             Ui.Run(() =>
             {
                 var f = Open();
-                Screen.Get<TextBox>(f, "txtStorecode").Text = trk;
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<TextBox>(f, "txtStorecode").Text = trk;
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 listed = Listed(f);
-                source = Screen.Get<DataGridView>(f, "dgdP").Rows[0].Cells["入库单号"].Value.ToString();
-                count = Screen.Get<Label>(f, "lblAllNum").Text;
-                total = Screen.Get<Label>(f, "sumprice").Text;
-                customer = Screen.Get<Label>(f, "customer").Text;
-                state = Screen.Get<Label>(f, "Storestate").Text;
+                source = Find.In<DataGridView>(f, "dgdP").Rows[0].Cells["入库单号"].Value.ToString();
+                count = Find.In<Label>(f, "lblAllNum").Text;
+                total = Find.In<Label>(f, "sumprice").Text;
+                customer = Find.In<Label>(f, "customer").Text;
+                state = Find.In<Label>(f, "Storestate").Text;
 
                 Ui.OnDialog = dlg =>
                 {
@@ -55,7 +55,7 @@ public class GoodsInReturnListTests
                     dlg.Close();
                     return true;
                 };
-                Screen.Get<Button>(f, "btnPrint").PerformClick();
+                Find.In<Button>(f, "btnPrint").PerformClick();
             });
 
             Assert.Equal(new[] { trk }, listed);
@@ -89,11 +89,11 @@ public class GoodsInReturnListTests
             Ui.Run(() =>
             {
                 var f = Open();
-                Screen.Get<TextBox>(f, "txtCustomer").Text = d.SupplierName;
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<TextBox>(f, "txtCustomer").Text = d.SupplierName;
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 bySupplier = Listed(f);
-                Screen.Get<ComboBox>(f, "cboState").SelectedValue = "2";
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<ComboBox>(f, "cboState").SelectedValue = "2";
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 byType = Listed(f);
             });
 

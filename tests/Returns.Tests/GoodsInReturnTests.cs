@@ -13,8 +13,8 @@ public class GoodsInReturnTests
         var f = new Pridavex_FormTISBInfo();
         f.Show();
         Ui.Pump();
-        Screen.Get<TextBox>(f, "txtStorecode").Text = code;
-        Screen.Get<Button>(f, "btnSearch").PerformClick();
+        Find.In<TextBox>(f, "txtStorecode").Text = code;
+        Find.In<Button>(f, "btnSearch").PerformClick();
         return f;
     }
 
@@ -30,16 +30,16 @@ public class GoodsInReturnTests
             Ui.Run(() =>
             {
                 var f = Open(rk);
-                var lines = Screen.Get<DataGridView>(f, "dgdISD");
-                source = Screen.Get<Label>(f, "txtCode").Text;
-                supplier = Screen.Get<RichCombox.RichCombox>(f, "rcbCustomer").Text;
-                count = Screen.Get<Label>(f, "lblAllNum").Text;
-                total = Screen.Get<Label>(f, "sumprice").Text;
+                var lines = Find.In<DataGridView>(f, "dgdISD");
+                source = Find.In<Label>(f, "txtCode").Text;
+                supplier = Find.In<RichCombox.RichCombox>(f, "rcbCustomer").Text;
+                count = Find.In<Label>(f, "lblAllNum").Text;
+                total = Find.In<Label>(f, "sumprice").Text;
                 lines.Rows[0].Cells[7].Value = "4";
-                trk = Screen.Get<Label>(f, "lblStorecode").Text;
+                trk = Find.In<Label>(f, "lblStorecode").Text;
                 Ui.Answers.Enqueue(DialogResult.OK);    // 入库退货确认成功
                 Ui.Answers.Enqueue(DialogResult.Yes);   // 是否要打印?
-                Screen.Get<Button>(f, "btnBuild").PerformClick();
+                Find.In<Button>(f, "btnBuild").PerformClick();
             });
 
             Assert.Equal(rk, source);
@@ -76,9 +76,9 @@ public class GoodsInReturnTests
             Ui.Run(() =>
             {
                 var f = Open(rk);
-                var bills = Screen.Get<DataGridView>(f, "dgdP");
-                trk = Screen.Get<Label>(f, "lblStorecode").Text;
-                Screen.ClickCell(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此入库单
+                var bills = Find.In<DataGridView>(f, "dgdP");
+                trk = Find.In<Label>(f, "lblStorecode").Text;
+                Find.Click(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此入库单
             });
 
             string voided = (string)Db.Scalar("select isbcode from Store_ISBDEL where osbcodetui = @p0", rk);
@@ -103,7 +103,7 @@ public class GoodsInReturnTests
             Ui.Run(() =>
             {
                 var f = Open(rk);
-                var lines = Screen.Get<DataGridView>(f, "dgdISD");
+                var lines = Find.In<DataGridView>(f, "dgdISD");
                 returnable = lines.Rows[0].Cells["可退数量"].FormattedValue.ToString();
                 before = lines.Rows[0].Cells["已退数量"].FormattedValue.ToString();
                 lines.Rows[0].Cells[7].Value = "4";

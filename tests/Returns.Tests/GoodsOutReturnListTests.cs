@@ -14,14 +14,14 @@ public class GoodsOutReturnListTests
         var f = new Pridavex_FormTOSB_list();
         f.Show();
         Ui.Pump();
-        Screen.Get<TextBox>(f, "txtStorecode").Text = code;
-        Screen.Get<Button>(f, "btnSearch").PerformClick();
+        Find.In<TextBox>(f, "txtStorecode").Text = code;
+        Find.In<Button>(f, "btnSearch").PerformClick();
         return f;
     }
 
     static decimal Owed(Form f, string code)
     {
-        var grid = Screen.Get<DataGridView>(f, "dgdP");
+        var grid = Find.In<DataGridView>(f, "dgdP");
         var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["退货单号"].Value.ToString() == code);
         return Convert.ToDecimal(row.Cells[grid.Columns.Count - 2].Value);
     }
@@ -41,10 +41,10 @@ public class GoodsOutReturnListTests
             {
                 var f = Open(tck);
                 owed = Owed(f, tck);
-                count = Screen.Get<Label>(f, "lblAllNum").Text;
-                total = Screen.Get<Label>(f, "sumprice").Text;
-                customer = Screen.Get<Label>(f, "customer").Text;
-                state = Screen.Get<Label>(f, "Storestate").Text;
+                count = Find.In<Label>(f, "lblAllNum").Text;
+                total = Find.In<Label>(f, "sumprice").Text;
+                customer = Find.In<Label>(f, "customer").Text;
+                state = Find.In<Label>(f, "Storestate").Text;
                 Ui.OnDialog = dlg =>
                 {
                     if (!(dlg is Pridavex_FormCommonTOSBPrint)) return false;
@@ -54,9 +54,9 @@ public class GoodsOutReturnListTests
                     dlg.Close();
                     return true;
                 };
-                Screen.Get<Button>(f, "btnPrint").PerformClick();
+                Find.In<Button>(f, "btnPrint").PerformClick();
                 Ui.Answers.Enqueue(DialogResult.Yes);   // 是否要打印? (保 存[&P] prints directly)
-                Screen.Get<Button>(f, "btnPrint1").PerformClick();
+                Find.In<Button>(f, "btnPrint1").PerformClick();
             });
 
             Assert.Equal(5m, owed);
@@ -90,16 +90,16 @@ public class GoodsOutReturnListTests
                 Ui.OnDialog = dlg =>
                 {
                     if (!(dlg is CommonDialogs.UI.Pridavex_ReturnValue_Form)) return false;
-                    var bills = Screen.Get<DataGridView>(dlg, "dgdReturnBill");
+                    var bills = Find.In<DataGridView>(dlg, "dgdReturnBill");
                     var bill = bills.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["出库退货单号"].Value.ToString() == tck);
                     if (stage == 0 && bill != null)
                     {
                         stage = 1;
-                        dialogCustomer = Screen.Get<RichCombox.RichCombox>(dlg, "rcbCustomer").Text;
+                        dialogCustomer = Find.In<RichCombox.RichCombox>(dlg, "rcbCustomer").Text;
                         bill.Cells[0].Value = true;
-                        Screen.Get<TextBox>(dlg, "txtPayamount").Text = "5";
+                        Find.In<TextBox>(dlg, "txtPayamount").Text = "5";
                         // Clicked after this tick: its message boxes (真的要退款吗? Yes, then 退款成功) are answered by later ticks.
-                        dlg.BeginInvoke(new Action(() => { Screen.Get<Button>(dlg, "btnMakeUp").PerformClick(); stage = 2; }));
+                        dlg.BeginInvoke(new Action(() => { Find.In<Button>(dlg, "btnMakeUp").PerformClick(); stage = 2; }));
                     }
                     else if (stage == 2)
                     {
@@ -108,8 +108,8 @@ public class GoodsOutReturnListTests
                     }
                     return true;
                 };
-                var grid = Screen.Get<DataGridView>(f, "dgdP");
-                Screen.ClickCell(grid, grid.Columns.Count - 1, 0);      // 退 款
+                var grid = Find.In<DataGridView>(f, "dgdP");
+                Find.Click(grid, grid.Columns.Count - 1, 0);      // 退 款
                 after = Owed(f, tck);
             });
 
@@ -133,8 +133,8 @@ public class GoodsOutReturnListTests
             {
                 var f = Open(tck);
                 Ui.OnDialog = dlg => { dialogOpened = true; dlg.Close(); return true; };
-                var grid = Screen.Get<DataGridView>(f, "dgdP");
-                Screen.ClickCell(grid, grid.Columns.Count - 1, 0);
+                var grid = Find.In<DataGridView>(f, "dgdP");
+                Find.Click(grid, grid.Columns.Count - 1, 0);
             });
 
             Assert.Contains("当前客户的[未退金额]为零，无须退款。请您重新选择!", Ui.Messages);

@@ -13,20 +13,20 @@ public class GoodsOutReturnTests
         var f = new Pridavex_FormTOSBInfo();
         f.Show();
         Ui.Pump();
-        Screen.Get<TextBox>(f, "txtStorecode").Text = code;
-        Screen.Get<Button>(f, "btnSearch").PerformClick();
+        Find.In<TextBox>(f, "txtStorecode").Text = code;
+        Find.In<Button>(f, "btnSearch").PerformClick();
         return f;
     }
 
     /// <summary>Enters the return quantities line by line, the refund and the money type, then saves (message boxes answered from Ui.Answers).</summary>
     static void Return(Pridavex_FormTOSBInfo f, string actual, params string[] quantities)
     {
-        var lines = Screen.Get<DataGridView>(f, "dgdOSD");
+        var lines = Find.In<DataGridView>(f, "dgdOSD");
         for (int i = 0; i < quantities.Length; i++)
             lines.Rows[i].Cells[7].Value = quantities[i];
-        Screen.Get<TextBox>(f, "actualrefund").Text = actual;
-        Screen.Get<ComboBox>(f, "moneytype").SelectedValue = "1";
-        Screen.Get<Button>(f, "btnBuild").PerformClick();
+        Find.In<TextBox>(f, "actualrefund").Text = actual;
+        Find.In<ComboBox>(f, "moneytype").SelectedValue = "1";
+        Find.In<Button>(f, "btnBuild").PerformClick();
     }
 
     [Fact]
@@ -41,13 +41,13 @@ public class GoodsOutReturnTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                customer = Screen.Get<Label>(f, "customer").Text;
-                returnable = Screen.Get<TextBox>(f, "retreatmoney").Text;
-                var lines = Screen.Get<DataGridView>(f, "dgdOSD");
+                customer = Find.In<Label>(f, "customer").Text;
+                returnable = Find.In<TextBox>(f, "retreatmoney").Text;
+                var lines = Find.In<DataGridView>(f, "dgdOSD");
                 lines.Rows[0].Cells[7].Value = "1";
                 lines.Rows[1].Cells[7].Value = "2";
-                due = Screen.Get<TextBox>(f, "shallrefund").Text;
-                tck = Screen.Get<Label>(f, "lblStorecode").Text;
+                due = Find.In<TextBox>(f, "shallrefund").Text;
+                tck = Find.In<Label>(f, "lblStorecode").Text;
                 Ui.Answers.Enqueue(DialogResult.OK);    // 出库退货确认成功
                 Ui.Answers.Enqueue(DialogResult.Yes);   // 是否要打印?
                 Return(f, "15", "1", "2");
@@ -85,9 +85,9 @@ public class GoodsOutReturnTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                tck = Screen.Get<Label>(f, "lblStorecode").Text;
-                var bills = Screen.Get<DataGridView>(f, "dgdP");
-                Screen.ClickCell(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此出库单
+                tck = Find.In<Label>(f, "lblStorecode").Text;
+                var bills = Find.In<DataGridView>(f, "dgdP");
+                Find.Click(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此出库单
             });
 
             Assert.Contains("[" + tck + "]出库退货单报废成功!", Ui.Messages);
@@ -110,8 +110,8 @@ public class GoodsOutReturnTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                var bills = Screen.Get<DataGridView>(f, "dgdP");
-                Screen.ClickCell(bills, bills.Columns.Count - 1, 0);
+                var bills = Find.In<DataGridView>(f, "dgdP");
+                Find.Click(bills, bills.Columns.Count - 1, 0);
             });
 
             Assert.Contains("此单子不能进行报废操作！\r\n原因：此出库单中的产品还没有核销，请先到调拨核销功能中进行处理!", Ui.Messages);
@@ -132,11 +132,11 @@ public class GoodsOutReturnTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                var lines = Screen.Get<DataGridView>(f, "dgdOSD");
+                var lines = Find.In<DataGridView>(f, "dgdOSD");
                 returnable = lines.Rows[0].Cells["可退数量"].FormattedValue.ToString();
                 lines.Rows[0].Cells[7].Value = "5";
                 after = lines.Rows[0].Cells[7].Value.ToString();
-                due = Screen.Get<TextBox>(f, "shallrefund").Text;
+                due = Find.In<TextBox>(f, "shallrefund").Text;
             });
 
             Assert.Equal("4", returnable);
@@ -172,7 +172,7 @@ public class GoodsOutReturnTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                tck = Screen.Get<Label>(f, "lblStorecode").Text;
+                tck = Find.In<Label>(f, "lblStorecode").Text;
                 Ui.Answers.Enqueue(DialogResult.OK);    // 该客户实际支付总额 ...
                 Ui.Answers.Enqueue(DialogResult.OK);    // 出库退货确认成功
                 Ui.Answers.Enqueue(DialogResult.No);    // 是否要打印?

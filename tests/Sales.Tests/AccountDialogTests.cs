@@ -36,7 +36,7 @@ public class AccountDialogTests
             {
                 var f = Show(new Pridavex_MakeUpBill_Form(d.CustomerId, a, true));
                 Assert.Equal(100m, decimal.Parse(Find.In<TextBox>(f, "curBalance").Text));
-                Assert.Equal(new[] { "30.000" }, Find.Column(Find.In<DataGridView>(f, "dgdBalanceBill"), "未付金额"));
+                Assert.Equal(new[] { "30.000" }, Find.Values(Find.In<DataGridView>(f, "dgdBalanceBill"), "未付金额"));
                 Tick(f, "dgdBalanceBill", "出库单号", a);
                 Find.In<Button>(f, "btnMakeUp").PerformClick();
                 Assert.Empty(Find.In<DataGridView>(f, "dgdBalanceBill").Rows);
@@ -87,7 +87,7 @@ public class AccountDialogTests
                 Tick(f, "dgdBalanceBill", "出库单号", a, b);
                 Find.In<Button>(f, "btnMakeUp").PerformClick();
                 var bills = Find.In<DataGridView>(f, "dgdBalanceBill");
-                Assert.Equal(new[] { b }, Find.Column(bills, "出库单号"));
+                Assert.Equal(new[] { b }, Find.Values(bills, "出库单号"));
                 Assert.Equal(20m, Convert.ToDecimal(bills.Rows[0].Cells["未付金额"].Value));
                 Assert.Equal("0", Find.In<TextBox>(f, "curBalance").Text);
 
@@ -115,7 +115,7 @@ public class AccountDialogTests
             {
                 var f = Show(new Pridavex_ReturnValue_Form(d.CustomerId, ""));
                 Assert.Equal(100m, decimal.Parse(Find.In<TextBox>(f, "txtConsumePrice").Text));
-                Assert.Equal(new[] { ret }, Find.Column(Find.In<DataGridView>(f, "dgdReturnBill"), "出库退货单号"));
+                Assert.Equal(new[] { ret }, Find.Values(Find.In<DataGridView>(f, "dgdReturnBill"), "出库退货单号"));
                 Tick(f, "dgdReturnBill", "出库退货单号", ret);
                 Find.In<TextBox>(f, "txtPayamount").Text = "45";
                 Find.In<Button>(f, "btnMakeUp").PerformClick();

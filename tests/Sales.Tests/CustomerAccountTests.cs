@@ -25,7 +25,7 @@ public class CustomerAccountTests
                 Ui.Pump();
                 Find.In<TextBox>(f, "txtCustomername").Text = d.CustomerName;
                 var customers = Find.In<DataGridView>(f, "dgdCustomer");
-                Assert.Equal(new[] { d.CustomerName }, Find.Column(customers, "公司名称"));
+                Assert.Equal(new[] { d.CustomerName }, Find.Values(customers, "公司名称"));
                 Assert.Equal("客户", customers.Rows[0].Cells["客户类型"].Value);
                 customers.ClearSelection();
                 customers.Rows[0].Selected = true;
@@ -37,17 +37,17 @@ public class CustomerAccountTests
 
                 // 客户消费信息: the settlements, newest first, seven to a page
                 var account = Find.In<DataGridView>(f, "dgdCustomerAccount");
-                Assert.Equal(Enumerable.Reverse(sales).Take(7).ToArray(), Find.Column(account, "单号"));
+                Assert.Equal(Enumerable.Reverse(sales).Take(7).ToArray(), Find.Values(account, "单号"));
                 Assert.Equal("销售", account.Rows[0].Cells[6].Value);
                 var pager = Find.In<Control>(f, "pridavexPageNav1");
                 Find.In<Button>(pager, "btnNext").PerformClick();
-                Assert.Equal(new[] { sales[0] }, Find.Column(account, "单号"));
+                Assert.Equal(new[] { sales[0] }, Find.Values(account, "单号"));
 
                 // 客户支付明细 and 销售单核算明细 with its totals row
                 var payments = Find.In<DataGridView>(f, "dgdSettleAccountsTypes");
-                Assert.Equal(new[] { "现金" }, Find.Column(payments, "支付类型"));
+                Assert.Equal(new[] { "现金" }, Find.Values(payments, "支付类型"));
                 var saleslist = Find.In<DataGridView>(f, "dgdSaleslist");
-                Assert.Equal(Enumerable.Reverse(sales).ToArray(), Find.Column(saleslist, "单号"));
+                Assert.Equal(Enumerable.Reverse(sales).ToArray(), Find.Values(saleslist, "单号"));
                 var totals = Find.In<DataGridView>(f, "dgdSaleslistAccount").Rows[0];
                 Assert.Equal(80m, decimal.Parse((string)totals.Cells["总金额"].Value));
                 Assert.Equal(40m, decimal.Parse((string)totals.Cells["未付总金额"].Value));
@@ -55,8 +55,8 @@ public class CustomerAccountTests
                 // 查询 from yesterday on
                 Find.In<DateTimePicker>(f, "startT").Value = DateTime.Today.AddDays(-1);
                 Find.In<Button>(f, "btnSearch").PerformClick();
-                Assert.Equal(new[] { sales[7], sales[6] }, Find.Column(account, "单号"));
-                Assert.Equal(new[] { sales[7], sales[6] }, Find.Column(saleslist, "单号"));
+                Assert.Equal(new[] { sales[7], sales[6] }, Find.Values(account, "单号"));
+                Assert.Equal(new[] { sales[7], sales[6] }, Find.Values(saleslist, "单号"));
             });
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));
         }

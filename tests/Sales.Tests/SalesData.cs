@@ -107,16 +107,10 @@ public sealed class SalesData : IDisposable
     }
 }
 
-public static class Find
+public static partial class Find
 {
-    /// <summary>The control called name anywhere under root (the screens keep theirs private).</summary>
-    public static T In<T>(Control root, string name) where T : Control
-    {
-        return (T)root.Controls.Find(name, true).Single();
-    }
-
     /// <summary>The grid's rows as the values of one column, in display order.</summary>
-    public static string[] Column(DataGridView grid, string column)
+    public static string[] Values(DataGridView grid, string column)
     {
         return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
     }

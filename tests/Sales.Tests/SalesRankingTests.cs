@@ -44,9 +44,9 @@ public class SalesRankingTests
             {
                 var f = Open(new Pridavex_FormAnnualSalesCharts_list());
                 var grid = Search(f, d);
-                Assert.Equal(new[] { b, a, c }, Find.Column(grid, "产品编号"));
-                Assert.Equal(new[] { "1", "2", "3" }, Find.Column(grid, "序号"));
-                Assert.Equal(new[] { "9", "5", "2" }, Find.Column(grid, "出库数量"));
+                Assert.Equal(new[] { b, a, c }, Find.Values(grid, "产品编号"));
+                Assert.Equal(new[] { "1", "2", "3" }, Find.Values(grid, "序号"));
+                Assert.Equal(new[] { "9", "5", "2" }, Find.Values(grid, "出库数量"));
                 Assert.Equal(60m, Convert.ToDecimal(grid.Rows[2].Cells["出库总额"].Value));
 
                 Ui.OnDialog = dlg =>
@@ -83,8 +83,8 @@ public class SalesRankingTests
                 var f = Open(new Pridavex_FormMonthlySalesRankings_list());
                 Assert.Equal(DateTime.Today.Month.ToString(), Find.In<ComboBox>(f, "cboMonth").Text);
                 var grid = Search(f, d);
-                Assert.Equal(new[] { b, a }, Find.Column(grid, "产品编号"));
-                Assert.Equal(new[] { "4", "3" }, Find.Column(grid, "出库数量"));
+                Assert.Equal(new[] { b, a }, Find.Values(grid, "产品编号"));
+                Assert.Equal(new[] { "4", "3" }, Find.Values(grid, "出库数量"));
 
                 Ui.OnDialog = dlg =>
                 {
@@ -115,14 +115,14 @@ public class SalesRankingTests
             {
                 var f = Open(new Pridavex_FormDaySalesRankings_list());
                 var grid = Search(f, d);
-                Assert.Equal(new[] { a }, Find.Column(grid, "产品编号"));
+                Assert.Equal(new[] { a }, Find.Values(grid, "产品编号"));
 
                 var day = Find.In<ComboBox>(f, "cboDay");
                 day.SelectedIndex = 2;                                        // 第前一天
                 Assert.Equal("第前一天", day.Text);
                 Find.In<Button>(f, "btnSearch").PerformClick();
-                Assert.Equal(new[] { b }, Find.Column(grid, "产品编号"));
-                Assert.Equal(new[] { "6" }, Find.Column(grid, "出库数量"));
+                Assert.Equal(new[] { b }, Find.Values(grid, "产品编号"));
+                Assert.Equal(new[] { "6" }, Find.Values(grid, "出库数量"));
 
                 Ui.OnDialog = dlg =>
                 {
@@ -159,12 +159,12 @@ public class SalesRankingTests
                 Find.In<ComboBox>(f, "cboMode").SelectedValue = "2";       // 按出库总额
                 Assert.Equal("10", Find.In<ComboBox>(f, "cboTop").Text);
                 var grid = Search(f, d);
-                Assert.Equal(codes.Take(10).ToArray(), Find.Column(grid, "产品编号"));
-                decimal[] amounts = Find.Column(grid, "出库总额").Select(decimal.Parse).ToArray();
+                Assert.Equal(codes.Take(10).ToArray(), Find.Values(grid, "产品编号"));
+                decimal[] amounts = Find.Values(grid, "出库总额").Select(decimal.Parse).ToArray();
                 Assert.Equal(amounts.OrderBy(x => x).ToArray(), amounts);
 
                 Find.In<ComboBox>(f, "cboMode").SelectedValue = "1";       // 按出库数量, still low to high
-                Assert.Equal(Enumerable.Reverse(codes).Take(10).ToArray(), Find.Column(grid, "产品编号"));
+                Assert.Equal(Enumerable.Reverse(codes).Take(10).ToArray(), Find.Values(grid, "产品编号"));
             });
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));
         }
@@ -186,11 +186,11 @@ public class SalesRankingTests
             {
                 var f = Open(new Pridavex_FormDaySalesRankings_list());
                 var grid = Search(f, d);
-                Assert.Equal(new[] { b, a }, Find.Column(grid, "产品编号"));
-                Assert.Equal(new[] { "3", "1" }, Find.Column(grid, "出库数量"));
+                Assert.Equal(new[] { b, a }, Find.Values(grid, "产品编号"));
+                Assert.Equal(new[] { "3", "1" }, Find.Values(grid, "出库数量"));
 
                 Find.In<ComboBox>(f, "producttype").SelectedValue = "2";
-                Assert.Equal(new[] { b }, Find.Column(grid, "产品编号"));
+                Assert.Equal(new[] { b }, Find.Values(grid, "产品编号"));
             });
             Assert.DoesNotContain(Ui.Messages, m => m.Contains("错误"));
         }

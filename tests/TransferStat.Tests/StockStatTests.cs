@@ -13,17 +13,17 @@ public class StockStatTests
         var f = new Pridavex_FormCommonProduct_stat();
         f.Show();
         Ui.Pump();
-        Screen.Get<TextBox>(f, "productnum").Text = productnum;
-        Screen.Get<ComboBox>(f, "cboStores").SelectedValue = store;
+        Find.In<TextBox>(f, "productnum").Text = productnum;
+        Find.In<ComboBox>(f, "cboStores").SelectedValue = store;
         if (from != null)
-            Screen.Get<telteZo.RefoCtrls.refoDate>(f, "inputtime").DateString = from.Value.ToString("yyyy-MM-dd");
-        Screen.Get<Button>(f, "btnSearch").PerformClick();
+            Find.In<telteZo.RefoCtrls.refoDate>(f, "inputtime").DateString = from.Value.ToString("yyyy-MM-dd");
+        Find.In<Button>(f, "btnSearch").PerformClick();
         return f;
     }
 
     static string[] Grid(Form f, string name, params string[] columns)
     {
-        return Screen.Rows(Screen.Get<DataGridView>(f, name), columns);
+        return Screen.Rows(Find.In<DataGridView>(f, name), columns);
     }
 
     [Fact]
@@ -135,9 +135,9 @@ public class StockStatTests
                 var f = new Pridavex_FormCommonProduct_stat();
                 f.Show();
                 Ui.Pump();
-                Screen.Get<TextBox>(f, "productnum").Text = pen;
-                Screen.Get<ComboBox>(f, "cboYear").Text = (DateTime.Today.Year - 1).ToString();
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<TextBox>(f, "productnum").Text = pen;
+                Find.In<ComboBox>(f, "cboYear").Text = (DateTime.Today.Year - 1).ToString();
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 byMonth = Grid(f, "dgdMonth", "月份", "入库数量", "出库数量");
             });
 
@@ -158,12 +158,12 @@ public class StockStatTests
             Ui.Run(() =>
             {
                 var f = Open(d.Tag);
-                Screen.Get<TextBox>(f, "productname").Text = "电话";
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<TextBox>(f, "productname").Text = "电话";
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 byName = Grid(f, "dgdProduct", "产品编号");
-                Screen.Get<TextBox>(f, "productname").Text = "";
-                Screen.Get<ComboBox>(f, "producttype").SelectedValue = "1";
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
+                Find.In<TextBox>(f, "productname").Text = "";
+                Find.In<ComboBox>(f, "producttype").SelectedValue = "1";
+                Find.In<Button>(f, "btnSearch").PerformClick();
                 byType = Grid(f, "dgdStore", "产品编号", "产品类型");
             });
 

@@ -14,8 +14,8 @@ public class TransferConfirmTests
         var f = new Pridavex_FormDBOSB_Confirm();
         f.Show();
         Ui.Pump();
-        Screen.Get<TextBox>(f, "txtOsbcode").Text = code;
-        Screen.Get<Button>(f, "btnSearch").PerformClick();
+        Find.In<TextBox>(f, "txtOsbcode").Text = code;
+        Find.In<Button>(f, "btnSearch").PerformClick();
         return f;
     }
 
@@ -32,10 +32,10 @@ public class TransferConfirmTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                bills = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号", "客户", "仓库", "调拨数量", "调拨金额");
-                lines = Screen.Rows(Screen.Get<DataGridView>(f, "dgdDBOSD"), "产品编号", "产品名称", "调拨数量");
-                Screen.Get<Button>(f, "btnConfirm").PerformClick();     // Yes to 是否核销, then OK
-                after = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                bills = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号", "客户", "仓库", "调拨数量", "调拨金额");
+                lines = Screen.Rows(Find.In<DataGridView>(f, "dgdDBOSD"), "产品编号", "产品名称", "调拨数量");
+                Find.In<Button>(f, "btnConfirm").PerformClick();     // Yes to 是否核销, then OK
+                after = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
                 // 出库明细 (018) still shows the bill's transfer quantity once it is written off.
                 shownTransfer = Store_OSB_Par.query("up_Store_OSBAndOSD_list_qurey",
                     new[] { new System.Data.SqlClient.SqlParameter("@osbcode", ck) }, welviRa.GeneralMethod.conn).Tables[1].Rows[0]["调拨"];
@@ -44,11 +44,11 @@ public class TransferConfirmTests
                 var t = new Pridavex_FormTOSBInfo();
                 t.Show();
                 Ui.Pump();
-                Screen.Get<TextBox>(t, "txtStorecode").Text = ck;
-                Screen.Get<Button>(t, "btnSearch").PerformClick();
-                tck = Screen.Get<Label>(t, "lblStorecode").Text;
-                var osb = Screen.Get<DataGridView>(t, "dgdP");
-                Screen.ClickCell(osb, osb.Columns.Count - 1, 0);
+                Find.In<TextBox>(t, "txtStorecode").Text = ck;
+                Find.In<Button>(t, "btnSearch").PerformClick();
+                tck = Find.In<Label>(t, "lblStorecode").Text;
+                var osb = Find.In<DataGridView>(t, "dgdP");
+                Find.Click(osb, osb.Columns.Count - 1, 0);
             });
 
             Assert.Equal(new[] { "出库单号=" + ck + " 客户=" + d.CustomerName + " 仓库=" + d.StoreName + " 调拨数量=3 调拨金额=30.000" }, bills);
@@ -78,14 +78,14 @@ public class TransferConfirmTests
             Ui.Run(() =>
             {
                 var f = Open(d.Tag);
-                all = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
-                Screen.Get<ComboBox>(f, "cboStores").SelectedValue = d.StoreId;
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
-                inStore = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
-                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd");
-                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
-                lastDays = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                all = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
+                Find.In<ComboBox>(f, "cboStores").SelectedValue = d.StoreId;
+                Find.In<Button>(f, "btnSearch").PerformClick();
+                inStore = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
+                Find.In<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd");
+                Find.In<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
+                Find.In<Button>(f, "btnSearch").PerformClick();
+                lastDays = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
             });
 
             Assert.Equal(new[] { recent, elsewhere, old }.Select(c => "出库单号=" + c).OrderBy(c => c), all.OrderBy(c => c));
@@ -105,10 +105,10 @@ public class TransferConfirmTests
             Ui.Run(() =>
             {
                 var f = Open(ck);
-                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
-                Screen.Get<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
-                Screen.Get<Button>(f, "btnSearch").PerformClick();
-                shown = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                Find.In<telteZo.RefoCtrls.refoDate>(f, "startT").DateString = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+                Find.In<telteZo.RefoCtrls.refoDate>(f, "endT").DateString = DateTime.Today.ToString("yyyy-MM-dd");
+                Find.In<Button>(f, "btnSearch").PerformClick();
+                shown = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
             });
 
             Assert.Contains("-[起始日期]不能大于[结束日期]!", Ui.Messages);
@@ -129,9 +129,9 @@ public class TransferConfirmTests
             Ui.Run(() =>
             {
                 var f = Open(d.Tag);
-                var bills = Screen.Get<DataGridView>(f, "dgdOSB");
-                Screen.ClickCell(bills, 2, 1);          // the older bill is listed second
-                lines = Screen.Rows(Screen.Get<DataGridView>(f, "dgdDBOSD"), "序号", "产品编号", "价格", "调拨数量");
+                var bills = Find.In<DataGridView>(f, "dgdOSB");
+                Find.Click(bills, 2, 1);          // the older bill is listed second
+                lines = Screen.Rows(Find.In<DataGridView>(f, "dgdDBOSD"), "序号", "产品编号", "价格", "调拨数量");
             });
 
             Assert.Equal(new[] { "序号=1 产品编号=" + paper + " 价格=5.000 调拨数量=6" }, lines);
@@ -149,7 +149,7 @@ public class TransferConfirmTests
             {
                 var f = Open(ck);
                 Ui.Answers.Enqueue(DialogResult.No);
-                Screen.Get<Button>(f, "btnConfirm").PerformClick();
+                Find.In<Button>(f, "btnConfirm").PerformClick();
             });
 
             Assert.Equal(new[] { "是否核销出库单[" + ck + "]中的调拨产品?" }, Ui.Messages);
@@ -173,8 +173,8 @@ public class TransferConfirmTests
                 Db.Exec("insert into Store_DBOSD_DEL (guid, osbcode, productnum, outnum, price, pcode, premark, osbstate, isaction) " +
                         "select newid(), osbcode, productnum, outnum, price, pcode, premark, osbstate, isaction from Store_DBOSD where osbcode = @p0", ck);
                 Db.Exec("delete from Store_DBOSD where osbcode = @p0", ck);
-                Screen.Get<Button>(f, "btnConfirm").PerformClick();
-                after = Screen.Rows(Screen.Get<DataGridView>(f, "dgdOSB"), "出库单号");
+                Find.In<Button>(f, "btnConfirm").PerformClick();
+                after = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
             });
 
             Assert.Contains("此单子不能进行核销操作！\r\n原因：该单子已经被核销过了!", Ui.Messages);

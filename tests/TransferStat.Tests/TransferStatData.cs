@@ -143,19 +143,6 @@ public sealed class TransferStatData : IDisposable
 
 public static class Screen
 {
-    /// <summary>The control called name anywhere on the form (the screens keep theirs private).</summary>
-    public static T Get<T>(Control root, string name) where T : Control
-    {
-        return (T)root.Controls.Find(name, true).Single();
-    }
-
-    /// <summary>A click on a grid cell: DataGridView raises CellClick from OnCellClick.</summary>
-    public static void ClickCell(DataGridView grid, int column, int row)
-    {
-        typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
-    }
-
     /// <summary>The grid's rows as "column=value" texts of the columns named.</summary>
     public static string[] Rows(DataGridView grid, params string[] columns)
     {

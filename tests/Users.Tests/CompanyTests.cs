@@ -33,13 +33,13 @@ public class CompanyTests : IDisposable
             var msg = new CommonCompanyMsg();
             msg.Show();
             Ui.Pump();
-            Assert.Equal("", T.Find<TextBox>(msg, "txtCompanyName").Text);
-            T.Find<TextBox>(msg, "txtCompanyName").Text = "测试公司";
-            T.Find<TextBox>(msg, "txtCompanyMsgAdr").Text = "南京市中山路1号";
-            T.Find<TextBox>(msg, "txtCompanyMsgTel").Text = "025-1";
-            T.Find<TextBox>(msg, "txtCompanyMsgFax").Text = "025-87654321";
-            T.Find<TextBox>(msg, "txtCompanyMsgMobile").Text = "13912345678";
-            T.Find<TextBox>(msg, "txtCompanyMsgUrl").Text = "www.example.com";
+            Assert.Equal("", Find.In<TextBox>(msg, "txtCompanyName").Text);
+            Find.In<TextBox>(msg, "txtCompanyName").Text = "测试公司";
+            Find.In<TextBox>(msg, "txtCompanyMsgAdr").Text = "南京市中山路1号";
+            Find.In<TextBox>(msg, "txtCompanyMsgTel").Text = "025-1";
+            Find.In<TextBox>(msg, "txtCompanyMsgFax").Text = "025-87654321";
+            Find.In<TextBox>(msg, "txtCompanyMsgMobile").Text = "13912345678";
+            Find.In<TextBox>(msg, "txtCompanyMsgUrl").Text = "www.example.com";
             msg.btnOK.PerformClick();
             msg.Close();
 
@@ -47,9 +47,9 @@ public class CompanyTests : IDisposable
             var again = new CommonCompanyMsg();
             again.Show();
             Ui.Pump();
-            Assert.Equal("025-1", T.Find<TextBox>(again, "txtCompanyMsgTel").Text);
-            Assert.Equal("南京市中山路1号", T.Find<TextBox>(again, "txtCompanyMsgAdr").Text);
-            T.Find<TextBox>(again, "txtCompanyMsgTel").Text = tel;
+            Assert.Equal("025-1", Find.In<TextBox>(again, "txtCompanyMsgTel").Text);
+            Assert.Equal("南京市中山路1号", Find.In<TextBox>(again, "txtCompanyMsgAdr").Text);
+            Find.In<TextBox>(again, "txtCompanyMsgTel").Text = tel;
             again.btnOK.PerformClick();
 
             Assert.Equal(new[] { "华星提示:\r\n保存公司信息成功!", "华星提示:\r\n保存公司信息成功!" }, Ui.Messages);
@@ -73,7 +73,7 @@ public class CompanyTests : IDisposable
             var msg = new CommonCompanyMsg();
             msg.Show();
             Ui.Pump();
-            T.Find<TextBox>(msg, "txtCompanyName").Text = " ";
+            Find.In<TextBox>(msg, "txtCompanyName").Text = " ";
             msg.btnOK.PerformClick();
             Assert.Equal(new[] { "华星提示:\r\n-[公司名称]不能为空!" }, Ui.Messages);
         });

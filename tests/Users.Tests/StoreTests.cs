@@ -47,8 +47,8 @@ public class StoreTests : IDisposable
     /// <summary>Filters the list by name with its query button.</summary>
     static void Query(Pridavex_FormStoresList_list list, string name)
     {
-        T.Find<TextBox>(list, "tbStoreName").Text = name;
-        T.Find<Button>(list, "btnQuery").PerformClick();
+        Find.In<TextBox>(list, "tbStoreName").Text = name;
+        Find.In<Button>(list, "btnQuery").PerformClick();
         Ui.Pump();
     }
 
@@ -73,11 +73,11 @@ public class StoreTests : IDisposable
         {
             T.AsAdmin();
             var list = ShowList();
-            T.Find<TextBox>(list, "tbStoreName").Text = name;   // the refresh after adding keeps the filters
-            T.OnNextDialog<Pridavex_FormStoresList_info>(info =>
+            Find.In<TextBox>(list, "tbStoreName").Text = name;   // the refresh after adding keeps the filters
+            Find.OnNextDialog<Pridavex_FormStoresList_info>(info =>
             {
-                T.Find<TextBox>(info, "storename").Text = name;
-                T.Find<TextBox>(info, "remark").Text = "二楼";
+                Find.In<TextBox>(info, "storename").Text = name;
+                Find.In<TextBox>(info, "remark").Text = "二楼";
                 info.btnOK.PerformClick();
             });
             list.btnAdd.PerformClick();
@@ -101,7 +101,7 @@ public class StoreTests : IDisposable
             T.AsAdmin();
             var info = new Pridavex_FormStoresList_info();
             info.Show();
-            T.Find<TextBox>(info, "storename").Text = name;
+            Find.In<TextBox>(info, "storename").Text = name;
             info.btnOK.PerformClick();
 
             Assert.Equal(new[] { "-[仓库名称]已经存在!\r\n" }, Ui.Messages);
@@ -122,11 +122,11 @@ public class StoreTests : IDisposable
             Assert.Equal(new[] { name }, Names(list));
             SelectOnly(list.dgdInfo, 0);
             string loaded = null;
-            T.OnNextDialog<Pridavex_FormStoresList_update>(update =>
+            Find.OnNextDialog<Pridavex_FormStoresList_update>(update =>
             {
                 Ui.Pump();
-                loaded = T.Find<TextBox>(update, "storename").Text;
-                T.Find<TextBox>(update, "storename").Text = renamed;
+                loaded = Find.In<TextBox>(update, "storename").Text;
+                Find.In<TextBox>(update, "storename").Text = renamed;
                 update.btnOK.PerformClick();
             });
             list.btnEdit.PerformClick();
@@ -157,7 +157,7 @@ public class StoreTests : IDisposable
             Assert.Equal(new[] { "真的要删除本仓库吗?" }, Ui.Messages);
             Assert.Empty(Names(list));
             // shown again with the deactivated ones: marked with its close time
-            T.Find<CheckBox>(list, "cbFilterIsLogoutStore").Checked = false;
+            Find.In<CheckBox>(list, "cbFilterIsLogoutStore").Checked = false;
             Query(list, name);
             Assert.NotEqual("--", list.dgdInfo.Rows[0].Cells["注销时间"].Value);
         });

@@ -7,11 +7,6 @@ using Xunit;
 /// <summary>Controls by name, the login, and users of the test's own.</summary>
 static class T
 {
-    public static C Find<C>(Control root, string name) where C : Control
-    {
-        return (C)root.Controls.Find(name, true).Single();
-    }
-
     /// <summary>A unique text: prefix + 8 hex digits.</summary>
     public static string Unique(string prefix)
     {
@@ -61,14 +56,14 @@ static class T
             bool started = false;
             Ui.OnDialog = f =>
             {
-                if (f != login || started || !Find<Panel>(login, "pLogin").Visible)
+                if (f != login || started || !Find.In<Panel>(login, "pLogin").Visible)
                     return false;
                 started = true;
                 login.BeginInvoke((Action)(() =>
                 {
-                    Find<ComboBox>(login, "username").Text = account;
-                    Find<TextBox>(login, "password").Text = password;
-                    Find<Button>(login, "btnOK").PerformClick();
+                    Find.In<ComboBox>(login, "username").Text = account;
+                    Find.In<TextBox>(login, "password").Text = password;
+                    Find.In<Button>(login, "btnOK").PerformClick();
                     result = login.DialogResult;
                     if (result == DialogResult.None)
                         login.Close();
@@ -86,20 +81,4 @@ static class T
         }
     }
 
-    /// <summary>
-    /// Handles the next modal dialog of type D once (fill it, click, ...), right after the tick that
-    /// finds it, so that the timer can answer the message boxes the handler raises.
-    /// </summary>
-    public static void OnNextDialog<D>(Action<D> handle) where D : Form
-    {
-        bool done = false;
-        Ui.OnDialog = f =>
-        {
-            if (done || !(f is D))
-                return false;
-            done = true;
-            f.BeginInvoke((Action)(() => handle((D)f)));
-            return true;
-        };
-    }
 }

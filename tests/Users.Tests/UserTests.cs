@@ -30,7 +30,7 @@ public class UserTests : IDisposable
 
     static void Fill(Control form, string name, string text)
     {
-        T.Find<TextBox>(form, name).Text = text;
+        Find.In<TextBox>(form, name).Text = text;
     }
 
     static Pridavex_FormCommonUsers_info ShowInfo()
@@ -53,11 +53,11 @@ public class UserTests : IDisposable
             Fill(info, "userpwd", "pw123");
             Fill(info, "userpwd2", "pw123");
             Fill(info, "empname", "新用户");
-            T.Find<ComboBox>(info, "empgender").SelectedIndex = 1;
+            Find.In<ComboBox>(info, "empgender").SelectedIndex = 1;
             info.btnOK.PerformClick();
 
             Assert.Equal(new[] { "华星提示:\r\n添加用户成功!" }, Ui.Messages);
-            Assert.Equal("", T.Find<TextBox>(info, "postname").Text);
+            Assert.Equal("", Find.In<TextBox>(info, "postname").Text);
             Assert.True(T.LogIn(account, "pw123"));
             Assert.Equal(account, Common.PostName);
             Assert.Equal("新用户", Common.EmpName);
@@ -83,7 +83,7 @@ public class UserTests : IDisposable
             info.btnOK.PerformClick();
 
             Assert.Equal(new[] { "华星提示:\r\n-[用户帐号]已经存在,请换一个!\r\n" }, Ui.Messages);
-            Assert.Equal(account, T.Find<TextBox>(info, "postname").Text);
+            Assert.Equal(account, Find.In<TextBox>(info, "postname").Text);
         });
         Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from Store_CommonUsers where postname = @p0", account)));
     }
@@ -113,7 +113,7 @@ public class UserTests : IDisposable
         var list = new Pridavex_FormCommonUsers_list();
         list.Show();
         Ui.Pump();
-        T.Find<TextBox>(list, "postname").Text = account;
+        Find.In<TextBox>(list, "postname").Text = account;
         Ui.Pump();
         return list;
     }
@@ -159,12 +159,12 @@ public class UserTests : IDisposable
             SelectOnly(list.dgdInfo, 0);
             string shownName = null, shownAccount = null;
             bool readOnly = false;
-            T.OnNextDialog<Pridavex_FormCommonUsers_show>(show =>
+            Find.OnNextDialog<Pridavex_FormCommonUsers_show>(show =>
             {
                 Ui.Pump();
-                shownName = T.Find<TextBox>(show, "empname").Text;
-                shownAccount = T.Find<TextBox>(show, "postname").Text;
-                readOnly = T.Find<TextBox>(show, "empname").ReadOnly;
+                shownName = Find.In<TextBox>(show, "empname").Text;
+                shownAccount = Find.In<TextBox>(show, "postname").Text;
+                readOnly = Find.In<TextBox>(show, "empname").ReadOnly;
                 show.Close();
             });
             list.btnDetial.PerformClick();
@@ -186,7 +186,7 @@ public class UserTests : IDisposable
             T.AsAdmin();
             var list = ShowListOf(account);
             SelectOnly(list.dgdInfo, 0);
-            T.OnNextDialog<Pridavex_FormCommonUsers_update>(update =>
+            Find.OnNextDialog<Pridavex_FormCommonUsers_update>(update =>
             {
                 Ui.Pump();
                 Fill(update, "empname", "新名字");
@@ -255,7 +255,7 @@ public class UserTests : IDisposable
             var pwd = new Pridavex_FormCommonUsersPwd_update();
             pwd.Show();
             Ui.Pump();
-            Assert.Equal(account, T.Find<Label>(pwd, "lblPostname").Text);
+            Assert.Equal(account, Find.In<Label>(pwd, "lblPostname").Text);
             Fill(pwd, "oldpwd", "old1");
             Fill(pwd, "newpwd", "new2");
             Fill(pwd, "newpwd2", "new2");
