@@ -172,6 +172,7 @@ namespace Emp_list.UI
                     return;
                 }
 
+                dge.AllowUserToAddRows = false;
                 dge.DataSource = set.Tables[0].DefaultView;
 
                 // The link column is inserted after DataSource is set, so it sits beside the
@@ -200,7 +201,6 @@ namespace Emp_list.UI
                 dge.Columns["职工类型"].Visible = false;
                 dge.Columns["录入时间"].Visible = false;               
                 dge.RowHeadersVisible = false;
-                dge.AllowUserToAddRows = false;
                 dgvLc.DisplayIndex = 0;
                 // UseColumnTextForLinkValue makes every cell in the link column show the column
                 // Text "新增" instead of any row value.

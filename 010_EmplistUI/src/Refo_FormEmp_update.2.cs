@@ -563,6 +563,7 @@ namespace Emp_list.UI
                 }
                 // The link column is inserted after binding so the generated data columns already
                 // exist. It is then placed first.
+                datagridview.AllowUserToAddRows = false;
                 datagridview.DataSource = ds.Tables[0].DefaultView;
                 datagridview.Columns.Insert(0, datagridviewlinkcolumn);
                 foreach (DataGridViewColumn column in datagridview.Columns)
@@ -585,7 +586,6 @@ namespace Emp_list.UI
                 datagridview.Columns["职工类型"].Visible = false;
                 datagridview.Columns["录入时间"].Visible = false;
                 datagridview.RowHeadersVisible = false;
-                datagridview.AllowUserToAddRows = false;
                 datagridviewlinkcolumn.DisplayIndex = 0;
                 // With UseColumnTextForLinkValue on, every row shows the column Text "新增" instead
                 // of a cell value.

@@ -46,12 +46,13 @@ public class EmployeeInfoTests : IDisposable
         Find.Date(info, "empin", "2021-01-04");
     }
 
-    /// <summary>Opens tab (1 family, 2 resume, 3 credit) and clicks the link column of the employee's row, as 新增 is clicked.</summary>
+    /// <summary>Opens tab (1 family, 2 resume, 3 credit) and, every row showing 新增, clicks the link column of the employee's row.</summary>
     static void PickEmployee(Pridavex_FormEmp_info info, int tab, string grid, string link, string name)
     {
         Find.In<TabControl>(info, "tab_page").SelectedIndex = tab;
         Ui.Pump();
         var g = Find.In<DataGridView>(info, grid);
+        Assert.All(Find.Column(g, link), text => Assert.Equal("新增", text));
         Find.Click(g, link, Find.Select(g, "姓名", name));
         Ui.Pump();
     }

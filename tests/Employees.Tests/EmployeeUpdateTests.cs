@@ -22,7 +22,7 @@ public class EmployeeUpdateTests : IDisposable
         emps.Dispose();
     }
 
-    /// <summary>The edit form of the employee, on tab (1 family, 2 resume, 3 credit) with the employee picked by its 新增 link.</summary>
+    /// <summary>The edit form of the employee, on tab (1 family, 2 resume, 3 credit) with the employee picked by its 新增 link, which every row shows.</summary>
     static Pridavex_FormEmp_update ShowTab(int id, string name, int tab, string grid, string link)
     {
         var update = new Pridavex_FormEmp_update(id.ToString());
@@ -31,6 +31,7 @@ public class EmployeeUpdateTests : IDisposable
         Find.In<TabControl>(update, "tab_page").SelectedIndex = tab;
         Ui.Pump();
         var g = Find.In<DataGridView>(update, grid);
+        Assert.All(Find.Column(g, link), text => Assert.Equal("新增", text));
         Find.Click(g, link, Find.Select(g, "姓名", name));
         Ui.Pump();
         return update;
