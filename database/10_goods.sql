@@ -214,7 +214,7 @@ BEGIN
 END$$
 
 -- Goods-out bill print, the same three tables. 数量 is what the customer receives: the line's own
--- quantity plus its transfer (调拨) quantity still pending.
+-- quantity plus its transfer (调拨) quantity, pending or written off.
 CREATE PROCEDURE up_Store_OSD_print_Query(IN osbcode varchar(255), IN customerid int)
 BEGIN
     SELECT IFNULL(c.companyname, '') AS `客户名称`,
@@ -238,7 +238,9 @@ BEGIN
            t.price * (t.outnum + t.dbnum)     AS `金额`
     FROM (SELECT d.productnum, d.price, d.outnum, d.pcode,
                  IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
-                         WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.isaction = 0), 0) AS dbnum
+                         WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.isaction = 0), 0)
+                 + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
+                           WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.isaction = 0), 0) AS dbnum
           FROM Store_OSD d
           WHERE d.osbcode = osbcode) t
     LEFT JOIN Store_Product p ON p.productnum = t.productnum
@@ -339,7 +341,8 @@ BEGIN
 END$$
 
 -- One Store_OSB bill: T0 its header (one row), T1 its lines with their transfer (调拨) quantity,
--- pending (Store_DBOSD) or written off (Store_DBOSD_DEL).
+-- pending (Store_DBOSD) or written off (Store_DBOSD_DEL). 数量 is the line's own quantity, with the
+-- written-off transfer added back (018 shows 数量 - 调拨 once a bill has no pending transfer).
 CREATE PROCEDURE up_Store_OSBAndOSD_list_qurey(IN osbcode varchar(255))
 BEGIN
     SELECT b.osbcode    AS `出库单号`,
@@ -363,7 +366,8 @@ BEGIN
            p.productname     AS `产品名称`,
            p.productstandard AS `产品规格`,
            d.price           AS `价格`,
-           d.outnum          AS `数量`,
+           CAST(d.outnum + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
+                                   WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0) AS SIGNED) AS `数量`,
            CAST(IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
                         WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0)
               + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x

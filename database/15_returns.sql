@@ -49,8 +49,8 @@ WHERE b.isaction = 0 AND b.isOsbtui = 1
 GROUP BY d.isbcode, b.storeid, d.productnum, d.price;
 
 -- Goods-out bill lines (per product and price): what the customer received (the line's quantity
--- and its transfer (调拨) quantity from another store, as the bill's amount counts them) and what
--- has been returned of it.
+-- and its transfer (调拨) quantity from another store, pending or written off, as the bill's amount
+-- counts them) and what has been returned of it.
 CREATE OR REPLACE VIEW vw_Store_OSD_tui AS
 SELECT d.osbcode,
        b.storeid,
@@ -59,6 +59,8 @@ SELECT d.osbcode,
        MIN(CAST(d.pcode AS UNSIGNED)) AS pcode,
        CAST(SUM(d.outnum)
             + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
+                      WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.price = d.price), 0)
+            + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
                       WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.price = d.price), 0) AS SIGNED) AS outnum,
        CAST(IFNULL((SELECT SUM(id.innum)
                     FROM Store_ISD id

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DBOSB_Confirm;
+using OSB_list.UI;
 using TOSB_info.UI;
 using Xunit;
 
@@ -26,9 +27,9 @@ public class TransferConfirmTests
         {
             string pen = d.AddProduct("调拨笔", 10m);
             string ck = d.GoodsOut(pen, 2, 3, 10m);        // 2 from the store, 3 from another store
-            string[] bills = null, lines = null, after = null;
-            string tck = null;
-            object shownTransfer = null;
+            string[] bills = null, lines = null, after = null, shownLine = null;
+            string tck = null, shownTotal = null;
+            Viewer print = null;
             Ui.Run(() =>
             {
                 var f = Open(ck);
@@ -36,9 +37,16 @@ public class TransferConfirmTests
                 lines = Screen.Rows(Find.In<DataGridView>(f, "dgdDBOSD"), "产品编号", "产品名称", "调拨数量");
                 Find.In<Button>(f, "btnConfirm").PerformClick();     // Yes to 是否核销, then OK
                 after = Screen.Rows(Find.In<DataGridView>(f, "dgdOSB"), "出库单号");
-                // 出库明细 (018) still shows the bill's transfer quantity once it is written off.
-                shownTransfer = Store_OSB_Par.query("up_Store_OSBAndOSD_list_qurey",
-                    new[] { new System.Data.SqlClient.SqlParameter("@osbcode", ck) }, welviRa.GeneralMethod.conn).Tables[1].Rows[0]["调拨"];
+                // 出库明细 (018) and its 打印 still show the bill's own and transfer quantities once it is written off.
+                var list = new Pridavex_FormOSB_list();
+                list.Show();
+                Ui.Pump();
+                Find.In<TextBox>(list, "txtCustomer").Text = d.CustomerName;
+                Find.In<Button>(list, "btnSearch").PerformClick();
+                shownLine = Screen.Rows(Find.In<DataGridView>(list, "dgdOSD"), "产品编号", "数量", "调拨");
+                shownTotal = Find.In<Label>(list, "lblAllNum").Text;
+                Find.OnNextDialog<Pridavex_FormCommonOSBPrint>(dlg => { print = Viewer.Read(dlg); dlg.Close(); });
+                Find.In<Button>(list, "btnPrint").PerformClick();
 
                 // 退货管理 › 出库退货: void the bill (报 废, Yes to 是否报废此出库单).
                 var t = new Pridavex_FormTOSBInfo();
@@ -55,7 +63,10 @@ public class TransferConfirmTests
             Assert.Equal(new[] { "产品编号=" + pen + " 产品名称=调拨笔" + d.Tag + " 调拨数量=3" }, lines);
             Assert.Contains("[" + ck + "]调拨单核销成功!", Ui.Messages);
             Assert.Empty(after);
-            Assert.Equal(3, Convert.ToInt32(shownTransfer));
+            Assert.Equal(new[] { "产品编号=" + pen + " 数量=2 调拨=3" }, shownLine);
+            Assert.Equal("5", shownTotal);
+            Assert.Equal(new[] { pen + ":5:3:50" },
+                print.Rows.Rows.Cast<System.Data.DataRow>().Select(r => r["产品编号"] + ":" + r["数量"] + ":" + r["调拨"] + ":" + r["金额"]));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD where osbcode = @p0", ck)));
             Assert.Equal(3, Convert.ToInt32(Db.Scalar("select outnum from Store_DBOSD_DEL where osbcode = @p0 and productnum = @p1", ck, pen)));
             Assert.Contains("[" + tck + "]出库退货单报废成功!", Ui.Messages);
