@@ -239,7 +239,7 @@ BEGIN
     FROM (SELECT d.productnum, d.price, d.outnum, d.pcode,
                  IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
                          WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.isaction = 0), 0)
-                 + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
+                 + IFNULL((SELECT CAST(SUM(x.outnum) AS SIGNED) FROM Store_DBOSD_DEL x
                            WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum AND x.isaction = 0), 0) AS dbnum
           FROM Store_OSD d
           WHERE d.osbcode = osbcode) t

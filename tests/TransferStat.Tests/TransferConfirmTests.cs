@@ -65,7 +65,7 @@ public class TransferConfirmTests
             Assert.Empty(after);
             Assert.Equal(new[] { "产品编号=" + pen + " 数量=2 调拨=3" }, shownLine);
             Assert.Equal("5", shownTotal);
-            Assert.Equal(new[] { pen + ":5:3:50" },
+            Assert.Equal(new[] { pen + ":5:3:50.000" },
                 print.Rows.Rows.Cast<System.Data.DataRow>().Select(r => r["产品编号"] + ":" + r["数量"] + ":" + r["调拨"] + ":" + r["金额"]));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Store_DBOSD where osbcode = @p0", ck)));
             Assert.Equal(3, Convert.ToInt32(Db.Scalar("select outnum from Store_DBOSD_DEL where osbcode = @p0 and productnum = @p1", ck, pen)));
