@@ -40,6 +40,8 @@ namespace CommonDialogs.UI
             this.Title.Text = "补缴账单金额";
             this.Title.Font = new Font(this.Font, FontStyle.Bold);
             this.pUp.Dock = DockStyle.Left;
+            // The designer's width: Mono drops it when the dock changes.
+            this.pUp.Width = 800;
         }
         /// <summary>
         /// 获取或设置 客户ID

@@ -88,6 +88,8 @@ namespace CommonDialogs.UI
             this.Title.Font = new System.Drawing.Font(this.Font, FontStyle.Bold);
 
             this.pUp.Dock = System.Windows.Forms.DockStyle.Left;
+            // The designer's width: Mono drops it when the dock changes.
+            this.pUp.Width = 798;
         }
 
         protected override void Dispose(bool disposing)

@@ -901,6 +901,8 @@ namespace CommonProduct_info.UI
             Title.Font = new System.Drawing.Font(Font, FontStyle.Bold);
             /*------------------------------------------------------*/
             pUp.Dock = DockStyle.Left;
+            // The designer's width: Mono drops it when the dock changes.
+            pUp.Width = 660;
             pnlFixedSingle.BorderStyle = BorderStyle.None;
             // The tooltip and white cell style are set once, because txt is reused for every
             // product type the user picks.

@@ -49,6 +49,8 @@ namespace CommonProduct_info.UI
             Title.Font = new System.Drawing.Font(Font, FontStyle.Bold);
             /*------------------------------------------------------*/
             pUp.Dock = DockStyle.Left;
+            // The designer's width: Mono drops it when the dock changes.
+            pUp.Width = 660;
             pnlFixedSingle.BorderStyle = BorderStyle.None;
             txt.ToolTipText = "双击此单元格，可编辑";
             txt.CellTemplate.Style.BackColor = Color.White;

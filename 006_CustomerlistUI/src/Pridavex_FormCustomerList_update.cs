@@ -30,6 +30,8 @@ namespace Customer_list.UI
                 this.Title.Text = "修改客户信息";
                 this.Title.Font = new Font(this.Font, FontStyle.Bold);
                 this.pUp.Dock = DockStyle.Left;
+                // The designer's width: Mono drops it when the dock changes.
+                this.pUp.Width = 644;
 
                 txt.ToolTipText = "双击此单元格，可编辑";
                 txt.CellTemplate.Style.BackColor = Color.White;

@@ -204,6 +204,7 @@ namespace Emp_list.UI
                 dgvLc.DisplayIndex = 0;
                 // UseColumnTextForLinkValue makes every cell in the link column show the column
                 // Text "新增" instead of any row value.
+                dgvLc.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 dgvLc.UseColumnTextForLinkValue = true;
                 dgvLc.Width = 50;
                 dgvLc.Text = "新增";

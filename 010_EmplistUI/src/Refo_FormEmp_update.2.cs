@@ -589,6 +589,7 @@ namespace Emp_list.UI
                 datagridviewlinkcolumn.DisplayIndex = 0;
                 // With UseColumnTextForLinkValue on, every row shows the column Text "新增" instead
                 // of a cell value.
+                datagridviewlinkcolumn.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 datagridviewlinkcolumn.UseColumnTextForLinkValue = true;
                 datagridviewlinkcolumn.Width = 50;
                 datagridviewlinkcolumn.Text = "新增";

@@ -250,6 +250,7 @@ namespace OSB_list.UI
                 // the previous copy before it is added again.
                 dgdP.Columns.Add(this.btnBuJ);
                 this.btnBuJ.Text = "补 缴"; // set once the column is in a grid: Mono throws when it is not
+                this.btnBuJ.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 this.btnBuJ.UseColumnTextForLinkValue = true;
                 this.btnBuJ.LinkBehavior = LinkBehavior.HoverUnderline;
                 this.btnBuJ.Width = 50;

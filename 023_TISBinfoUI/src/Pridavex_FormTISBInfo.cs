@@ -455,6 +455,7 @@ namespace TISB_info.UI
                 dgdP.DataSource = ds1.Tables[0];
                 dgdP.Columns.Add(baof);
                 baof.Text = "报 废"; // set once the column is in a grid: Mono throws when it is not
+                baof.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 baof.UseColumnTextForLinkValue = true;
                 baof.LinkBehavior = LinkBehavior.HoverUnderline;
                 foreach (DataGridViewColumn column in dgdP.Columns)

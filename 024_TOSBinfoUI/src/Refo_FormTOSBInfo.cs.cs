@@ -555,6 +555,7 @@ namespace TOSB_info.UI
                 this.dgdP.DataSource = set.Tables[0];
                 this.dgdP.Columns.Add(this.baof);
                 this.baof.Text = "报 废"; // set once the column is in a grid: Mono throws when it is not
+                this.baof.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 this.baof.UseColumnTextForLinkValue = true;
                 this.baof.LinkBehavior = LinkBehavior.HoverUnderline;
                 foreach (DataGridViewColumn column2 in (IEnumerable) this.dgdP.Columns)

@@ -30,6 +30,7 @@ public class CustomerInfoTests
                 f.Show();
                 Ui.Pump();
                 Fill(f, type, name, "13912345678");
+                Assert.True(Find.Shown(Find.In<ComboBox>(f, "cbCustomerType")));
                 var grid = Find.In<DataGridView>(f, "dgdinfo");
                 Assert.Equal(new[] { "开户银行", "税号" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].FormattedValue.ToString()));
                 grid.Rows[0].Cells[3].Value = "中国银行";
@@ -71,6 +72,7 @@ public class CustomerInfoTests
                 edit.Show();
                 Ui.Pump();
                 shown = Find.In<TextBox>(edit, "tbLinkManMobile").Text;
+                Assert.True(Find.Shown(Find.In<ComboBox>(edit, "cbCustomerType")));
             });
 
             string stored = (string)Db.Scalar("select linkmob from Store_Customer where companyname = @p0", name);

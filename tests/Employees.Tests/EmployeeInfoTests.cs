@@ -104,6 +104,8 @@ public class EmployeeInfoTests : IDisposable
             Assert.Equal(new[] { "张三" }, Find.Column(grid, "成员姓名"));
             Assert.Equal(new[] { "配偶" }, Find.Column(grid, "关系"));
             Assert.Equal("", Find.In<TextBox>(info, "familyname").Text);
+            Find.In<Button>(info, "btnfamily_Query").PerformClick();
+            Assert.All(Find.Column(Find.In<DataGridView>(info, "dgdEmpFamilyQuery"), "newAdd"), text => Assert.Equal("新增", text));
         });
         Assert.Equal(1, Count("select count(*) from Store_Empfamily where empid = @p0 and familyname = '张三' and familyconnection = 3 and familyunits = '第一中学'", id));
     }

@@ -58,6 +58,8 @@ public class GoodsOutListTests
             {
                 var f = Open(d);
                 Assert.Equal(67m, Unpaid(f, code));
+                var bills = Find.In<DataGridView>(f, "dgdP");
+                Assert.Equal("补 缴", bills.Rows[0].Cells[bills.Columns.Count - 1].FormattedValue);
                 Assert.Equal(code, Find.In<Label>(f, "lblStorecode").Text);
                 Assert.Equal("6", Find.In<Label>(f, "lblAllNum").Text);
                 Assert.Equal(72m, decimal.Parse(Find.In<Label>(f, "sumprice").Text));

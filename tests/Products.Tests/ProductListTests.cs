@@ -67,7 +67,7 @@ public class ProductListTests
             string sub = type.AddSubType("子类" + type.Tag);
             string name = "测试笔" + type.Tag;
             string[] captions = null;
-            bool listed = false;
+            bool listed = false, reachable = false;
             Ui.Run(() =>
             {
                 int state = 0;
@@ -79,6 +79,7 @@ public class ProductListTests
                     if (state == 0)
                     {
                         state = 1;
+                        reachable = Find.Shown(Find.In<PictureBox>(add, "picbAddSubType")) && Find.Shown(Find.In<PictureBox>(add, "picbAddCustomer"));
                         Find.In<TextBox>(add, "productname").Text = name;
                         Find.In<ComboBox>(add, "unitid").SelectedValue = "1";
                         Find.In<TextBox>(add, "productprice").Text = "12.5";
@@ -111,6 +112,7 @@ public class ProductListTests
             Assert.Equal(new[] { 1000, 10, 1 }, new[] { (int)p.Rows[0]["upbounds"], (int)p.Rows[0]["downbounds"], (int)p.Rows[0]["unitid"] });
             Assert.Equal("1,红色", Db.Scalar("select xinfo from Store_ProductX where productid = @p0 and isaction = 0", (int)p.Rows[0]["id"]));
             Assert.True(listed);
+            Assert.True(reachable);
         }
     }
 
@@ -123,6 +125,7 @@ public class ProductListTests
             string name = "测试笔" + type.Tag;
             int id = type.AddProduct(name, sub, "", "1,红色");
             string colourShown = null;
+            bool reachable = false;
             string[] listed = null;
             Ui.Run(() =>
             {
@@ -133,6 +136,7 @@ public class ProductListTests
                     if (done || edit == null)
                         return false;
                     done = true;
+                    reachable = Find.Shown(Find.In<ComboBox>(edit, "customerid"));
                     var grid = Find.In<DataGridView>(edit, "dgdinfo");
                     colourShown = grid.Rows[0].Cells[3].FormattedValue.ToString();
                     grid.Rows[1].Cells[3].Value = "5kg";
@@ -148,6 +152,7 @@ public class ProductListTests
             });
 
             Assert.Equal("红色", colourShown);
+            Assert.True(reachable);
             Assert.Contains(Ui.Messages, m => m.Contains("修改产品信息成功"));
             Assert.Equal(name + "改", Db.Scalar("select productname from Store_Product where id = @p0", id));
             Assert.Equal("1,红色|3,5kg", Db.Scalar("select xinfo from Store_ProductX where productid = @p0 and isaction = 0", id));

@@ -78,6 +78,7 @@ public class GoodsInReturnTests
                 var f = Open(rk);
                 var bills = Find.In<DataGridView>(f, "dgdP");
                 trk = Find.In<Label>(f, "lblStorecode").Text;
+                Assert.Equal("报 废", bills.Rows[0].Cells[bills.Columns.Count - 1].FormattedValue);
                 Find.Click(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此入库单
             });
 

@@ -109,6 +109,7 @@ public class GoodsOutReturnListTests
                     return true;
                 };
                 var grid = Find.In<DataGridView>(f, "dgdP");
+                Assert.Equal("退 款", grid.Rows[0].Cells[grid.Columns.Count - 1].FormattedValue);
                 Find.Click(grid, grid.Columns.Count - 1, 0);      // 退 款
                 after = Owed(f, tck);
             });

@@ -87,6 +87,7 @@ public class GoodsOutReturnTests
                 var f = Open(ck);
                 tck = Find.In<Label>(f, "lblStorecode").Text;
                 var bills = Find.In<DataGridView>(f, "dgdP");
+                Assert.Equal("报 废", bills.Rows[0].Cells[bills.Columns.Count - 1].FormattedValue);
                 Find.Click(bills, bills.Columns.Count - 1, 0);    // 报 废, then Yes to 是否报废此出库单
             });
 

@@ -35,6 +35,7 @@ public class AccountDialogTests
             Ui.Run(() =>
             {
                 var f = Show(new Pridavex_MakeUpBill_Form(d.CustomerId, a, true));
+                Assert.True(Find.Shown(Find.In<DataGridView>(f, "dgdBalanceBill")));
                 Assert.Equal(100m, decimal.Parse(Find.In<TextBox>(f, "curBalance").Text));
                 Assert.Equal(new[] { "30.000" }, Find.Values(Find.In<DataGridView>(f, "dgdBalanceBill"), "未付金额"));
                 Tick(f, "dgdBalanceBill", "出库单号", a);
@@ -114,6 +115,7 @@ public class AccountDialogTests
             Ui.Run(() =>
             {
                 var f = Show(new Pridavex_ReturnValue_Form(d.CustomerId, ""));
+                Assert.True(Find.Shown(Find.In<DataGridView>(f, "dgdReturnBill")));
                 Assert.Equal(100m, decimal.Parse(Find.In<TextBox>(f, "txtConsumePrice").Text));
                 Assert.Equal(new[] { ret }, Find.Values(Find.In<DataGridView>(f, "dgdReturnBill"), "出库退货单号"));
                 Tick(f, "dgdReturnBill", "出库退货单号", ret);

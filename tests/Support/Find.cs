@@ -12,6 +12,16 @@ public static partial class Find
         return (T)root.Controls.Find(name, true).Single();
     }
 
+    /// <summary>Whether control lies wholly inside what each of its parents shows (nothing of it cut off).</summary>
+    public static bool Shown(Control control)
+    {
+        var bounds = control.RectangleToScreen(control.ClientRectangle);
+        for (var parent = control.Parent; parent != null; parent = parent.Parent)
+            if (!parent.RectangleToScreen(parent.ClientRectangle).Contains(bounds))
+                return false;
+        return true;
+    }
+
     /// <summary>Makes row the current and only selected row, as a click on it does.</summary>
     public static void Select(DataGridView grid, DataGridViewRow row)
     {

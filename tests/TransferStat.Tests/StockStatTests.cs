@@ -35,16 +35,22 @@ public class StockStatTests
             d.GoodsIn(pen, 10);
             d.GoodsOut(pen, 3, 0, 2m);
             string[] byStore = null, byProduct = null, byMonth = null;
+            bool pinyinShown = true;
             Ui.Run(() =>
             {
                 var f = Open(pen);
                 byStore = Grid(f, "dgdStore", "序号", "仓库", "产品编号", "产品名称", "单位", "入库数量", "出库数量", "当前库存");
+                // 按产品统计, shown for the first time, keeps its settings.
+                Find.In<TabControl>(f, "tabStat").SelectedIndex = 1;
+                Ui.Pump();
+                pinyinShown = Find.In<DataGridView>(f, "dgdProduct").Columns["产品拼音码"].Visible;
                 byProduct = Grid(f, "dgdProduct", "产品编号", "入库数量", "出库数量", "当前库存");
                 byMonth = Grid(f, "dgdMonth", "月份", "产品编号", "入库数量", "出库数量");
             });
 
             Assert.Equal(new[] { "序号=1 仓库=" + d.StoreName + " 产品编号=" + pen + " 产品名称=统计笔" + d.Tag + " 单位=个 入库数量=10 出库数量=3 当前库存=7" }, byStore);
             Assert.Equal(new[] { "产品编号=" + pen + " 入库数量=10 出库数量=3 当前库存=7" }, byProduct);
+            Assert.False(pinyinShown);
             Assert.Equal(new[] { "月份=" + DateTime.Now.Month + " 产品编号=" + pen + " 入库数量=10 出库数量=3" }, byMonth);
         }
     }

@@ -252,7 +252,9 @@ namespace selmeDor.win.UI
                 }
                 // The success message is shown whenever no exception was thrown before this point,
                 // including after the "错误信息" branch above. The path in the text is fixed and is
-                // not built from the path passed to the procedure.
+                // not built from the path passed to the procedure. The wait dialog is closed first:
+                // it stays on top, and under Mono its timer does not close it while a box is open.
+                MyProgressBar.Close();
                 MessageBox.Show("备份数据库成功!\r\n[提示]文件所在路径"+@"D:\xxx.bak"+",请妥善保管本文件!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -260,6 +262,7 @@ namespace selmeDor.win.UI
                 // If the procedure throws, the progress dialog is closed here too, before the
                 // error is shown.
                 MyProgressBar.DialogResult = DialogResult.No;
+                MyProgressBar.Close();
                 MessageBox.Show("错误:"+ex.Message.ToString(), "瑞锋提示");
             }
         }

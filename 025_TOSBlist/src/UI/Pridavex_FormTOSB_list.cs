@@ -209,6 +209,7 @@ namespace TOSB_list.UI
             // rebind. That keeps it as the last column.
             this.dgdP.Columns.Add(this.tuihuan); 
             tuihuan.Text = "退 款"; // set once the column is in a grid: Mono throws when it is not
+            tuihuan.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
             tuihuan.UseColumnTextForLinkValue = true;
             tuihuan.LinkBehavior = LinkBehavior.HoverUnderline;
             tuihuan.Width = 50;

@@ -21,6 +21,8 @@ namespace Product_Stat.UI
             InitializeComponent();
             this.Title.Text = "库存统计";  //标题
             this.Title.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
+            //Mono 在标签页第一次显示时重新绑定其中的表格，丢掉 BindStatGrid 的设置：切换标签页时重新查询
+            this.tabStat.SelectedIndexChanged += new EventHandler(this.btnSearch_Click);
         }
 
         private void Pridavex_FormCommonProduct_stat_Load(object sender, EventArgs e)
