@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace WindowsApplication2
 {
 	/// <summary>
-	/// Settings window for the company name and slip print titles stored in app.ini.
+	/// Settings window for the company name and slip print titles stored in App.ini.
 	/// </summary>
 	public class Form1 : Form
 	{
@@ -171,33 +171,33 @@ namespace WindowsApplication2
 		}
 
 		/// <summary>
-		/// Reads the same six keys from app.ini into the boxes when the form opens.
+		/// Reads the same six keys from App.ini into the boxes when the form opens.
 		/// </summary>
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
-			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
+			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\App.ini");
+			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\App.ini");
 		}
 
 		/// <summary>
-		/// Writes all six fields under the "System" section of app.ini in the program's startup
+		/// Writes all six fields under the "System" section of App.ini in the program's startup
 		/// folder. Key names must match the ones read in Form1_Load and b_Click, or the values will
 		/// not be found later.
 		/// </summary>
 		private void btnD_Click(object sender, EventArgs e)
 		{
-			Common.IniWriteValue("System", "CompanyName", Companyname.Text, Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniWriteValue("System", "isbtitle", isbtitle.Text, Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniWriteValue("System", "osbtitle", osbtitle.Text, Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniWriteValue("System", "tisbtitle", tisbtitle.Text, Application.StartupPath.ToString() + "\\app.ini");
-			Common.IniWriteValue("System", "tosbtitle", tosbtitle.Text, Application.StartupPath.ToString() + "\\app.ini");
+			Common.IniWriteValue("System", "CompanyName", Companyname.Text, Application.StartupPath.ToString() + "\\App.ini");
+			Common.IniWriteValue("System", "isbtitle", isbtitle.Text, Application.StartupPath.ToString() + "\\App.ini");
+			Common.IniWriteValue("System", "osbtitle", osbtitle.Text, Application.StartupPath.ToString() + "\\App.ini");
+			Common.IniWriteValue("System", "tisbtitle", tisbtitle.Text, Application.StartupPath.ToString() + "\\App.ini");
+			Common.IniWriteValue("System", "tosbtitle", tosbtitle.Text, Application.StartupPath.ToString() + "\\App.ini");
 			// The key is "printt" while the text box is named ptintt; keep the key spelling so
 			// existing INI files still line up.
-			Common.IniWriteValue("System", "printt", ptintt.Text, Application.StartupPath.ToString() + "\\app.ini");
+			Common.IniWriteValue("System", "printt", ptintt.Text, Application.StartupPath.ToString() + "\\App.ini");
 		}
 
 		/// <summary>
@@ -205,12 +205,12 @@ namespace WindowsApplication2
 		/// </summary>
 		private void b_Click(object sender, EventArgs e)
 		{
-			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\app.ini");
-			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\app.ini");
-			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\app.ini");
+			Companyname.Text = Common.IniReadValue("System", "CompanyName", Application.StartupPath.ToString() + "\\App.ini");
+			isbtitle.Text = Common.IniReadValue("System", "isbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			osbtitle.Text = Common.IniReadValue("System", "osbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			tisbtitle.Text = Common.IniReadValue("System", "tisbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			tosbtitle.Text = Common.IniReadValue("System", "tosbtitle", Application.StartupPath.ToString() + "\\App.ini");
+			ptintt.Text = Common.IniReadValue("System", "printt", Application.StartupPath.ToString() + "\\App.ini");
 		}
 	}
 }

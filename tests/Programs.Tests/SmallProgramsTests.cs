@@ -26,6 +26,7 @@ public class SmallProgramsTests
                 Find<TextBox>(form, "ptintt").Text = "测试页脚";
                 Find<Button>(form, "btnD").PerformClick();
                 form.Close();
+                Assert.Contains("CompanyName=测试公司", File.ReadAllLines(ini));
 
                 var again = new WindowsApplication2.Form1();
                 again.Show();
