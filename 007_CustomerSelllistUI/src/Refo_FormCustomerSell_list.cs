@@ -8,6 +8,7 @@ using System.Collections;
 using welviRa;
 using welviRa.DA;
 using System.Text;
+using RefoFormOp2 = telteZo.PridavexForms.PridavexFormOp2;
 namespace CustomerSell_list.UI
 {
     public partial class Refo_FormCustomerSell_list : RefoFormOp2
