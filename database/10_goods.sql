@@ -366,15 +366,15 @@ BEGIN
            p.productname     AS `产品名称`,
            p.productstandard AS `产品规格`,
            d.price           AS `价格`,
-           CAST(d.outnum + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
-                                   WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0) AS SIGNED) AS `数量`,
+           CAST(d.outnum + IFNULL(w.outnum, 0) AS SIGNED) AS `数量`,
            CAST(IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD x
                         WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0)
-              + IFNULL((SELECT SUM(x.outnum) FROM Store_DBOSD_DEL x
-                        WHERE x.osbcode = d.osbcode AND x.productnum = d.productnum), 0) AS SIGNED) AS `调拨`,
+              + IFNULL(w.outnum, 0) AS SIGNED) AS `调拨`,
            fn_Store_ItemValue('产品单位', p.unitid) AS `单位`
     FROM Store_OSD d
     LEFT JOIN Store_Product p ON p.productnum = d.productnum
+    LEFT JOIN (SELECT x.productnum, SUM(x.outnum) AS outnum FROM Store_DBOSD_DEL x
+               WHERE x.osbcode = osbcode GROUP BY x.productnum) w ON w.productnum = d.productnum
     WHERE d.osbcode = osbcode
     ORDER BY CAST(d.pcode AS UNSIGNED), d.productnum;
 END$$
