@@ -551,6 +551,10 @@ namespace CommonProduct_info.UI
                         // bIsAdd is switched off so that treeView_AfterExpand does not add the
                         // same index to arryExpand again while the saved state is replayed.
                         // Without this, the list would grow by one duplicate per reload.
+                        if (i >= treeView.Nodes[0].Nodes.Count)
+                        {
+                            continue;
+                        }
                         bIsAdd = false;
                         treeView.Nodes[0].Nodes[i].Expand();
                         bIsAdd = true;
