@@ -515,10 +515,22 @@ namespace CustomerSell_list.UI
             {
                 StringBuilder strWhere = new StringBuilder();
                 // lblCustomerid is empty only before any node is selected. After a root or
-                // category node is picked it holds "-1", which still adds "客户id =-1" to the
-                // filter. int.Parse throws on any other non-numeric text, and the catch returns
-                // "".
-                if (this.lblCustomerid.Text.Trim().Length > 0)
+                // category node is picked it holds "-1", and the filter then covers all customers
+                // or the customers under that category. int.Parse throws on any other non-numeric
+                // text, and the catch returns "".
+                if (this.lblCustomerid.Text.Trim() == "-1")
+                {
+                    if (treeNode != null && treeNode.Level == 1)
+                    {
+                        StringBuilder ids = new StringBuilder("-1");
+                        foreach (TreeNode child in treeNode.Nodes)
+                        {
+                            ids.Append("," + int.Parse(child.Name));
+                        }
+                        strWhere.Append(" and 客户id in (" + ids.ToString() + ")");
+                    }
+                }
+                else if (this.lblCustomerid.Text.Trim().Length > 0)
                 {
                     strWhere.Append(" and 客户id =" + int.Parse(this.lblCustomerid.Text));
                 }
