@@ -472,7 +472,7 @@ namespace Emp_list.UI
             if (
                 (welviRa.GeneralMethod.TCompare(empbargainbegin.DateString, empbargainover.DateString) < 0)
                 ||
-                empbargainbegin.DateString.Equals("1900-01-01")
+                empbargainover.DateString.Equals("1900-01-01")
 
                 )
             {

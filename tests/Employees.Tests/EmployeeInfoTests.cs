@@ -72,6 +72,7 @@ public class EmployeeInfoTests : IDisposable
         {
             var info = ShowInfo();
             FillEmployee(info, name, pid);
+            Find.Date(info, "empbargainbegin", "2021-01-04");     // a contract with no end date
             Find.In<Button>(info, "btnAdd").PerformClick();
 
             Assert.Equal(new[] { "系统提示:\r\n添加员工成功!" }, Ui.Messages);
@@ -79,8 +80,8 @@ public class EmployeeInfoTests : IDisposable
         });
         DataRow row = Db.Query("select * from Store_Emp where empname = @p0", name).Rows[0];
         Assert.Equal(next.ToString("0000"), row["empcode"]);
-        Assert.Equal(new object[] { 2, new DateTime(1991, 2, 3), pid, 3, 1, 2, new DateTime(2021, 1, 4), new DateTime(1900, 1, 1), 0 },
-                     new[] { row["empgender"], row["empbirthday"], row["emppid"], row["empduty"], row["empdpt"], row["empstate"], row["empin"], row["empout"], row["isaction"] });
+        Assert.Equal(new object[] { 2, new DateTime(1991, 2, 3), pid, 3, 1, 2, new DateTime(2021, 1, 4), new DateTime(1900, 1, 1), new DateTime(2021, 1, 4), 0 },
+                     new[] { row["empgender"], row["empbirthday"], row["emppid"], row["empduty"], row["empdpt"], row["empstate"], row["empin"], row["empout"], row["empbargainbegin"], row["isaction"] });
     }
 
     [Fact]
