@@ -148,9 +148,8 @@ namespace ISB_list.UI
                     }
                     if (dtISD != null)
                     {
-                        // The row is removed by grid index. This assumes dtISD rows are in the
-                        // same order as the grid rows.
-                        dtISD.Rows.RemoveAt(e.RowIndex);
+                        // The row is removed through the data row bound to the clicked grid row.
+                        dtISD.Rows.Remove(((DataRowView)dgdISD.Rows[e.RowIndex].DataBoundItem).Row);
                         dgdISD.DataSource = dtISD;
                         if (dgdISD.Rows.Count > 0)
                         {
@@ -359,7 +358,8 @@ namespace ISB_list.UI
                     // The columns are cleared before rebinding so that columns from the empty
                     // initial layout or a previous receipt do not stay behind.
                     dgdISD.Columns.Clear();
-                    dgdISD.DataSource = Ds.Tables[1];
+                    dtISD = Ds.Tables[1];
+                    dgdISD.DataSource = dtISD;
                     foreach (DataGridViewColumn column in dgdISD.Columns)
                     {
                         // Sorting is turned off so that the sequence numbers written below stay in
