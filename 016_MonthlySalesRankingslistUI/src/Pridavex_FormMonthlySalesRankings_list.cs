@@ -64,7 +64,7 @@ namespace MonthlySalesRankings_list.UI
                 this.cboMonth.DropDownStyle = ComboBoxStyle.DropDownList;
                 // The month list holds the strings "1" to "12" and the list only allows picking,
                 // so the text parsed further down is always one of them.
-                this.cboMonth.SelectedValue = string.Format("{0}", DateTime.Now.Month - 1);
+                this.cboMonth.SelectedValue = string.Format("{0}", Math.Max(1, DateTime.Now.Month - 1));
             }
             catch (Exception ex)
             {
