@@ -95,10 +95,10 @@ namespace Save
 		/// <returns>修改参数</returns>
 		public SqlParameter[] getUpdatePara()
 		{
-            // Builds the same sixteen parameters as getAllPara, including a newly generated @guid.
-            // The procedure therefore receives a fresh GUID each time rather than this.guid.
+            // Builds the same sixteen parameters as getAllPara, except that @guid is this.guid.
+            // The procedure therefore receives the key the caller set in this.guid.
             SqlParameter[] sp_up_para = {
-                                           new SqlParameter("@guid",System.Guid.NewGuid().ToString()),
+                                           this.guid,
                                             this.inputempid,
                                             this.inputtime,
                                             this.modifytime,
