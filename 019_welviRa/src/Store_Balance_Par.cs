@@ -45,7 +45,7 @@ public class Store_Balance_Par
     {
         SqlParameter[] para ={  
 				   
-				  new SqlParameter("@guid", System.Guid.NewGuid().ToString()),
+				  guid,
                   inputempid,     
                   inputtime,    
                   modifyempid,  
