@@ -30,7 +30,7 @@ public class Store_CommonSubProducttype_Par
     }
     public SqlParameter[] getUpdatePara()
     {
-        SqlParameter[] par = { new SqlParameter("@guid", System.Guid.NewGuid().ToString()), inputempid, inputtime, modifyempid, modifytime, isaction, producttypeid, subproductname, productnum };
+        SqlParameter[] par = { id, guid, inputempid, inputtime, modifyempid, modifytime, isaction, producttypeid, subproductname, productnum };
         return par;
     }
 
