@@ -119,6 +119,7 @@ public class Store_ISD_Par {
             myAdapter.SelectCommand = myCommand;
             DataSet myDataSet = new DataSet();
             myAdapter.Fill(myDataSet);
+            myCommand.Parameters.Clear();
             // The DataSet is detached from the connection, so its tables stay readable after the
             // finally block closes it.
             return myDataSet;
@@ -193,6 +194,7 @@ public class Store_ISD_Par {
             myCommand.Parameters.AddRange(par);
             // Returns the server's row count. 0 means the procedure ran but changed nothing.
             int result = myCommand.ExecuteNonQuery();
+            myCommand.Parameters.Clear();
             // Closed here so the connection is released before the count is returned. The check in
             // finally then finds it closed and does nothing.
             myConnection.Close();
@@ -229,6 +231,7 @@ public class Store_ISD_Par {
 
             myCommand.Parameters.AddRange(par);
             int result = myCommand.ExecuteNonQuery();
+            myCommand.Parameters.Clear();
             myConnection.Close();
             return result;
         }
@@ -266,6 +269,7 @@ public class Store_ISD_Par {
             myCommand.Parameters.AddRange(par);
 
             int result = myCommand.ExecuteNonQuery();
+            myCommand.Parameters.Clear();
             myConnection.Close();
             return result;
         }
