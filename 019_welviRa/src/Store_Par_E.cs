@@ -40,7 +40,7 @@ public class Store_OSBDEL_Par
 
     public SqlParameter[] getUpdatePara()
     {
-        SqlParameter[] pars = { new SqlParameter("@guid",System.Guid.NewGuid().ToString()), inputempid, inputtime, modifytime, modifyempid, isaction, osbcode, customerid, storeid, osbstate, remarke, isIsbtui, isbcodetui, amountspayable, amountpaid, moneytype };
+        SqlParameter[] pars = { guid, inputempid, inputtime, modifytime, modifyempid, isaction, osbcode, customerid, storeid, osbstate, remarke, isIsbtui, isbcodetui, amountspayable, amountpaid, moneytype };
 
 
         return pars;
