@@ -89,6 +89,7 @@ public class Store_SettleAccounts_Par
             DataSet ds = new DataSet();
             // Fill leaves an already open connection open; the finally block closes it.
             MyDataAdapter.Fill(ds);
+            MyCommand.Parameters.Clear();
             return ds;
 
         }
