@@ -478,8 +478,8 @@ namespace Stores_list.UI
             catch (Exception ep)
             {
                 MessageBox.Show("错误位置:storesIsUse() \r\n错误内容：" + ep.Message.ToString(), "星河科技");
-                // If the lookup throws, the error is shown and the method returns false.
-                isUse = false;
+                // If the lookup throws, the error is shown and the method returns true.
+                isUse = true;
                 return isUse;
             }
             return isUse;
