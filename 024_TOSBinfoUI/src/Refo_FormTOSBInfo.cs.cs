@@ -528,8 +528,8 @@ namespace TOSB_info.UI
 
         /// <summary>
         /// Rebinds the order list from the search fields and appends the void link column. The
-        /// first order is then loaded automatically, with a new slip number and the customer's
-        /// balance.
+        /// first order, unless its status starts with "预出库", is then loaded automatically, with
+        /// a new slip number and the customer's balance.
         /// </summary>
         private void srchOsb()
         {
@@ -579,9 +579,12 @@ namespace TOSB_info.UI
                         int num2 = i + 1;
                         this.dgdP.Rows[i].Cells["序号"].Value = num2.ToString();
                     }
-                    this.srchSingleOSB(this.dgdP.Rows[0].Cells["出库单号"].FormattedValue.ToString());
-                    this.maketosbcode();
-                    this.GetCustomerBalance(this.customerid.Text);
+                    if (!this.dgdP.Rows[0].Cells["出库单状态"].FormattedValue.ToString().StartsWith("预出库"))
+                    {
+                        this.srchSingleOSB(this.dgdP.Rows[0].Cells["出库单号"].FormattedValue.ToString());
+                        this.maketosbcode();
+                        this.GetCustomerBalance(this.customerid.Text);
+                    }
                 }
             }
             catch (Exception exception)

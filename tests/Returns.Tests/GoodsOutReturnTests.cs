@@ -75,6 +75,28 @@ public class GoodsOutReturnTests
     }
 
     [Fact]
+    public void APreOutboundBillFoundFirstIsNotLoaded()
+    {
+        using (var d = new ReturnsData())
+        {
+            string pen = d.AddProduct("退货笔", 10m);
+            string ck = d.GoodsOut(20m, 0, pen, 2, 10m);
+            Db.Exec("update Store_OSB set osbstate = 1 where osbcode = @p0", ck);
+            int lines = -1;
+            string code = null;
+            Ui.Run(() =>
+            {
+                var f = Open(ck);
+                lines = Find.In<DataGridView>(f, "dgdOSD").Rows.Count;
+                code = Find.In<Label>(f, "lblStorecode").Text;
+            });
+
+            Assert.Equal(0, lines);
+            Assert.Equal("TCK", code);
+        }
+    }
+
+    [Fact]
     public void VoidingAGoodsOutBillArchivesItAndPutsWhatWasPaidOnTheCustomersBalance()
     {
         using (var d = new ReturnsData())
