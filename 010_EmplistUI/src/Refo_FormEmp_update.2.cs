@@ -194,9 +194,9 @@ namespace Emp_list.UI
             {
                 alertString.Append("-[入职时间]不能大于或等于[离职时间]!");
             }
-            // The contract range is skipped when the start date is 1900-01-01. Otherwise the start
+            // The contract range is skipped when the end date is 1900-01-01. Otherwise the start
             // must be strictly before the end.
-            isCheck = GeneralMethod.TCompare(empbargainbegin.DateString, empbargainover.DateString) < 0 || empbargainbegin.DateString.Equals("1900-01-01");
+            isCheck = GeneralMethod.TCompare(empbargainbegin.DateString, empbargainover.DateString) < 0 || empbargainover.DateString.Equals("1900-01-01");
             if (!isCheck)
             {
                 alertString.Append("-[合同开始日期]不能大于或等于[合同结束日期]!");

@@ -103,6 +103,7 @@ public class EmployeeListTests : IDisposable
                                  Find.In<ComboBox>(update, "empstate").Text, Find.In<TextBox>(update, "emptel").Text };
                 Find.Text(update, "emptel", "13912345678");
                 Find.Code(update, "empstate", "3");
+                Find.Date(update, "empbargainbegin", "2020-03-01");     // a contract with no end date
                 Find.In<Button>(update, "btnSave").PerformClick();
                 update.Close();
             });
