@@ -474,9 +474,9 @@ namespace TISB_info.UI
                 dgdP.Columns["序号"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 dgdP.Columns["入库单号"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 dgdP.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                // When the search finds any receipts, the first one is loaded into the detail grid
-                // and a new return code is generated. With no results, the detail grid keeps the
-                // empty layout from FormTclear.
+                // When the search finds any receipts, the first one, unless it is a pre-receipt, is
+                // loaded into the detail grid and a new return code is generated. Otherwise the
+                // detail grid keeps the empty layout from FormTclear.
                 if (dgdP.Rows.Count > 0)
                 {
                     // 显示序号
@@ -486,8 +486,11 @@ namespace TISB_info.UI
                         Ix = i + 1;
                         dgdP.Rows[i].Cells["序号"].Value = Ix.ToString();
                     }
-                    srchSingleISB(dgdP.Rows[0].Cells["入库单号"].FormattedValue.ToString());
-                    maketisbcode();
+                    if (!dgdP.Rows[0].Cells["入库单状态"].FormattedValue.ToString().StartsWith("预入库"))
+                    {
+                        srchSingleISB(dgdP.Rows[0].Cells["入库单号"].FormattedValue.ToString());
+                        maketisbcode();
+                    }
                 }
             }
             catch (Exception ex)

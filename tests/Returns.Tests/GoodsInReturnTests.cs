@@ -66,6 +66,28 @@ public class GoodsInReturnTests
     }
 
     [Fact]
+    public void APreReceiptFoundFirstIsNotLoaded()
+    {
+        using (var d = new ReturnsData())
+        {
+            string pen = d.AddProduct("退货笔", 2.5m);
+            string rk = d.GoodsIn(pen, 10, 2.5m);
+            Db.Exec("update Store_ISB set isbstate = 1 where isbcode = @p0", rk);
+            int lines = -1;
+            string code = null;
+            Ui.Run(() =>
+            {
+                var f = Open(rk);
+                lines = Find.In<DataGridView>(f, "dgdISD").Rows.Count;
+                code = Find.In<Label>(f, "lblStorecode").Text;
+            });
+
+            Assert.Equal(0, lines);
+            Assert.Equal("TRK", code);
+        }
+    }
+
+    [Fact]
     public void VoidingAGoodsInBillArchivesItWhole()
     {
         using (var d = new ReturnsData())
