@@ -172,6 +172,7 @@ public class Store_SettleAccounts_Par
             MyCommand.CommandType = CommandType.StoredProcedure;
             MyCommand.Parameters.AddRange(par);
             int i = MyCommand.ExecuteNonQuery();
+            MyCommand.Parameters.Clear();
             MyConnection.Close();
             return i;
         }
@@ -211,6 +212,7 @@ public class Store_SettleAccounts_Par
             MyCommand.CommandType = CommandType.StoredProcedure;
             MyCommand.Parameters.AddRange(par);
             int i = MyCommand.ExecuteNonQuery();
+            MyCommand.Parameters.Clear();
             MyConnection.Close();
             return i;
         }
@@ -251,6 +253,7 @@ public class Store_SettleAccounts_Par
             MyCommand.CommandType = CommandType.StoredProcedure;
             MyCommand.Parameters.AddRange(par);
             int i = MyCommand.ExecuteNonQuery();
+            MyCommand.Parameters.Clear();
             MyConnection.Close();
             return i;
         }
