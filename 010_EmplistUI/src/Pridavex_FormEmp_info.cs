@@ -854,7 +854,7 @@ namespace Emp_list.UI
                 empduty_resume.Text = dgvr.Cells["当前职务"].Value.ToString();
                 empdpt_resume.Text = dgvr.Cells["当前部门"].Value.ToString();
                 empstate_resume.Text = dgvr.Cells["职工类型"].Value.ToString();
-                ((Control)empstarttime).Focus();
+                empstarttime.Focus();
 
                 query = new Store_Empresume_Par_Expand();
                 query.empid.Value = int.Parse(strID);

@@ -144,7 +144,7 @@ namespace ISB_list.UI
                     }
                     if (decimal.Parse(sumprice.Text) > 0)
                     {
-                        sumprice.Text = string.Format("{0}", decimal.Parse(sumprice.Text) - ((decimal)int.Parse(strnum) * decimal.Parse(strprice)));
+                        sumprice.Text = string.Format("{0}", decimal.Parse(sumprice.Text) - (int.Parse(strnum) * decimal.Parse(strprice)));
                     }
                     if (dtISD != null)
                     {

@@ -470,7 +470,7 @@ namespace TOSB_info.UI
                 this.dgdOSD.Columns["单位"].Width = 40;
                 this.dgdOSD.Columns["单位"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 this.dgdOSD.Columns["单位"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                foreach (DataGridViewColumn column in (IEnumerable) this.dgdOSD.Columns)
+                foreach (DataGridViewColumn column in this.dgdOSD.Columns)
                 {
                     column.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
@@ -558,7 +558,7 @@ namespace TOSB_info.UI
                 this.baof.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 this.baof.UseColumnTextForLinkValue = true;
                 this.baof.LinkBehavior = LinkBehavior.HoverUnderline;
-                foreach (DataGridViewColumn column2 in (IEnumerable) this.dgdP.Columns)
+                foreach (DataGridViewColumn column2 in this.dgdP.Columns)
                 {
                     column2.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
@@ -925,28 +925,23 @@ namespace TOSB_info.UI
                     {
                         for (int i = 0; i < dtDBOSD.Rows.Count; i++)
                         {
-                            string[] textArray1 = new string[] { "insert into Store_DBOSD_DEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate,isaction)values(newid(),'", dtDBOSD.Rows[i]["osbcode"].ToString(), "','", dtDBOSD.Rows[i]["productnum"].ToString(), "',", dtDBOSD.Rows[i]["outnum"].ToString(), ",", dtDBOSD.Rows[i]["price"].ToString(), ",'", dtDBOSD.Rows[i]["pcode"].ToString(), "','", dtDBOSD.Rows[i]["premark"].ToString(), "',", dtDBOSD.Rows[i]["osbstate"].ToString(), ",", dtDBOSD.Rows[i]["isaction"].ToString(), ")" };
-                            string str = string.Concat(textArray1);
+                            string str = string.Concat("insert into Store_DBOSD_DEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate,isaction)values(newid(),'", dtDBOSD.Rows[i]["osbcode"].ToString(), "','", dtDBOSD.Rows[i]["productnum"].ToString(), "',", dtDBOSD.Rows[i]["outnum"].ToString(), ",", dtDBOSD.Rows[i]["price"].ToString(), ",'", dtDBOSD.Rows[i]["pcode"].ToString(), "','", dtDBOSD.Rows[i]["premark"].ToString(), "',", dtDBOSD.Rows[i]["osbstate"].ToString(), ",", dtDBOSD.Rows[i]["isaction"].ToString(), ")");
                             ExecuteLogged(command, "insert into Store_DBOSD_DEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate,isaction)values(newid(),@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)", str, dtDBOSD.Rows[i]["osbcode"].ToString(), dtDBOSD.Rows[i]["productnum"].ToString(), dtDBOSD.Rows[i]["outnum"], dtDBOSD.Rows[i]["price"], dtDBOSD.Rows[i]["pcode"].ToString(), dtDBOSD.Rows[i]["premark"].ToString(), dtDBOSD.Rows[i]["osbstate"], dtDBOSD.Rows[i]["isaction"]);
-                            string[] textArray3 = new string[] { "delete from Store_DBOSD where osbcode = '", dtDBOSD.Rows[i]["osbcode"].ToString(), "' and productnum = '", dtDBOSD.Rows[i]["productnum"].ToString(), "'" };
-                            string str3 = string.Concat(textArray3);
+                            string str3 = string.Concat("delete from Store_DBOSD where osbcode = '", dtDBOSD.Rows[i]["osbcode"].ToString(), "' and productnum = '", dtDBOSD.Rows[i]["productnum"].ToString(), "'");
                             ExecuteLogged(command, "delete from Store_DBOSD where osbcode = @p0 and productnum = @p1", str3, dtDBOSD.Rows[i]["osbcode"].ToString(), dtDBOSD.Rows[i]["productnum"].ToString());
                         }
                     }
                     // moneytype is stored as '-1', and amountspayable and amountpaid both take the
                     // refund due.
-                    string[] textArray5 = new string[] { "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", base.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')" };
-                    string str5 = string.Concat(textArray5);
+                    string str5 = string.Concat("insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", base.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')");
                     ExecuteLogged(command, "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,2,@p4,2,@p5,@p6,@p6,'-1')", str5, Common.PostID, base.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text));
                     string str7 = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
                     ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", str7, this.txtCode.Text);
                     for (int j = 0; j < this.dgdOSD.Rows.Count; j++)
                     {
-                        string[] textArray8 = new string[] { "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", base.lblStorecode.Text, "','", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[j].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[j].Cells["价格"].Value.ToString(), ",'','',2)" };
-                        string str9 = string.Concat(textArray8);
+                        string str9 = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", base.lblStorecode.Text, "','", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[j].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[j].Cells["价格"].Value.ToString(), ",'','',2)");
                         ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", str9, base.lblStorecode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[j].Cells[6].Value, this.dgdOSD.Rows[j].Cells["价格"].Value);
-                        string[] textArray10 = new string[] { "delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "'" };
-                        string str11 = string.Concat(textArray10);
+                        string str11 = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "'");
                         ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", str11, this.txtCode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString());
                     }
                     string str13 = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
@@ -999,18 +994,15 @@ namespace TOSB_info.UI
                 command.Transaction = transaction;
                 try
                 {
-                    string[] textArray1 = new string[] { "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')" };
-                    string str = string.Concat(textArray1);
+                    string str = string.Concat("insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')");
                     ExecuteLogged(command, "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,2,@p4,2,@p5,@p6,@p6,'-1')", str, Common.PostID, this.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text));
                     string str3 = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
                     ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", str3, this.txtCode.Text);
                     for (int i = 0; i < this.dgdOSD.Rows.Count; i++)
                     {
-                        string[] textArray4 = new string[] { "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',2)" };
-                        string str5 = string.Concat(textArray4);
+                        string str5 = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',2)");
                         ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", str5, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[6].Value, this.dgdOSD.Rows[i].Cells["价格"].Value);
-                        string[] textArray6 = new string[] { "delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "'" };
-                        string str7 = string.Concat(textArray6);
+                        string str7 = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "'");
                         ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", str7, this.txtCode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString());
                     }
                     string str9 = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
@@ -1197,7 +1189,7 @@ namespace TOSB_info.UI
                     // class refers to it, so the stored procedure's column order must keep
                     // position 7 free for it.
                     this.dgdOSD.Columns.Insert(7, this.txt);
-                    foreach (DataGridViewColumn column in (IEnumerable) this.dgdOSD.Columns)
+                    foreach (DataGridViewColumn column in this.dgdOSD.Columns)
                     {
                         // Only the return-quantity column stays editable.
                         if (!column.Name.Equals("txt"))
@@ -1326,7 +1318,7 @@ namespace TOSB_info.UI
                         }
                         else if (this.bIsEnd)
                         {
-                            foreach (DataGridViewRow row in (IEnumerable) this.dgdOSD.Rows)
+                            foreach (DataGridViewRow row in this.dgdOSD.Rows)
                             {
                                 // If any line's quantity is blank, the loop stops and the refund
                                 // due keeps its previous value.
@@ -1374,7 +1366,7 @@ namespace TOSB_info.UI
                     // num3 sums the quantities on editable (DarkRed) lines. num4 counts blocked
                     // lines. If every line is blocked, nothing can be returned. If every editable
                     // quantity is 0, nothing was entered.
-                    foreach (DataGridViewRow row in (IEnumerable) this.dgdOSD.Rows)
+                    foreach (DataGridViewRow row in this.dgdOSD.Rows)
                     {
                         if (row.Cells[7].Style.ForeColor.Name.ToString().Equals("DarkRed"))
                         {
@@ -1911,8 +1903,7 @@ namespace TOSB_info.UI
                     connection.Close();
                     return false;
                 }
-                string[] textArray1 = new string[] { "insert into Store_ISB(guid,inputempid,inputtime,modifyempid,modifytime,isaction,isbcode,customerid,storeid,isbstate,remarke,isOsbtui,osbcodetui,shallrefund,actualrefund,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",", this.cboRecedeState.SelectedValue.ToString(), ",'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.actualrefund.Text).ToString(), ",'", this.moneytype.SelectedValue.ToString(), "')" };
-                string str = string.Concat(textArray1);
+                string str = string.Concat("insert into Store_ISB(guid,inputempid,inputtime,modifyempid,modifytime,isaction,isbcode,customerid,storeid,isbstate,remarke,isOsbtui,osbcodetui,shallrefund,actualrefund,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",", this.cboRecedeState.SelectedValue.ToString(), ",'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.actualrefund.Text).ToString(), ",'", this.moneytype.SelectedValue.ToString(), "')");
                 ExecuteLogged(command, "insert into Store_ISB(guid,inputempid,inputtime,modifyempid,modifytime,isaction,isbcode,customerid,storeid,isbstate,remarke,isOsbtui,osbcodetui,shallrefund,actualrefund,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,@p4,@p5,2,@p6,@p7,@p8,@p9)", str, Common.PostID, this.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.cboRecedeState.SelectedValue.ToString(), this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text), decimal.Parse(this.actualrefund.Text), this.moneytype.SelectedValue.ToString());
                 for (int i = 0; i < this.dgdOSD.Rows.Count; i++)
                 {
@@ -1922,16 +1913,14 @@ namespace TOSB_info.UI
                     {
                         continue;
                     }
-                    string[] textArray3 = new string[] { "insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[7].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',", this.cboRecedeState.SelectedValue.ToString(), ")" };
-                    string str3 = string.Concat(textArray3);
+                    string str3 = string.Concat("insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[7].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',", this.cboRecedeState.SelectedValue.ToString(), ")");
                     ExecuteLogged(command, "insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),@p0,@p1,@p2,@p3,'','',@p4)", str3, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[7].Value.ToString(), this.dgdOSD.Rows[i].Cells["价格"].Value, this.cboRecedeState.SelectedValue.ToString());
                 }
                 // When the customer has paid nothing, or less than the actual refund, the return
                 // is still saved with a settlement of 0 and the user is told no refund was paid.
                 if ((num <= new decimal(0)) || (num < num4))
                 {
-                    string[] textArray5 = new string[] { "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")" };
-                    string str5 = string.Concat(textArray5);
+                    string str5 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
                     ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str5, Common.PostID, this.lblStorecode.Text, 0M);
                     GeneralMethod.WinShowPrompt("-该客户实际支付总额：" + num.ToString() + "\r\n原因：实退金额不得高于该客户的消费总额，所以无法进行退款，请转到出库退货单明细再试!", 1);
                     transaction.Commit();
@@ -1943,8 +1932,7 @@ namespace TOSB_info.UI
                 // can be reached.
                 if (num4 > num3)
                 {
-                    string[] textArray7 = new string[] { "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")" };
-                    string str7 = string.Concat(textArray7);
+                    string str7 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
                     ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str7, Common.PostID, this.lblStorecode.Text, 0M);
                     GeneralMethod.WinShowPrompt("-[实退金额]不得大于[应退金额]，退款不成功！请转到出库退货单明细再试!", 1);
                     transaction.Commit();
@@ -1955,18 +1943,15 @@ namespace TOSB_info.UI
                 {
                     // The refund is stored as a negative amountpaid. For example, refund due 100
                     // and actual 80 store -80.
-                    string[] textArray9 = new string[] { "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-num4).ToString(), ")" };
-                    string str9 = string.Concat(textArray9);
+                    string str9 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-num4).ToString(), ")");
                     ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str9, Common.PostID, this.lblStorecode.Text, -num4);
                 }
                 else
                 {
                     decimal num8 = num4 - num3;
-                    string[] textArray11 = new string[] { " update Store_Balance  set balance=balance - ", num8.ToString(), "  where isaction=0 and customerid='", this.customerid.Text, "' " };
-                    string str11 = string.Concat(textArray11);
+                    string str11 = string.Concat(" update Store_Balance  set balance=balance - ", num8.ToString(), "  where isaction=0 and customerid='", this.customerid.Text, "' ");
                     ExecuteLogged(command, " update Store_Balance  set balance=balance - @p0  where isaction=0 and customerid=@p1 ", str11, num8, this.customerid.Text);
-                    string[] textArray13 = new string[] { "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-(num4 - num8)).ToString(), ")" };
-                    string str13 = string.Concat(textArray13);
+                    string str13 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-(num4 - num8)).ToString(), ")");
                     ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str13, Common.PostID, this.lblStorecode.Text, -(num4 - num8));
                 }
                 transaction.Commit();
@@ -2081,7 +2066,7 @@ namespace TOSB_info.UI
                 {
                     return false;
                 }
-                foreach (DataGridViewRow row in (IEnumerable) this.dgdOSD.Rows)
+                foreach (DataGridViewRow row in this.dgdOSD.Rows)
                 {
                     if (flag)
                     {

@@ -85,7 +85,7 @@ namespace DBOSB_Confirm
                 DataSet set = Store_OSB_Par.query("up_Store_OSBForConfirm_query", osbPar.up_Store_OSBForConfirm_query_Para, GeneralMethod.conn);
                 this.dtDBOSD = set.Tables[1];
                 this.dgdOSB.DataSource = set.Tables[0];
-                foreach (DataGridViewColumn column in (IEnumerable)this.dgdOSB.Columns)
+                foreach (DataGridViewColumn column in this.dgdOSB.Columns)
                 {
                     column.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
