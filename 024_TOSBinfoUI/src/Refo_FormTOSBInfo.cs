@@ -6,7 +6,6 @@ namespace TOSB_info.UI
     using welviRa.BaseUI;
     using welviRa.DA;
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
