@@ -1643,7 +1643,7 @@ namespace Emp_list.UI
             this.btnEmpFamily.TabIndex = 11;
             this.btnEmpFamily.Text = "取消[&C]";
             this.btnEmpFamily.UseVisualStyleBackColor = true;
-            this.btnEmpFamily.Click += new EventHandler(this.btnClear_resume_Click);
+            this.btnEmpFamily.Click += new EventHandler(this.btnEmpFamily_Click);
             // 
             // btnAdd_family
             // 

@@ -430,7 +430,7 @@ namespace Emp_list.UI
             this.Close();
         }
 
-        private void btnClear_resume_Click(object sender, EventArgs e)
+        private void btnEmpFamily_Click(object sender, EventArgs e)
         {
             this.Close();
         }
