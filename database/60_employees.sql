@@ -1,4 +1,4 @@
--- 60_employees.sql: employees, their family members, work history and awards (issue 13).
+-- 60_employees.sql: employees, their family members, work history and awards.
 --
 -- Applied by scripts/services.sh on every start, after 00_tables.sql and 10_goods.sql (whose
 -- fn_Store_ItemValue gives a dictionary code's text), so it is idempotent: dictionary entries only
