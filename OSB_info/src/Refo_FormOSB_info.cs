@@ -883,8 +883,8 @@ namespace OSB_info.UI
                                 string code = dgdOSD.Rows[j].Cells["编码"].Value.ToString();
                                 if (dgdP.Rows[i].Cells["编码"].Value.ToString() == code)
                                 {
-                                    int num2 = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) - int.Parse(inNum);
-                                    dgdP.Rows[i].Cells["可出库存"].Value = num2.ToString();
+                                    int availableStock = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) - int.Parse(inNum);
+                                    dgdP.Rows[i].Cells["可出库存"].Value = availableStock.ToString();
                                 }
                             }
                             else
@@ -971,8 +971,8 @@ namespace OSB_info.UI
                     {
                         if (dgdP.Rows[i].Cells["编码"].Value.ToString().Equals(code))
                         {
-                            int num2 = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) + int.Parse(num);
-                            dgdP.Rows[i].Cells["可出库存"].Value = num2.ToString();
+                            int availableStock = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) + int.Parse(num);
+                            dgdP.Rows[i].Cells["可出库存"].Value = availableStock.ToString();
                             break;
                         }
                     }
@@ -1184,8 +1184,8 @@ namespace OSB_info.UI
                                 string code = dgdOSD.Rows[j].Cells["编码"].Value.ToString();
                                 if (dgdP.Rows[i].Cells["编码"].Value.ToString() == code)
                                 {
-                                    int num2 = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) - int.Parse(inNum);
-                                    dgdP.Rows[i].Cells["可出库存"].Value = num2.ToString();
+                                    int availableStock = int.Parse(dgdP.Rows[i].Cells["可出库存"].Value.ToString()) - int.Parse(inNum);
+                                    dgdP.Rows[i].Cells["可出库存"].Value = availableStock.ToString();
                                 }
                             }
                             else

@@ -518,13 +518,13 @@ namespace OSB_list.UI
                                     dgdOSD.Rows[i].Cells["数量"].Value = String.Format("{0}", int.Parse(dgdOSD.Rows[i].Cells["数量"].Value.ToString()) - int.Parse(dgdOSD.Rows[i].Cells["调拨"].Value.ToString()));
                                 }
 
-                                int num1 = int.Parse(dgdOSD.Rows[i].Cells["数量"].Value.ToString());
-                                int num2 = int.Parse(dgdOSD.Rows[i].Cells["调拨"].Value.ToString());
+                                int shownNum = int.Parse(dgdOSD.Rows[i].Cells["数量"].Value.ToString());
+                                int transferNum = int.Parse(dgdOSD.Rows[i].Cells["调拨"].Value.ToString());
                                 string price = dgdOSD.Rows[i].Cells["价格"].Value.ToString();
                                 // Each line's counted quantity is the shown 数量 plus 调拨. For
                                 // example, price 2.5 with 数量 4 and 调拨 1 adds 5 to numall and 12.5
                                 // to curPrice.
-                                int num = num1 + num2;
+                                int num = shownNum + transferNum;
                                 numall += num;
                                 decimal bb = decimal.Parse(price.ToString());
                                 curPrice = decimal.Add(curPrice, bb * num);

@@ -84,8 +84,8 @@ namespace selmeDor.win.UI
                 System.Data.DataSet dataSet = Store_CommonUsers_Par.query("up_Store_CommonUsers_query", GeneralMethod.conn);
                 dataSet.Tables[0].DefaultView.RowFilter = " 是否启用 = 0 and 用户帐号 like '%" + Common.safeFilter(this.username.Text).Trim().Replace("'", "''") + "%'";
                 System.Data.DataView view = dataSet.Tables[0].DefaultView;
-                string str = null;
-                string str2 = null;
+                string account = null;
+                string passwordHash = null;
                 if ((view.Count <= 0))
                 {
                     GeneralMethod.WinShowPrompt("-对不起，不是合法用户，请您重新输入!", 1);
@@ -95,12 +95,12 @@ namespace selmeDor.win.UI
                 int num = 0;
                 while (num < view.Count)
                 {
-                    str = view[num]["用户帐号"].ToString();
-                    str2 = view[num]["用户密码"].ToString();
-                    if (((str == this.username.Text.Trim()) && (str2 == Common.MD5(this.password.Text.Trim()))))
+                    account = view[num]["用户帐号"].ToString();
+                    passwordHash = view[num]["用户密码"].ToString();
+                    if (((account == this.username.Text.Trim()) && (passwordHash == Common.MD5(this.password.Text.Trim()))))
                     {
                         Common.PostID = view[num]["id"].ToString();
-                        Common.PostName = str;
+                        Common.PostName = account;
                         Common.EmpCode = view[num]["工号"].ToString();
                         Common.EmpName = view[num]["用户姓名"].ToString();
                         return true;
