@@ -557,9 +557,9 @@ namespace TOSB_info.UI
                 this.baof.UseColumnTextForLinkValue = false; // Mono gives the flag to the new cells only when it changes
                 this.baof.UseColumnTextForLinkValue = true;
                 this.baof.LinkBehavior = LinkBehavior.HoverUnderline;
-                foreach (DataGridViewColumn column2 in this.dgdP.Columns)
+                foreach (DataGridViewColumn orderColumn in this.dgdP.Columns)
                 {
-                    column2.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    orderColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
                 // Column 0 of the procedure's result is hidden.
                 this.dgdP.Columns[0].Visible = false;
@@ -575,8 +575,8 @@ namespace TOSB_info.UI
                 {
                     for (int i = 0; i < this.dgdP.Rows.Count; i++)
                     {
-                        int num2 = i + 1;
-                        this.dgdP.Rows[i].Cells["序号"].Value = num2.ToString();
+                        int rowNumber = i + 1;
+                        this.dgdP.Rows[i].Cells["序号"].Value = rowNumber.ToString();
                     }
                     if (!this.dgdP.Rows[0].Cells["出库单状态"].FormattedValue.ToString().StartsWith("预出库"))
                     {
@@ -926,25 +926,25 @@ namespace TOSB_info.UI
                         {
                             string str = string.Concat("insert into Store_DBOSD_DEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate,isaction)values(newid(),'", dtDBOSD.Rows[i]["osbcode"].ToString(), "','", dtDBOSD.Rows[i]["productnum"].ToString(), "',", dtDBOSD.Rows[i]["outnum"].ToString(), ",", dtDBOSD.Rows[i]["price"].ToString(), ",'", dtDBOSD.Rows[i]["pcode"].ToString(), "','", dtDBOSD.Rows[i]["premark"].ToString(), "',", dtDBOSD.Rows[i]["osbstate"].ToString(), ",", dtDBOSD.Rows[i]["isaction"].ToString(), ")");
                             ExecuteLogged(command, "insert into Store_DBOSD_DEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate,isaction)values(newid(),@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7)", str, dtDBOSD.Rows[i]["osbcode"].ToString(), dtDBOSD.Rows[i]["productnum"].ToString(), dtDBOSD.Rows[i]["outnum"], dtDBOSD.Rows[i]["price"], dtDBOSD.Rows[i]["pcode"].ToString(), dtDBOSD.Rows[i]["premark"].ToString(), dtDBOSD.Rows[i]["osbstate"], dtDBOSD.Rows[i]["isaction"]);
-                            string str3 = string.Concat("delete from Store_DBOSD where osbcode = '", dtDBOSD.Rows[i]["osbcode"].ToString(), "' and productnum = '", dtDBOSD.Rows[i]["productnum"].ToString(), "'");
-                            ExecuteLogged(command, "delete from Store_DBOSD where osbcode = @p0 and productnum = @p1", str3, dtDBOSD.Rows[i]["osbcode"].ToString(), dtDBOSD.Rows[i]["productnum"].ToString());
+                            string deleteDbosdSql = string.Concat("delete from Store_DBOSD where osbcode = '", dtDBOSD.Rows[i]["osbcode"].ToString(), "' and productnum = '", dtDBOSD.Rows[i]["productnum"].ToString(), "'");
+                            ExecuteLogged(command, "delete from Store_DBOSD where osbcode = @p0 and productnum = @p1", deleteDbosdSql, dtDBOSD.Rows[i]["osbcode"].ToString(), dtDBOSD.Rows[i]["productnum"].ToString());
                         }
                     }
                     // moneytype is stored as '-1', and amountspayable and amountpaid both take the
                     // refund due.
-                    string str5 = string.Concat("insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", base.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')");
-                    ExecuteLogged(command, "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,2,@p4,2,@p5,@p6,@p6,'-1')", str5, Common.PostID, base.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text));
-                    string str7 = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
-                    ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", str7, this.txtCode.Text);
+                    string insertOsbDelSql = string.Concat("insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", base.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')");
+                    ExecuteLogged(command, "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,2,@p4,2,@p5,@p6,@p6,'-1')", insertOsbDelSql, Common.PostID, base.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text));
+                    string deleteOsbSql = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
+                    ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", deleteOsbSql, this.txtCode.Text);
                     for (int j = 0; j < this.dgdOSD.Rows.Count; j++)
                     {
-                        string str9 = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", base.lblStorecode.Text, "','", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[j].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[j].Cells["价格"].Value.ToString(), ",'','',2)");
-                        ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", str9, base.lblStorecode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[j].Cells[6].Value, this.dgdOSD.Rows[j].Cells["价格"].Value);
-                        string str11 = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "'");
-                        ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", str11, this.txtCode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString());
+                        string insertOsdDelSql = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", base.lblStorecode.Text, "','", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[j].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[j].Cells["价格"].Value.ToString(), ",'','',2)");
+                        ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", insertOsdDelSql, base.lblStorecode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[j].Cells[6].Value, this.dgdOSD.Rows[j].Cells["价格"].Value);
+                        string deleteOsdSql = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString(), "'");
+                        ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", deleteOsdSql, this.txtCode.Text, this.dgdOSD.Rows[j].Cells["产品编号"].Value.ToString());
                     }
-                    string str13 = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
-                    ExecuteLogged(command, "update Store_SettleAccounts set isaction = 1 where osbcode=@p0", str13, this.txtCode.Text);
+                    string voidSettleSql = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
+                    ExecuteLogged(command, "update Store_SettleAccounts set isaction = 1 where osbcode=@p0", voidSettleSql, this.txtCode.Text);
                     transaction.Commit();
                     connection.Close();
                     // The balance update runs after the commit, on its own connection. If it
@@ -995,17 +995,17 @@ namespace TOSB_info.UI
                 {
                     string str = string.Concat("insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", this.customerid.Text, ",", this.storeid.Text, ",2,'", this.remark.Text.Replace("'", "''"), "',2,'", this.txtCode.Text, "',", decimal.Parse(this.shallrefund.Text).ToString(), ",", decimal.Parse(this.shallrefund.Text).ToString(), ",'-1')");
                     ExecuteLogged(command, "insert into Store_OSBDEL(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,customerid,storeid,osbstate,remarke,isIsbtui,isbcodetui,amountspayable,amountpaid,moneytype)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2,@p3,2,@p4,2,@p5,@p6,@p6,'-1')", str, Common.PostID, this.lblStorecode.Text, this.customerid.Text, this.storeid.Text, this.remark.Text, this.txtCode.Text, decimal.Parse(this.shallrefund.Text));
-                    string str3 = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
-                    ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", str3, this.txtCode.Text);
+                    string deleteOsbSql = "delete from Store_OSB where osbcode = '" + this.txtCode.Text + "'";
+                    ExecuteLogged(command, "delete from Store_OSB where osbcode = @p0", deleteOsbSql, this.txtCode.Text);
                     for (int i = 0; i < this.dgdOSD.Rows.Count; i++)
                     {
-                        string str5 = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',2)");
-                        ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", str5, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[6].Value, this.dgdOSD.Rows[i].Cells["价格"].Value);
-                        string str7 = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "'");
-                        ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", str7, this.txtCode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString());
+                        string insertOsdDelSql = string.Concat("insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[6].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',2)");
+                        ExecuteLogged(command, "insert into Store_OSDDEL(guid,osbcode,productnum,outnum,price,pcode,premark,osbstate)values(newid(),@p0,@p1,@p2,@p3,'','',2)", insertOsdDelSql, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[6].Value, this.dgdOSD.Rows[i].Cells["价格"].Value);
+                        string deleteOsdSql = string.Concat("delete from Store_OSD where osbcode = '", this.txtCode.Text, "' and productnum = '", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "'");
+                        ExecuteLogged(command, "delete from Store_OSD where osbcode = @p0 and productnum = @p1", deleteOsdSql, this.txtCode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString());
                     }
-                    string str9 = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
-                    ExecuteLogged(command, "update Store_SettleAccounts set isaction = 1 where osbcode=@p0", str9, this.txtCode.Text);
+                    string voidSettleSql = "update Store_SettleAccounts set isaction = 1 where osbcode='" + this.txtCode.Text + "'";
+                    ExecuteLogged(command, "update Store_SettleAccounts set isaction = 1 where osbcode=@p0", voidSettleSql, this.txtCode.Text);
                     transaction.Commit();
                     connection.Close();
                     Store_Balance_Par_Expand expand = new Store_Balance_Par_Expand();
@@ -1226,20 +1226,20 @@ namespace TOSB_info.UI
                     this.dgdOSD.Columns["单位"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     if (this.dgdOSD.Rows.Count > 0)
                     {
-                        int num7 = 0;
-                        decimal num8 = 0M;
+                        int shippedTotal = 0;
+                        decimal shippedValue = 0M;
                         for (int i = 0; i < this.dgdOSD.Rows.Count; i++)
                         {
-                            int num9 = i + 1;
-                            this.dgdOSD.Rows[i].Cells["序号"].Value = num9.ToString();
+                            int rowNumber = i + 1;
+                            this.dgdOSD.Rows[i].Cells["序号"].Value = rowNumber.ToString();
                             // Each line starts with a return quantity of 0.
                             this.dgdOSD.Rows[i].Cells[7].Value = 0;
-                            string str2 = this.dgdOSD.Rows[i].Cells["可退数量"].Value.ToString();
+                            string returnableText = this.dgdOSD.Rows[i].Cells["可退数量"].Value.ToString();
                             // A line whose returnable quantity is "0" is greyed out and locked.
                             // Its quantity cell gets a Blue fore color, which IsDarkRed and
                             // btnBuild_Click read as the marker for a blocked line. Editable lines
                             // keep the DarkRed color from the column template.
-                            if (str2.Equals("0"))
+                            if (returnableText.Equals("0"))
                             {
                                 this.dgdOSD.Rows[i].DefaultCellStyle.BackColor = Color.Silver;
                                 this.dgdOSD.Rows[i].DefaultCellStyle.SelectionBackColor = Color.Silver;
@@ -1254,29 +1254,29 @@ namespace TOSB_info.UI
                             {
                                 this.dgdOSD.Rows[i].Cells[7].ToolTipText = "瑞锋提示：\r\n此数据为[未全退]，可以双击单元格进行编辑";
                             }
-                            string str3 = this.dgdOSD.Rows[i].Cells["出库数量"].Value.ToString();
+                            string shippedText = this.dgdOSD.Rows[i].Cells["出库数量"].Value.ToString();
                             string s = this.dgdOSD.Rows[i].Cells["价格"].Value.ToString();
                             // lblAllNum is the total shipped quantity and lblRelPrice is the sum
                             // of price × shipped quantity. For example, 2 × 10 + 1 × 5.5 gives 3
                             // and 25.5. A non-integer quantity or non-decimal price throws and is
                             // reported by the catch.
-                            int num10 = int.Parse(str3.ToString());
-                            num7 += num10;
+                            int shippedQty = int.Parse(shippedText.ToString());
+                            shippedTotal += shippedQty;
                             decimal d = decimal.Parse(s.ToString());
-                            num8 += d * num10;
+                            shippedValue += d * shippedQty;
                         }
-                        this.lblAllNum.Text = num7.ToString();
-                        this.lblRelPrice.Text = num8.ToString();
+                        this.lblAllNum.Text = shippedTotal.ToString();
+                        this.lblRelPrice.Text = shippedValue.ToString();
                         this.sumprice.Text = set.Tables[0].Rows[0]["应付金额"].ToString();
                     }
                 }
                 if ((set.Tables[2] != null) && (set.Tables[2].Rows.Count == 1))
                 {
-                    decimal num12 = decimal.Parse(set.Tables[2].Rows[0]["已退金额"].ToString());
+                    decimal refundedAmount = decimal.Parse(set.Tables[2].Rows[0]["已退金额"].ToString());
                     // Returnable amount = order amount payable − amount already refunded. For
                     // example, 500 − 120 = 380. If table 2 does not have exactly one row,
                     // retreatmoney keeps its previous text.
-                    this.retreatmoney.Text = string.Format("{0}", decimal.Parse(this.sumprice.Text) - num12);
+                    this.retreatmoney.Text = string.Format("{0}", decimal.Parse(this.sumprice.Text) - refundedAmount);
                 }
                 this.bIsEnd = true;
             }
@@ -1354,36 +1354,36 @@ namespace TOSB_info.UI
         {
             string str = "";
             decimal num = new decimal(0);
-            decimal num2 = new decimal(0);
+            decimal refundDue = new decimal(0);
             try
             {
                 StringBuilder builder = new StringBuilder();
-                int num3 = 0;
-                int num4 = 0;
+                int returnQtyTotal = 0;
+                int blockedLineCount = 0;
                 if ((this.dgdOSD != null) && (this.dgdOSD.Rows.Count > 0))
                 {
-                    // num3 sums the quantities on editable (DarkRed) lines. num4 counts blocked
+                    // returnQtyTotal sums the quantities on editable (DarkRed) lines. blockedLineCount counts blocked
                     // lines. If every line is blocked, nothing can be returned. If every editable
                     // quantity is 0, nothing was entered.
                     foreach (DataGridViewRow row in this.dgdOSD.Rows)
                     {
                         if (row.Cells[7].Style.ForeColor.Name.ToString().Equals("DarkRed"))
                         {
-                            num3 += int.Parse(row.Cells[7].Value.ToString());
+                            returnQtyTotal += int.Parse(row.Cells[7].Value.ToString());
                             continue;
                         }
-                        num4++;
+                        blockedLineCount++;
                     }
                 }
                 else
                 {
                     builder.Append("-[明细信息]中没有数据，请重试!\r\n");
                 }
-                if (num4 == this.dgdOSD.Rows.Count)
+                if (blockedLineCount == this.dgdOSD.Rows.Count)
                 {
                     builder.Append("-此[" + this.lblStorecode.Text + "]单号中的可退数量都为零，无法出库退货，请重试!\r\n");
                 }
-                else if ((num3 == 0) && (num4 != this.dgdOSD.Rows.Count))
+                else if ((returnQtyTotal == 0) && (blockedLineCount != this.dgdOSD.Rows.Count))
                 {
                     builder.Append("-此[" + this.lblStorecode.Text + "]单号中的退货数量都为零，无法出库退货，请重试!\r\n");
                 }
@@ -1392,21 +1392,21 @@ namespace TOSB_info.UI
                 // also reject negative values.
                 if (this.shallrefund.Text.IndexOf('.') >= 0)
                 {
-                    if (!Common.IsValidPrice3bit(this.shallrefund.Text) || !decimal.TryParse(this.shallrefund.Text.ToString(), out num2))
+                    if (!Common.IsValidPrice3bit(this.shallrefund.Text) || !decimal.TryParse(this.shallrefund.Text.ToString(), out refundDue))
                     {
                         builder.Append("-[应退金额]格式不对，请您重新输入(小数最多保留3位)!\r\n");
                     }
-                    else if (num2 < 0M)
+                    else if (refundDue < 0M)
                     {
                         builder.Append("-[应退金额]不能为负数!\r\n");
                     }
                 }
-                else if (!Common.IsValidNumberValue(this.shallrefund.Text) || !decimal.TryParse(this.shallrefund.Text.ToString(), out num2))
+                else if (!Common.IsValidNumberValue(this.shallrefund.Text) || !decimal.TryParse(this.shallrefund.Text.ToString(), out refundDue))
                 {
                     builder.Append("-[应退金额]必须是数值，请您重新输入!\r\n");
                     this.shallrefund.Text = "0";
                 }
-                else if (num2 < 0M)
+                else if (refundDue < 0M)
                 {
                     builder.Append("-[应退金额]不能为负数!\r\n");
                 }
@@ -1580,13 +1580,13 @@ namespace TOSB_info.UI
                 if (MessageBox.Show("瑞锋提示:\r\n是否要打印?", "瑞锋软件", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     string[] printArray;
-                    int num5;
-                    int num7;
+                    int paddingRows;
+                    int rowNumber;
                     base.IsloadStart();
                     string str = Common.IniReadValue("System", "CompanyName", Application.StartupPath + @"\App.ini");
-                    string str2 = Common.IniReadValue("System", "   TOSBTitle", Application.StartupPath + @"\App.ini");
-                    string str3 = Common.IniReadValue("System", "printT", Application.StartupPath + @"\App.ini");
-                    printArray = new string[] { str, str2, str3, Common.PostName, this.inputemp.Text, this.remark.Text, this.cboRecedeState.Text, this.Stores.Text };
+                    string tosbTitle = Common.IniReadValue("System", "   TOSBTitle", Application.StartupPath + @"\App.ini");
+                    string printFooter = Common.IniReadValue("System", "printT", Application.StartupPath + @"\App.ini");
+                    printArray = new string[] { str, tosbTitle, printFooter, Common.PostName, this.inputemp.Text, this.remark.Text, this.cboRecedeState.Text, this.Stores.Text };
                     if (Common.IniReadValue("System", "IsPrintG", Application.StartupPath + @"\App.ini").Trim().Equals("Yes"))
                     {
                         base.IsloadEnd();
@@ -1605,9 +1605,9 @@ namespace TOSB_info.UI
                             return;
                         }
                         DataTable table = dS.Tables[0];
-                        DataTable table2 = dS.Tables[1];
-                        DataTable table3 = dS.Tables[2];
-                        if (((table == null) || (table2 == null)) || (table3 == null))
+                        DataTable groupedDetails = dS.Tables[1];
+                        DataTable companyInfo = dS.Tables[2];
+                        if (((table == null) || (groupedDetails == null)) || (companyInfo == null))
                         {
                             return;
                         }
@@ -1615,81 +1615,81 @@ namespace TOSB_info.UI
                         // padded with blank rows to a whole group. For example, 7 rows with
                         // printrows 5 give groups 0 (rows 1–5) and 1 (rows 6–7), plus 3 blank rows
                         // in group 1. A printrows value of 0 throws on the modulo.
-                        int num2 = int.Parse(Common.IniReadValue("System", "printrows", Application.StartupPath.ToString() + @"\App.ini"));
+                        int rowsPerGroup = int.Parse(Common.IniReadValue("System", "printrows", Application.StartupPath.ToString() + @"\App.ini"));
                         int num = 0;
-                        int num3 = 0;
-                        for (int i = 0; i < table2.Rows.Count; i++)
+                        int groupedRowNumber = 0;
+                        for (int i = 0; i < groupedDetails.Rows.Count; i++)
                         {
-                            if ((i != 0) && ((i % num2) == 0))
+                            if ((i != 0) && ((i % rowsPerGroup) == 0))
                             {
                                 num++;
                             }
-                            num3 = i + 1;
-                            table2.Rows[i]["序号"] = num3.ToString();
-                            table2.Rows[i]["组号"] = num.ToString();
+                            groupedRowNumber = i + 1;
+                            groupedDetails.Rows[i]["序号"] = groupedRowNumber.ToString();
+                            groupedDetails.Rows[i]["组号"] = num.ToString();
                         }
-                        num5 = 0;
-                        if ((table2.Rows.Count % num2) != 0)
+                        paddingRows = 0;
+                        if ((groupedDetails.Rows.Count % rowsPerGroup) != 0)
                         {
-                            num5 = num2 - (table2.Rows.Count % num2);
+                            paddingRows = rowsPerGroup - (groupedDetails.Rows.Count % rowsPerGroup);
                         }
-                        for (int j = 0; j < num5; j++)
+                        for (int j = 0; j < paddingRows; j++)
                         {
-                            DataRow row = table2.NewRow();
-                            row["组号"] = table2.Rows.Count / num2;
-                            table2.Rows.Add(row);
+                            DataRow row = groupedDetails.NewRow();
+                            row["组号"] = groupedDetails.Rows.Count / rowsPerGroup;
+                            groupedDetails.Rows.Add(row);
                         }
-                        string str4 = "";
-                        string str5 = "";
+                        string linkphoneText = "";
+                        string linkmanText = "";
                         // linkman joins the contact name and the processed mobile with a comma.
                         // linkphone joins the two phone columns the same way; if only one is
                         // present it is used alone.
-                        string str6 = (table.Rows[0]["联系人手机"].ToString().Trim().Length > 0) ? Common.NumberMD5_D(table.Rows[0]["联系人手机"].ToString()) : "";
-                        if ((table.Rows[0]["联系人"].ToString().Trim().Length > 0) && (str6.Trim().Length > 0))
+                        string contactMobile = (table.Rows[0]["联系人手机"].ToString().Trim().Length > 0) ? Common.NumberMD5_D(table.Rows[0]["联系人手机"].ToString()) : "";
+                        if ((table.Rows[0]["联系人"].ToString().Trim().Length > 0) && (contactMobile.Trim().Length > 0))
                         {
-                            str5 = table.Rows[0]["联系人"].ToString() + "," + str6;
+                            linkmanText = table.Rows[0]["联系人"].ToString() + "," + contactMobile;
                         }
                         else if (table.Rows[0]["联系人"].ToString().Trim().Length > 0)
                         {
-                            str5 = table.Rows[0]["联系人"].ToString();
+                            linkmanText = table.Rows[0]["联系人"].ToString();
                         }
-                        else if (str6.Trim().Length > 0)
+                        else if (contactMobile.Trim().Length > 0)
                         {
-                            str5 = str6;
+                            linkmanText = contactMobile;
                         }
                         if ((table.Rows[0]["联系电话"].ToString().Trim().Length > 0) && (table.Rows[0]["联系人电话"].ToString().Trim().Length > 0))
                         {
-                            str4 = table.Rows[0]["联系电话"].ToString() + "," + table.Rows[0]["联系人电话"].ToString();
+                            linkphoneText = table.Rows[0]["联系电话"].ToString() + "," + table.Rows[0]["联系人电话"].ToString();
                         }
                         else if (table.Rows[0]["联系电话"].ToString().Trim().Length > 0)
                         {
-                            str4 = table.Rows[0]["联系电话"].ToString();
+                            linkphoneText = table.Rows[0]["联系电话"].ToString();
                         }
                         else if (table.Rows[0]["联系人电话"].ToString().Trim().Length > 0)
                         {
-                            str4 = table.Rows[0]["联系人电话"].ToString();
+                            linkphoneText = table.Rows[0]["联系人电话"].ToString();
                         }
                         Microsoft.Reporting.WinForms.ReportParameter parameter = new Microsoft.Reporting.WinForms.ReportParameter("customername", table.Rows[0]["客户名称"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter2 = new Microsoft.Reporting.WinForms.ReportParameter("linkman", str5);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter3 = new Microsoft.Reporting.WinForms.ReportParameter("customeraddress", table.Rows[0]["联系地址"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter4 = new Microsoft.Reporting.WinForms.ReportParameter("linkphone", str4);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter5 = new Microsoft.Reporting.WinForms.ReportParameter("RefoName", printArray[0]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter6 = new Microsoft.Reporting.WinForms.ReportParameter("TOSBTitle", printArray[1]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter7 = new Microsoft.Reporting.WinForms.ReportParameter("printT", printArray[2]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter8 = new Microsoft.Reporting.WinForms.ReportParameter("Tosbcode", this.lblStorecode.Text);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter9 = new Microsoft.Reporting.WinForms.ReportParameter("PostName", printArray[3]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter10 = new Microsoft.Reporting.WinForms.ReportParameter("inputemp", printArray[4]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter11 = new Microsoft.Reporting.WinForms.ReportParameter("remark", printArray[5]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter12 = new Microsoft.Reporting.WinForms.ReportParameter("Tosbstate", printArray[6]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter13 = new Microsoft.Reporting.WinForms.ReportParameter("storename", printArray[7]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter14 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgAdr", table3.Rows[0]["联系地址"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter15 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgTel", table3.Rows[0]["联系电话"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter16 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgFax", table3.Rows[0]["传真"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter17 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgMobile", table3.Rows[0]["手机"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter18 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgUrl", table3.Rows[0]["网址"].ToString());
-                        report.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] { parameter, parameter2, parameter3, parameter4, parameter5, parameter6, parameter7, parameter8, parameter9, parameter10, parameter11, parameter12, parameter13, parameter14, parameter15, parameter16, parameter17, parameter18 });
-                        table2.TableName = "dsCommonTOSB_L_tblTISD_L";
-                        Microsoft.Reporting.WinForms.ReportDataSource dataSource = new Microsoft.Reporting.WinForms.ReportDataSource(table2.TableName, table2);
+                        Microsoft.Reporting.WinForms.ReportParameter linkmanParam = new Microsoft.Reporting.WinForms.ReportParameter("linkman", linkmanText);
+                        Microsoft.Reporting.WinForms.ReportParameter customerAddressParam = new Microsoft.Reporting.WinForms.ReportParameter("customeraddress", table.Rows[0]["联系地址"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter linkphoneParam = new Microsoft.Reporting.WinForms.ReportParameter("linkphone", linkphoneText);
+                        Microsoft.Reporting.WinForms.ReportParameter refoNameParam = new Microsoft.Reporting.WinForms.ReportParameter("RefoName", printArray[0]);
+                        Microsoft.Reporting.WinForms.ReportParameter tosbTitleParam = new Microsoft.Reporting.WinForms.ReportParameter("TOSBTitle", printArray[1]);
+                        Microsoft.Reporting.WinForms.ReportParameter printFooterParam = new Microsoft.Reporting.WinForms.ReportParameter("printT", printArray[2]);
+                        Microsoft.Reporting.WinForms.ReportParameter tosbcodeParam = new Microsoft.Reporting.WinForms.ReportParameter("Tosbcode", this.lblStorecode.Text);
+                        Microsoft.Reporting.WinForms.ReportParameter postNameParam = new Microsoft.Reporting.WinForms.ReportParameter("PostName", printArray[3]);
+                        Microsoft.Reporting.WinForms.ReportParameter inputempParam = new Microsoft.Reporting.WinForms.ReportParameter("inputemp", printArray[4]);
+                        Microsoft.Reporting.WinForms.ReportParameter remarkParam = new Microsoft.Reporting.WinForms.ReportParameter("remark", printArray[5]);
+                        Microsoft.Reporting.WinForms.ReportParameter tosbstateParam = new Microsoft.Reporting.WinForms.ReportParameter("Tosbstate", printArray[6]);
+                        Microsoft.Reporting.WinForms.ReportParameter storenameParam = new Microsoft.Reporting.WinForms.ReportParameter("storename", printArray[7]);
+                        Microsoft.Reporting.WinForms.ReportParameter companyAdrParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgAdr", companyInfo.Rows[0]["联系地址"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter companyTelParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgTel", companyInfo.Rows[0]["联系电话"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter companyFaxParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgFax", companyInfo.Rows[0]["传真"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter companyMobileParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgMobile", companyInfo.Rows[0]["手机"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter companyUrlParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgUrl", companyInfo.Rows[0]["网址"].ToString());
+                        report.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] { parameter, linkmanParam, customerAddressParam, linkphoneParam, refoNameParam, tosbTitleParam, printFooterParam, tosbcodeParam, postNameParam, inputempParam, remarkParam, tosbstateParam, storenameParam, companyAdrParam, companyTelParam, companyFaxParam, companyMobileParam, companyUrlParam });
+                        groupedDetails.TableName = "dsCommonTOSB_L_tblTISD_L";
+                        Microsoft.Reporting.WinForms.ReportDataSource dataSource = new Microsoft.Reporting.WinForms.ReportDataSource(groupedDetails.TableName, groupedDetails);
                         report.DataSources.Add(dataSource);
                         report.Refresh();
                         string deviceInfo = "<DeviceInfo>  <OutputFormat>EMF</OutputFormat>  <PageWidth>8.5in</PageWidth>  <PageHeight>11in</PageHeight>  <MarginTop>0in</MarginTop>  <MarginLeft>0in</MarginLeft>  <MarginRight>0in</MarginRight>  <MarginBottom>0in</MarginBottom></DeviceInfo>";
@@ -1702,57 +1702,57 @@ namespace TOSB_info.UI
                     else
                     {
                         base.IsloadEnd();
-                        Microsoft.Reporting.WinForms.LocalReport report2 = new Microsoft.Reporting.WinForms.LocalReport();
-                        report2.ReportEmbeddedResource = "TOSB_info.UI.rptTOSBCommon.rdlc";
-                        report2.DataSources.Clear();
+                        Microsoft.Reporting.WinForms.LocalReport plainReport = new Microsoft.Reporting.WinForms.LocalReport();
+                        plainReport.ReportEmbeddedResource = "TOSB_info.UI.rptTOSBCommon.rdlc";
+                        plainReport.DataSources.Clear();
                         if ((this.lblStorecode.Text.Trim().Length <= 0) || (int.Parse(this.customerid.Text) == 0))
                         {
                             return;
                         }
-                        DataSet set2 = this.GetDSPrint(this.lblStorecode.Text.Trim(), int.Parse(this.customerid.Text));
-                        if (set2 == null)
+                        DataSet plainPrintData = this.GetDSPrint(this.lblStorecode.Text.Trim(), int.Parse(this.customerid.Text));
+                        if (plainPrintData == null)
                         {
                             return;
                         }
-                        DataTable headTable = set2.Tables[0];
-                        DataTable detailTable = set2.Tables[1];
-                        DataTable companyTable = set2.Tables[2];
+                        DataTable headTable = plainPrintData.Tables[0];
+                        DataTable detailTable = plainPrintData.Tables[1];
+                        DataTable companyTable = plainPrintData.Tables[2];
                         if (((headTable == null) || (detailTable == null)) || (companyTable == null))
                         {
                             return;
                         }
-                        num7 = 0;
+                        rowNumber = 0;
                         for (int k = 0; k < detailTable.Rows.Count; k++)
                         {
-                            num7 = k + 1;
-                            detailTable.Rows[k]["序号"] = num7.ToString();
+                            rowNumber = k + 1;
+                            detailTable.Rows[k]["序号"] = rowNumber.ToString();
                         }
-                        Microsoft.Reporting.WinForms.ReportParameter parameter19 = new Microsoft.Reporting.WinForms.ReportParameter("customername", headTable.Rows[0]["客户名称"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter20 = new Microsoft.Reporting.WinForms.ReportParameter("linkman", headTable.Rows[0]["联系人"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter21 = new Microsoft.Reporting.WinForms.ReportParameter("customeraddress", headTable.Rows[0]["联系地址"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter22 = new Microsoft.Reporting.WinForms.ReportParameter("linkphone", headTable.Rows[0]["联系电话"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter23 = new Microsoft.Reporting.WinForms.ReportParameter("RefoName", printArray[0]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter24 = new Microsoft.Reporting.WinForms.ReportParameter("TOSBTitle", printArray[1]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter25 = new Microsoft.Reporting.WinForms.ReportParameter("printT", printArray[2]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter26 = new Microsoft.Reporting.WinForms.ReportParameter("Tosbcode", this.lblStorecode.Text);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter27 = new Microsoft.Reporting.WinForms.ReportParameter("PostName", printArray[3]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter28 = new Microsoft.Reporting.WinForms.ReportParameter("inputemp", printArray[4]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter29 = new Microsoft.Reporting.WinForms.ReportParameter("remark", printArray[5]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter30 = new Microsoft.Reporting.WinForms.ReportParameter("Tosbstate", printArray[6]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter31 = new Microsoft.Reporting.WinForms.ReportParameter("storename", printArray[7]);
-                        Microsoft.Reporting.WinForms.ReportParameter parameter32 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgAdr", companyTable.Rows[0]["联系地址"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter33 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgTel", companyTable.Rows[0]["联系电话"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter34 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgFax", companyTable.Rows[0]["传真"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter35 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgMobile", companyTable.Rows[0]["手机"].ToString());
-                        Microsoft.Reporting.WinForms.ReportParameter parameter36 = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgUrl", companyTable.Rows[0]["网址"].ToString());
-                        report2.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] { parameter19, parameter20, parameter21, parameter22, parameter23, parameter24, parameter25, parameter26, parameter27, parameter28, parameter29, parameter30, parameter31, parameter32, parameter33, parameter34, parameter35, parameter36 });
+                        Microsoft.Reporting.WinForms.ReportParameter plainCustomerNameParam = new Microsoft.Reporting.WinForms.ReportParameter("customername", headTable.Rows[0]["客户名称"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainLinkmanParam = new Microsoft.Reporting.WinForms.ReportParameter("linkman", headTable.Rows[0]["联系人"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainCustomerAddressParam = new Microsoft.Reporting.WinForms.ReportParameter("customeraddress", headTable.Rows[0]["联系地址"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainLinkphoneParam = new Microsoft.Reporting.WinForms.ReportParameter("linkphone", headTable.Rows[0]["联系电话"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainRefoNameParam = new Microsoft.Reporting.WinForms.ReportParameter("RefoName", printArray[0]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainTosbTitleParam = new Microsoft.Reporting.WinForms.ReportParameter("TOSBTitle", printArray[1]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainPrintFooterParam = new Microsoft.Reporting.WinForms.ReportParameter("printT", printArray[2]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainTosbcodeParam = new Microsoft.Reporting.WinForms.ReportParameter("Tosbcode", this.lblStorecode.Text);
+                        Microsoft.Reporting.WinForms.ReportParameter plainPostNameParam = new Microsoft.Reporting.WinForms.ReportParameter("PostName", printArray[3]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainInputempParam = new Microsoft.Reporting.WinForms.ReportParameter("inputemp", printArray[4]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainRemarkParam = new Microsoft.Reporting.WinForms.ReportParameter("remark", printArray[5]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainTosbstateParam = new Microsoft.Reporting.WinForms.ReportParameter("Tosbstate", printArray[6]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainStorenameParam = new Microsoft.Reporting.WinForms.ReportParameter("storename", printArray[7]);
+                        Microsoft.Reporting.WinForms.ReportParameter plainCompanyAdrParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgAdr", companyTable.Rows[0]["联系地址"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainCompanyTelParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgTel", companyTable.Rows[0]["联系电话"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainCompanyFaxParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgFax", companyTable.Rows[0]["传真"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainCompanyMobileParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgMobile", companyTable.Rows[0]["手机"].ToString());
+                        Microsoft.Reporting.WinForms.ReportParameter plainCompanyUrlParam = new Microsoft.Reporting.WinForms.ReportParameter("CompanyMsgUrl", companyTable.Rows[0]["网址"].ToString());
+                        plainReport.SetParameters(new Microsoft.Reporting.WinForms.ReportParameter[] { plainCustomerNameParam, plainLinkmanParam, plainCustomerAddressParam, plainLinkphoneParam, plainRefoNameParam, plainTosbTitleParam, plainPrintFooterParam, plainTosbcodeParam, plainPostNameParam, plainInputempParam, plainRemarkParam, plainTosbstateParam, plainStorenameParam, plainCompanyAdrParam, plainCompanyTelParam, plainCompanyFaxParam, plainCompanyMobileParam, plainCompanyUrlParam });
                         detailTable.TableName = "dsCommonTOSB_tblTISD";
-                        Microsoft.Reporting.WinForms.ReportDataSource source2 = new Microsoft.Reporting.WinForms.ReportDataSource(detailTable.TableName, detailTable);
-                        report2.DataSources.Add(source2);
-                        report2.Refresh();
-                        string str16 = "<DeviceInfo>  <OutputFormat>EMF</OutputFormat>  <PageWidth>8.5in</PageWidth>  <PageHeight>11in</PageHeight>  <MarginTop>0in</MarginTop>  <MarginLeft>0in</MarginLeft>  <MarginRight>0in</MarginRight>  <MarginBottom>0in</MarginBottom></DeviceInfo>";
-                        Microsoft.Reporting.WinForms.Warning[] warningArray2 = null;
-                        report2.Render("Image", str16, new Microsoft.Reporting.WinForms.CreateStreamCallback(this.CreateStream), out warningArray2);
+                        Microsoft.Reporting.WinForms.ReportDataSource plainDataSource = new Microsoft.Reporting.WinForms.ReportDataSource(detailTable.TableName, detailTable);
+                        plainReport.DataSources.Add(plainDataSource);
+                        plainReport.Refresh();
+                        string plainDeviceInfo = "<DeviceInfo>  <OutputFormat>EMF</OutputFormat>  <PageWidth>8.5in</PageWidth>  <PageHeight>11in</PageHeight>  <MarginTop>0in</MarginTop>  <MarginLeft>0in</MarginLeft>  <MarginRight>0in</MarginRight>  <MarginBottom>0in</MarginBottom></DeviceInfo>";
+                        Microsoft.Reporting.WinForms.Warning[] plainWarnings = null;
+                        plainReport.Render("Image", plainDeviceInfo, new Microsoft.Reporting.WinForms.CreateStreamCallback(this.CreateStream), out plainWarnings);
                         this.Print();
                     }
                 }
@@ -1865,7 +1865,7 @@ namespace TOSB_info.UI
         private bool tuistore()
         {
             decimal num = new decimal(0);
-            decimal num2 = new decimal(0);
+            decimal customerBalance = new decimal(0);
             if ((((Common.PostID.Trim().Length <= 0) || (this.customerid.Text.Trim().Length <= 0)) || (this.storeid.Text.Trim().Length <= 0)) || (this.storeid.Text.Trim().Length <= 0))
             {
                 MessageBox.Show("-用户ID丢失，请重新登录!", "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1880,7 +1880,7 @@ namespace TOSB_info.UI
             }
             if ((set.Tables[1] != null) && (set.Tables[1].Rows.Count == 1))
             {
-                num2 = decimal.Parse(set.Tables[1].Rows[0]["balance"].ToString());
+                customerBalance = decimal.Parse(set.Tables[1].Rows[0]["balance"].ToString());
             }
             SqlConnection connection = new SqlConnection();
             connection.ConnectionString = GeneralMethod.conn;
@@ -1891,12 +1891,12 @@ namespace TOSB_info.UI
             command.Transaction = transaction;
             try
             {
-                decimal num3 = decimal.Parse(this.shallrefund.Text);
-                decimal num4 = decimal.Parse(this.actualrefund.Text);
+                decimal refundDue = decimal.Parse(this.shallrefund.Text);
+                decimal actualRefundAmount = decimal.Parse(this.actualrefund.Text);
                 // When the refund due exceeds the order total, the still-empty transaction is
                 // committed and false is returned. The "No" path in btnBuild_Click then shows the
                 // prompt for this case.
-                if (num3 > decimal.Parse(this.sumprice.Text))
+                if (refundDue > decimal.Parse(this.sumprice.Text))
                 {
                     transaction.Commit();
                     connection.Close();
@@ -1912,15 +1912,15 @@ namespace TOSB_info.UI
                     {
                         continue;
                     }
-                    string str3 = string.Concat("insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[7].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',", this.cboRecedeState.SelectedValue.ToString(), ")");
-                    ExecuteLogged(command, "insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),@p0,@p1,@p2,@p3,'','',@p4)", str3, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[7].Value.ToString(), this.dgdOSD.Rows[i].Cells["价格"].Value, this.cboRecedeState.SelectedValue.ToString());
+                    string insertIsdSql = string.Concat("insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),'", this.lblStorecode.Text, "','", this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), "',", this.dgdOSD.Rows[i].Cells[7].Value.ToString(), ",", this.dgdOSD.Rows[i].Cells["价格"].Value.ToString(), ",'','',", this.cboRecedeState.SelectedValue.ToString(), ")");
+                    ExecuteLogged(command, "insert into Store_ISD(guid,isbcode,productnum,innum,price,pcode,premark,isbstate)values(newid(),@p0,@p1,@p2,@p3,'','',@p4)", insertIsdSql, this.lblStorecode.Text, this.dgdOSD.Rows[i].Cells["产品编号"].Value.ToString(), this.dgdOSD.Rows[i].Cells[7].Value.ToString(), this.dgdOSD.Rows[i].Cells["价格"].Value, this.cboRecedeState.SelectedValue.ToString());
                 }
                 // When the customer has paid nothing, or less than the actual refund, the return
                 // is still saved with a settlement of 0 and the user is told no refund was paid.
-                if ((num <= new decimal(0)) || (num < num4))
+                if ((num <= new decimal(0)) || (num < actualRefundAmount))
                 {
-                    string str5 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
-                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str5, Common.PostID, this.lblStorecode.Text, 0M);
+                    string unpaidSettleSql = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
+                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", unpaidSettleSql, Common.PostID, this.lblStorecode.Text, 0M);
                     GeneralMethod.WinShowPrompt("-该客户实际支付总额：" + num.ToString() + "\r\n原因：实退金额不得高于该客户的消费总额，所以无法进行退款，请转到出库退货单明细再试!", 1);
                     transaction.Commit();
                     connection.Close();
@@ -1929,29 +1929,29 @@ namespace TOSB_info.UI
                 // An actual refund above the refund due is also saved with a zero settlement.
                 // btnBuild_Click allows actual refunds up to refund due plus balance, so this case
                 // can be reached.
-                if (num4 > num3)
+                if (actualRefundAmount > refundDue)
                 {
-                    string str7 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
-                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str7, Common.PostID, this.lblStorecode.Text, 0M);
+                    string overRefundSettleSql = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", "0", ")");
+                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", overRefundSettleSql, Common.PostID, this.lblStorecode.Text, 0M);
                     GeneralMethod.WinShowPrompt("-[实退金额]不得大于[应退金额]，退款不成功！请转到出库退货单明细再试!", 1);
                     transaction.Commit();
                     connection.Close();
                     return true;
                 }
-                if (num3 >= num4)
+                if (refundDue >= actualRefundAmount)
                 {
                     // The refund is stored as a negative amountpaid. For example, refund due 100
                     // and actual 80 store -80.
-                    string str9 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-num4).ToString(), ")");
-                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str9, Common.PostID, this.lblStorecode.Text, -num4);
+                    string refundSettleSql = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-actualRefundAmount).ToString(), ")");
+                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", refundSettleSql, Common.PostID, this.lblStorecode.Text, -actualRefundAmount);
                 }
                 else
                 {
-                    decimal num8 = num4 - num3;
-                    string str11 = string.Concat(" update Store_Balance  set balance=balance - ", num8.ToString(), "  where isaction=0 and customerid='", this.customerid.Text, "' ");
-                    ExecuteLogged(command, " update Store_Balance  set balance=balance - @p0  where isaction=0 and customerid=@p1 ", str11, num8, this.customerid.Text);
-                    string str13 = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-(num4 - num8)).ToString(), ")");
-                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", str13, Common.PostID, this.lblStorecode.Text, -(num4 - num8));
+                    decimal balanceDeduction = actualRefundAmount - refundDue;
+                    string deductBalanceSql = string.Concat(" update Store_Balance  set balance=balance - ", balanceDeduction.ToString(), "  where isaction=0 and customerid='", this.customerid.Text, "' ");
+                    ExecuteLogged(command, " update Store_Balance  set balance=balance - @p0  where isaction=0 and customerid=@p1 ", deductBalanceSql, balanceDeduction, this.customerid.Text);
+                    string balanceSettleSql = string.Concat("insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),", Common.PostID, ",getdate(),", Common.PostID, ",getdate(),0,'", this.lblStorecode.Text, "',", (-(actualRefundAmount - balanceDeduction)).ToString(), ")");
+                    ExecuteLogged(command, "insert into Store_SettleAccounts(guid,inputempid,inputtime,modifyempid,modifytime,isaction,osbcode,amountpaid)values(newid(),@p0,getdate(),@p0,getdate(),0,@p1,@p2)", balanceSettleSql, Common.PostID, this.lblStorecode.Text, -(actualRefundAmount - balanceDeduction));
                 }
                 transaction.Commit();
                 connection.Close();
@@ -2080,8 +2080,8 @@ namespace TOSB_info.UI
                     }
                     for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                     {
-                        int num3 = int.Parse(set.Tables[0].Rows[i]["可退数量"].ToString());
-                        if (row.Cells[1].Value.ToString().Equals(set.Tables[0].Rows[i]["产品编号"].ToString()) && (row.Cells[3].Value.ToString().Equals(set.Tables[0].Rows[i]["价格"].ToString()) && (num > num3)))
+                        int returnableQty = int.Parse(set.Tables[0].Rows[i]["可退数量"].ToString());
+                        if (row.Cells[1].Value.ToString().Equals(set.Tables[0].Rows[i]["产品编号"].ToString()) && (row.Cells[3].Value.ToString().Equals(set.Tables[0].Rows[i]["价格"].ToString()) && (num > returnableQty)))
                         {
                             flag = true;
                             break;
