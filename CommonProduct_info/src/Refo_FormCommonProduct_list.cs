@@ -543,18 +543,18 @@ namespace CommonProduct_info.UI
 
                 // arryExpand holds the child indexes under the root, not node names. If categories
                 // are added or removed between reloads, a saved index can point at a different
-                // node or fall outside the range.
+                // node or fall outside the range; one outside the range is skipped.
                 if (arryExpand.Count > 0)
                 {
                     foreach (int i in arryExpand)
                     {
-                        // bIsAdd is switched off so that treeView_AfterExpand does not add the
-                        // same index to arryExpand again while the saved state is replayed.
-                        // Without this, the list would grow by one duplicate per reload.
                         if (i >= treeView.Nodes[0].Nodes.Count)
                         {
                             continue;
                         }
+                        // bIsAdd is switched off so that treeView_AfterExpand does not add the
+                        // same index to arryExpand again while the saved state is replayed.
+                        // Without this, the list would grow by one duplicate per reload.
                         bIsAdd = false;
                         treeView.Nodes[0].Nodes[i].Expand();
                         bIsAdd = true;
