@@ -928,6 +928,7 @@ namespace Emp_list.UI
             this.btnDeletePhoto.TabIndex = 18;
             this.btnDeletePhoto.Text = "清除照片(&D)";
             this.btnDeletePhoto.UseVisualStyleBackColor = true;
+            this.btnDeletePhoto.Click += new EventHandler(this.btnDeletePhoto_Click);
             // 
             // btnmodifyPhoto
             // 

@@ -938,6 +938,17 @@ namespace Emp_list.UI
         }
 
         /// <summary>
+        /// 清除照片事件
+        /// </summary>
+        private void btnDeletePhoto_Click(object sender, System.EventArgs e)
+        {
+            //清空信息
+            emppic.Text = "";
+            //清空员工照片
+            picShow.Image = null;
+        }
+
+        /// <summary>
         /// 生成图片并且保存再制定的地方
         /// </summary>
         private void MakeImage(string orgPicPath, string aimPicPath, string picName, int picWidth, int picHeight, bool bPicsize)

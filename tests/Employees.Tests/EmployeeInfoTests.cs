@@ -209,4 +209,18 @@ public class EmployeeInfoTests : IDisposable
         });
         Assert.Equal(0, Count("select count(*) from Store_Emp where empname = @p0", name));
     }
+
+    [Fact]
+    public void ClearingThePhotoDropsItsPath()
+    {
+        Ui.Run(() =>
+        {
+            var info = ShowInfo();
+            Find.Text(info, "emppic", "\\emppic\\photo.jpg");     // as 添加照片 leaves it
+            Find.In<Button>(info, "btnDeletePhoto").PerformClick();
+
+            Assert.Equal("", Find.In<TextBox>(info, "emppic").Text);
+            Assert.Null(Find.In<PictureBox>(info, "picShow").Image);
+        });
+    }
 }
