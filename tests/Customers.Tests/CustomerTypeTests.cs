@@ -47,6 +47,7 @@ public class CustomerTypeTests
         using (var type = new TestCustomerType(false))
         {
             bool listed = false;
+            telteZo.Common.PostID = "2";     // an operator other than the first
             Ui.Run(() =>
             {
                 bool done = false;
@@ -68,6 +69,7 @@ public class CustomerTypeTests
 
             Assert.Contains(Ui.Messages, m => m.Contains("设置参数项成功"));
             Assert.Equal("税号,法人代表", Db.Scalar("select xsetinfo from Store_CustomerXSet where customertype = @p0 and isaction = 0", int.Parse(type.Code)));
+            Assert.Equal("2,2", Db.Scalar("select concat(inputempid, ',', modifyempid) from Store_CustomerXSet where customertype = @p0", int.Parse(type.Code)));
             Assert.True(listed);
         }
     }
@@ -99,6 +101,7 @@ public class CustomerTypeTests
         using (var type = new TestCustomerType())
         {
             string ticked = null;
+            telteZo.Common.PostID = "2";
             Ui.Run(() =>
             {
                 bool done = false;
@@ -120,6 +123,7 @@ public class CustomerTypeTests
 
             Assert.Equal("开户银行,税号", ticked);
             Assert.Equal("开户银行,银行账号,税号", Db.Scalar("select xsetinfo from Store_CustomerXSet where customertype = @p0 and isaction = 0", int.Parse(type.Code)));
+            Assert.Equal(2, Db.Scalar("select modifyempid from Store_CustomerXSet where customertype = @p0", int.Parse(type.Code)));
         }
     }
 }

@@ -16,8 +16,8 @@ namespace welviRa.DA
         public SqlParameter[] up_Store_CustomerXSet_info_insert_Para { get
         {
             return new SqlParameter[] {           
-              new SqlParameter("@inputempid",1),
-              new SqlParameter("@modifyempid",1),
+              new SqlParameter("@inputempid",int.Parse(Common.PostID)),
+              new SqlParameter("@modifyempid",int.Parse(Common.PostID)),
               customertype,
               xsetinfo,
               new SqlParameter("@ip",Common.GetMacAddress())    };
@@ -27,7 +27,7 @@ namespace welviRa.DA
         {
             return new SqlParameter[] {                        
               id,
-              new SqlParameter("@modifyempid",1),
+              new SqlParameter("@modifyempid",int.Parse(Common.PostID)),
               customertype,
               xsetinfo,
               new SqlParameter("@ip",Common.GetMacAddress())    };
