@@ -1691,20 +1691,20 @@ namespace ISB_info.UI
 
                         if (this.lblStorecode.Text.Trim().Length <= 0)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet printds = GetDSPrint(this.lblStorecode.Text, int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()));
 
                         if (printds == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable custbaseDt = printds.Tables[0];
                         DataTable dt = printds.Tables[1];
                         DataTable CompanyMsg = printds.Tables[2];
                         if (!(custbaseDt != null && dt != null && CompanyMsg != null))
                         {
-                            return;
+                            goto resetForm;
                         }
 
                         int printrows = Int32.Parse(Common.IniReadValue("System", "printrows", Application.StartupPath.ToString() + "\\App.ini"));
@@ -1841,20 +1841,20 @@ namespace ISB_info.UI
 
                         if (this.lblStorecode.Text.Trim().Length <= 0)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet printds = GetDSPrint(this.lblStorecode.Text, int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()));
 
                         if (printds == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable custbaseDt = printds.Tables[0];
                         DataTable dt = printds.Tables[1];
                         DataTable CompanyMsg = printds.Tables[2];
                         if (!(custbaseDt != null && dt != null && CompanyMsg != null))
                         {
-                            return;
+                            goto resetForm;
                         }
                         int drNuber = 0;
                         for (int i = 0; i < dt.Rows.Count; i++)
@@ -1930,6 +1930,8 @@ namespace ISB_info.UI
 
                     Print();
                 }
+            //打印不成时也要清空，否则再点入库会把同一张单子再存一次
+            resetForm:
                 this.lblStorecode.Text = "RK";
                 this.InitdgdISD();
 

@@ -2120,12 +2120,12 @@ namespace OSB_info.UI
 
                         if (lblStorecode.Text.Trim().Length <= 0 || int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()) == 0)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet dsp = GetDSPrint(lblStorecode.Text.Trim(), int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()));
                         if (dsp == null)
                         {
-                            return;
+                            goto resetForm;
                         }
 
                         DataTable d1 = dsp.Tables[0];
@@ -2134,7 +2134,7 @@ namespace OSB_info.UI
 
                         if (d1 == null || d2 == null || d3 == null)
                         {
-                            return;
+                            goto resetForm;
                         }
 
                         int printrows = int.Parse(telteZo.Common.IniReadValue("System", "printrows", Application.StartupPath.ToString() + "\\App.ini"));
@@ -2256,12 +2256,12 @@ namespace OSB_info.UI
 
                         if (lblStorecode.Text.Trim().Length <= 0 || int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()) == 0)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet dsp = GetDSPrint(lblStorecode.Text.Trim(), int.Parse(rcbCustomer.SelectedValue.ToString().Trim().Length <= 0 ? "0" : rcbCustomer.SelectedValue.ToString()));
                         if (dsp == null)
                         {
-                            return;
+                            goto resetForm;
                         }
 
                         DataTable d1 = dsp.Tables[0];
@@ -2270,7 +2270,7 @@ namespace OSB_info.UI
 
                         if (d1 == null || d2 == null || d3 == null)
                         {
-                            return;
+                            goto resetForm;
                         }
 
                         int xh = 0;
@@ -2331,6 +2331,8 @@ namespace OSB_info.UI
                     }
                 }
                 //-----------------------------
+            //打印不成时也要清空，否则再点出库会把同一张单子再存一次
+            resetForm:
                 lblStorecode.Text = "CK";//出库单号
                 InitdgdOSD();
                 Storestate.SelectedValue = "2";

@@ -1277,19 +1277,19 @@ namespace TISB_info.UI
                         report1.DataSources.Clear();
                         if (!(lblStorecode.Text.Trim().Length > 0))
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet ds = this.GetDSPrint(lblStorecode.Text.Trim(), int.Parse(customerid.Text));
                         if (ds == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable dt = ds.Tables[0];
                         DataTable dtj = ds.Tables[1];
                         DataTable dtjh = ds.Tables[2];
                         if (!(dt != null && dtj != null && dtjh != null))
                         {
-                            return;
+                            goto resetForm;
                         }
                         // Detail rows are split into print groups of prows rows each. For example,
                         // with prows = 5, rows 1–5 get group 0 and rows 6–10 get group 1. A prows
@@ -1417,19 +1417,19 @@ namespace TISB_info.UI
                         report2.DataSources.Clear();
                         if (!(lblStorecode.Text.Trim().Length > 0))
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet ds = this.GetDSPrint(lblStorecode.Text.Trim(), int.Parse(customerid.Text));
                         if (ds == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable dt = ds.Tables[0];
                         DataTable dtj = ds.Tables[1];
                         DataTable dtjh = ds.Tables[2];
                         if (!(dt != null && dtj != null && dtjh != null))
                         {
-                            return;
+                            goto resetForm;
                         }
                         int index = 0;
                         for (int ri = 0; ri < dtj.Rows.Count; ri++)
@@ -1479,6 +1479,7 @@ namespace TISB_info.UI
                 }
                 // After confirming, whether or not anything was printed, the form is cleared and
                 // the search runs again so the returned quantities appear in the list.
+            resetForm:
                 FormTclear();
                 srchIsb();
             }

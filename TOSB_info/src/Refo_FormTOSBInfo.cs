@@ -1593,23 +1593,23 @@ namespace TOSB_info.UI
                         Microsoft.Reporting.WinForms.LocalReport report = new Microsoft.Reporting.WinForms.LocalReport();
                         report.ReportEmbeddedResource = "TOSB_info.UI.rptTOSBCommon_L.rdlc";
                         report.DataSources.Clear();
-                        // Without a slip number or customer the method returns before FormClear,
-                        // so the form keeps its contents.
+                        // Without a slip number or customer nothing is printed and the form is
+                        // cleared as after a print.
                         if ((this.lblStorecode.Text.Trim().Length <= 0) || (int.Parse(this.customerid.Text) == 0))
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet dS = this.GetDSPrint(this.lblStorecode.Text.Trim(), int.Parse(this.customerid.Text));
                         if (dS == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable table = dS.Tables[0];
                         DataTable groupedDetails = dS.Tables[1];
                         DataTable companyInfo = dS.Tables[2];
                         if (((table == null) || (groupedDetails == null)) || (companyInfo == null))
                         {
-                            return;
+                            goto resetForm;
                         }
                         // Detail rows are split into groups of "printrows" lines, and the table is
                         // padded with blank rows to a whole group. For example, 7 rows with
@@ -1707,19 +1707,19 @@ namespace TOSB_info.UI
                         plainReport.DataSources.Clear();
                         if ((this.lblStorecode.Text.Trim().Length <= 0) || (int.Parse(this.customerid.Text) == 0))
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataSet plainPrintData = this.GetDSPrint(this.lblStorecode.Text.Trim(), int.Parse(this.customerid.Text));
                         if (plainPrintData == null)
                         {
-                            return;
+                            goto resetForm;
                         }
                         DataTable headTable = plainPrintData.Tables[0];
                         DataTable detailTable = plainPrintData.Tables[1];
                         DataTable companyTable = plainPrintData.Tables[2];
                         if (((headTable == null) || (detailTable == null)) || (companyTable == null))
                         {
-                            return;
+                            goto resetForm;
                         }
                         rowNumber = 0;
                         for (int k = 0; k < detailTable.Rows.Count; k++)
@@ -1756,6 +1756,8 @@ namespace TOSB_info.UI
                         this.Print();
                     }
                 }
+            //打印不成时也要清空，否则再点确认会把同一张退货单再存一次
+            resetForm:
                 this.FormClear();
             }
             catch (Exception exception)
