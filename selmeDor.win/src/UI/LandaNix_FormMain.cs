@@ -140,6 +140,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：产品出库ToolStripMenuItem_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -190,6 +191,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：出库明细ToolStripMenuItem_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -347,6 +349,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：调拨单核销ToolStripMenuItem_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -396,6 +399,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：产品入库ToolStripMenuItem_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -445,6 +449,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：入库查询ToolStripMenuItem_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -495,6 +500,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误位置：调拨单核销ToolStripMenuItem1_Click \r\n错误内容：" + ex.Message.ToString(), "瑞锋软件", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -564,6 +570,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -625,6 +632,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -686,6 +694,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -747,6 +756,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -798,6 +808,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -847,6 +858,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -896,6 +908,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -945,6 +958,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -997,6 +1011,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1046,6 +1061,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1096,6 +1112,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1146,6 +1163,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1198,6 +1216,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1248,6 +1267,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1299,6 +1319,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1348,6 +1369,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1398,6 +1420,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1449,6 +1472,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1498,6 +1522,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
@@ -1547,6 +1572,7 @@ namespace selmeDor.win.UI
             }
             catch (Exception ex)
             {
+                MyProgressBar.Close();
                 MessageBox.Show("错误:" + ex.Message.ToString(), "瑞锋提示");
             }
         }
